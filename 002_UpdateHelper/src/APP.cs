@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 namespace UpdateHelper
 {
-    public sealed class APP
+    public sealed class Program
     {
         //======================================================================
         // Add any constants here.
@@ -46,7 +46,8 @@ namespace UpdateHelper
             FullInstallation = 1,
             ApplicationFilesOnly = 2,
             DatabaseFileOnly = 3,
-            ApplicationAndDatabaseFiles = 4
+            ApplicationAndDatabaseFiles = 4,
+            TEST = 9999
         }
 
         public enum enumCurrent_Status
@@ -76,6 +77,7 @@ namespace UpdateHelper
             try
             {
                 m_iValueArgs = int.Parse(args[0]);
+                g_iApplication_UpdateType = (enumApplication_UpdateType)m_iValueArgs;
 
                 // Place any start-up application code here.
                 Application.EnableVisualStyles();
@@ -106,7 +108,7 @@ namespace UpdateHelper
             {
                 g_iCurrentStatus = enumCurrent_Status.StartupTasksStarted;
                 g_sCurrentStatusText = "Performing startup tasks...";
-                g_iApplication_UpdateType = (APP.enumApplication_UpdateType)m_iValueArgs;
+                g_iApplication_UpdateType = (enumApplication_UpdateType)m_iValueArgs;
                 switch (g_iApplication_UpdateType)
                 {
                     case enumApplication_UpdateType.FullInstallation:

@@ -119,6 +119,7 @@ namespace UpdateHelper
                         }
                         break;
                 }
+                this.lblCurrentStatus.Text = Program.g_sCurrentStatusText;
             }
             catch
             {
@@ -143,7 +144,6 @@ namespace UpdateHelper
         [System.Diagnostics.DebuggerStepThrough]
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmUpdateHelper));
             this.bpMain = new VbPowerPack.BlendPanel();
             this.pbUpdateHelper = new System.Windows.Forms.PictureBox();
             this.progbarMain_Updating = new System.Windows.Forms.ProgressBar();
@@ -260,7 +260,6 @@ namespace UpdateHelper
             this.ClientSize = new System.Drawing.Size(394, 234);
             this.Controls.Add(this.bpMain);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmUpdateHelper";

@@ -1,0 +1,39 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using UpdateHelper;
+using Xunit;
+
+[Collection("UpdateHelper")]
+public class UpdateHelperTests
+{
+    internal static T Field<T>(object o, string name) =>
+        (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+    internal static void WaitFor(Func<bool> done, int seconds)
+    {
+        DateTime end = DateTime.Now.AddSeconds(seconds);
+        while (!done() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(100);
+        }
+    }
+
+    [Fact]
+    public void TestModeShowsCompletedTextAndEnablesOK()
+    {
+        Program.g_iApplication_UpdateType = Program.enumApplication_UpdateType.TEST;
+        Program.g_iCurrentStatus = Program.enumCurrent_Status.Begin;
+        using (var form = new frmUpdateHelper())
+        {
+            Button ok = Field<Button>(form, "btnOK");
+            Assert.False(ok.Enabled);
+            WaitFor(() => ok.Enabled, 10);
+            Assert.True(ok.Enabled);
+            Assert.StartsWith("Update Helper test completed!", Field<Label>(form, "lblCurrentStatus").Text);
+            Assert.Equal(Program.enumCurrent_Status.Begin, Program.g_iCurrentStatus);
+        }
+    }
+}
