@@ -17,7 +17,7 @@ using Microsoft.Win32;
 
 namespace EarthAlerts
 {
-    internal static class APP
+    internal static partial class Program
     {
         #region "Windows API functions"
 

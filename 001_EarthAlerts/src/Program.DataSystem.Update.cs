@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Windows;
-using System.Windows.Controls;
-using EarthAlerts.com.zaltaren.www;
 
 //--------------------------------------------------------
 namespace EarthAlerts

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.ServiceModel.Syndication;
 using System.Windows;
 using System.Xml.Linq;
-using WindowsApplication1;
 
 namespace EarthAlerts
 {

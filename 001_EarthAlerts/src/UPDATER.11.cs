@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Globalization;
 using System.Windows;
-using System.Windows.Controls;
 
 namespace EarthAlerts { internal static partial class UPDATER {
 

@@ -9,8 +9,6 @@ using System.Security.Permissions;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using System.Windows.Media;
-using EarthAlerts.My;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
 #endregion

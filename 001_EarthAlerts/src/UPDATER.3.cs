@@ -2,7 +2,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using Microsoft.VisualBasic.PowerPacks;
 using System.ServiceModel.Syndication;
 using System.Drawing;
 using System.IO;

@@ -4,10 +4,8 @@ using System.Linq;
 
 namespace EarthAlerts
 {
-	internal static class UPDATER
+	internal static partial class UPDATER
 	{
-		public static States oStates;
-
 		/// <summary>
 		/// Returns the name of an embedded image resource for an alert name. The taskbar form ends
 		/// in ".ico", the other in ".png", so every stem chosen here must exist under both

@@ -1,8 +1,3 @@
-using EarthAlerts.Library;
-using static EarthAlerts.Library.ePage;
-using static EarthAlerts.Library.ePublic;
-using static EarthAlerts.Library.eShared;
-using static ePreferences.mPreferences;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

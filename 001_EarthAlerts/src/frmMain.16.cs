@@ -7,63 +7,6 @@ namespace EarthAlerts
 {
     public partial class frmMain : Form
     {
-        private bool m_bIsTaskbarMode;
-        private enumCurrentPosition_Screen_UnitedStates m_iCurrentPosition_Screen_UnitedStates;
-        private GroupBox gbContent_UnitedStates_Landslide_Details;
-        internal LinkLabel linkContent_UnitedStates_Landslide_Detail_Report;
-        private GroupBox gbContent_UnitedStates_SevereWeather_Options;
-        internal LinkLabel linkContent_UnitedStates_SevereWeather_Option_SPC_Watches;
-        internal LinkLabel linkContent_UnitedStates_SevereWeather_Option_SPC_StormReports;
-        internal LinkLabel linkContent_UnitedStates_SevereWeather_Option_SPC_Outlooks;
-        private GroupBox gbContent_UnitedStates_SevereWeather_Details;
-        internal LinkLabel linkContent_UnitedStates_SevereWeather_Detail_Image2_Radar;
-        internal LinkLabel linkContent_UnitedStates_SevereWeather_Detail_Image1_Map;
-        internal LinkLabel linkContent_UnitedStates_SevereWeather_Detail_Report;
-        private GroupBox gbContent_UnitedStates_Volcano_Details;
-        internal LinkLabel linkContent_UnitedStates_Volcano_Detail_Webcam1;
-        internal LinkLabel linkContent_UnitedStates_Volcano_Detail_Webcam2;
-        internal LinkLabel linkContent_UnitedStates_Volcano_Detail_Photo;
-        internal LinkLabel linkContent_UnitedStates_Volcano_Detail_GoogleEarth;
-        internal LinkLabel linkContent_UnitedStates_Volcano_Detail_Report;
-        internal RichTextBox rtbContent1;
-        internal LinkLabel linkContent_InfoUrl1;
-        internal LinkLabel linkContent_InfoUrl2;
-        internal LinkLabel linkContent_InfoUrl3;
-        internal LinkLabel linkContent_AdditionalInfo;
-        internal RichTextBox rtbContent2;
-        internal PictureBox pbContent_Primary;
-        private Button btnContent_Activity1;
-        private Button btnContent_Activity2;
-        private Label lblContent_NoActivity;
-        private GroupBox gbContent_Activity;
-        internal LinkLabel linkContent_ListAll;
-
-        internal LinkLabel linkContent_UnitedStates_SevereWeather_Detail_GoogleEarth;
-        private Point m_oLocation_Content_OptionsDetails;
-        private Point m_oLocation_Content_ReportsImages_TsunamiVolcanoLandslideFire;
-        private Size m_oSize_Content_Reports_TsunamiVolcanoLandslideFire;
-        private Color m_oColor_Red;
-        private Color m_oColor_Orange;
-        private Color m_oColor_Yellow;
-        private Color m_oColor_YellowDark;
-        private Color m_oColor_GrayLight;
-        private Color m_oColor_Green;
-        private enumCurrentPosition_UnitedStates_SevereWeather_Options m_iCurrentPosition_UnitedStates_SevereWeather_Option;
-        private enumCurrentPosition_UnitedStates_SevereWeather_Details m_iCurrentPosition_UnitedStates_SevereWeather_Detail;
-        private enumCurrentPosition_UnitedStates_Volcano_Details m_iCurrentPosition_UnitedStates_Volcano_Detail;
-        private enumCurrentPosition_UnitedStates_Fire_Options m_iCurrentPosition_UnitedStates_Fire_Option;
-        private enumCurrentPosition_UnitedStates_Landslide_Details m_iCurrentPosition_UnitedStates_Landslide_Detail;
-        private string m_sCurrentPosition_UnitedStates_SevereWeather_ReportHeader;
-        private string m_sCurrentPosition_UnitedStates_Volcano_ReportHeader;
-        private string m_sCurrentPosition_UnitedStates_Fire_ReportHeader;
-        private string m_sCurrentPosition_UnitedStates_Landslide_ReportHeader;
-        private string m_sUnitedStates_SevereWeather_SelectedTitle;
-        private string m_sUnitedStates_Volcano_SelectedTitle;
-        private string m_sUnitedStates_Landslide_SelectedTitle;
-
-        private static int m_iCurrentPosition_UnitedStates_SevereWeather_Activity;
-        private static int m_iCurrentPosition_UnitedStates_Volcano_Activity;
-        private static int m_iCurrentPosition_UnitedStates_Landslide_Activity;
 
         /// <summary>
         /// Rebuilds the United States screen for the section in

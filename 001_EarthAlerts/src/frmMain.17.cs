@@ -7,52 +7,6 @@ namespace EarthAlerts
 {
     public partial class frmMain : System.Windows.Forms.Form
     {
-        private bool m_bIsTaskbarMode;
-        private delegate void Delegate_Action_OneParam_String(string sData);
-
-
-
-
-        private System.Windows.Forms.GroupBox gbContent_UnitedStates_Fire_Options;
-        internal System.Windows.Forms.RichTextBox rtbContent1;
-        internal System.Windows.Forms.LinkLabel linkContent_AdditionalInfo;
-        internal System.Windows.Forms.RichTextBox rtbContent2;
-        private System.Windows.Forms.GroupBox gbContent_UnitedStates_Fire_Details;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_Map;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_Report;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Option_FireActivityOverview;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Option_FireWeatherOutlooks;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Option_ActiveFireMaps;
-        private System.Windows.Forms.GroupBox gbContent_UnitedStates_Fire_Details_ActiveFireMaps;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_ActiveFireMap_LandCover;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_ActiveFireMap_LandStatus;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_ActiveFireMap_FireWeatherWatchesWarnings;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_ActiveFireMap_ForecastedFireDanger;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_ActiveFireMap_Topography;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_News;
-        private System.Windows.Forms.Button btnContent_Activity1;
-        private System.Windows.Forms.GroupBox gbContent_Activity;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_ActiveFireMap_GoogleEarth_Alaska;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_ActiveFireMap_GoogleEarth_CONUS;
-        private System.Windows.Forms.Label lblContent_UnitedStates_Fire_Detail_ActiveFireMap_GoogleEarth;
-        internal System.Windows.Forms.LinkLabel linkContent_UnitedStates_Fire_Detail_ActiveFireMap_GoogleEarth_Hawaii;
-
-
-        private Point m_oLocation_Content_OptionsDetails;
-        private Point m_oLocation_Content_ReportsImages;
-        private Size m_oSize_Content_ReportsImages;
-
-        private Color m_oColor_Red;
-        private Color m_oColor_GrayLight;
-        private enumCurrentPosition_UnitedStates_Fire_Options m_iCurrentPosition_UnitedStates_Fire_Option;
-
-        private enumCurrentPosition_UnitedStates_Fire_Details m_iCurrentPosition_UnitedStates_Fire_Detail;
-        private string m_sCurrentPosition_UnitedStates_Fire_ReportHeader;
-        private string m_sData_Report;
-        /// <summary>
-        /// Static, so this one value is shared by every instance of the form.
-        /// </summary>
-        private static int m_iCurrentPosition_UnitedStates_Fire_Activity;
 
 
 

@@ -18,41 +18,6 @@ namespace EarthAlerts
 			base.Dispose(disposing);
 		}
 
-		// REQUIRED BY THE WINDOWS FORM DESIGNER
-		private System.ComponentModel.IContainer components;
-
-		internal System.Windows.Forms.Panel pnlContent_Weather_RadarSatellite;
-		internal System.Windows.Forms.Panel pnlContent_Weather_RadarSatellite_ImageType;
-		internal System.Windows.Forms.RadioButton optContent_Weather_RadarSatellite_ImageType_Satellite;
-		internal System.Windows.Forms.RadioButton optContent_Weather_RadarSatellite_ImageType_Radar;
-		internal System.Windows.Forms.Label lblContent_Weather_Satellite_ImageType;
-		private System.Windows.Forms.TreeView tvMain_Screens;
-		internal System.Windows.Forms.ImageList imageList_TreeView;
-		private System.Windows.Forms.TreeView tvMain_Locations;
-		internal System.Windows.Forms.Label lblMain_NoActiveAlerts;
-		internal System.Windows.Forms.LinkLabel linkMain_ApplicationUpdateAvailable;
-		internal System.Windows.Forms.LinkLabel linkMain_StartStopUpdate;
-		internal System.Windows.Forms.LinkLabel linkMain_AutoUpdate;
-		internal System.Windows.Forms.LinkLabel linkMain_Settings;
-		internal System.Windows.Forms.LinkLabel linkMain_About;
-		internal System.Windows.Forms.Panel pnlReports_Awips_Filter_Buttons;
-		internal System.Windows.Forms.Panel pnlReports_Awips_Filter_List;
-		internal System.Windows.Forms.Panel pnlLocationMove;
-		internal System.Windows.Forms.Button btnMain_Location_MoveDown;
-
-		internal System.Windows.Forms.Button btnMain_Location_MoveUp;
-		private TableLayoutPanel tblpnlActiveAlerts;
-
-		public frmMain()
-		{
-			Closed += frmMain_Closed;
-			MouseMove += frmMain_MouseMove;
-			Load += frmMain_Load;
-			ResizeEnd += frmMain_ResizeEnd;
-
-			//This call is required by the Windows Form Designer.
-			InitializeComponent();
-		}
 		private void InitializeComponentPart2()
 		{
 			System.Windows.Forms.TreeNode TreeNode1 = new System.Windows.Forms.TreeNode("Locations - <>");

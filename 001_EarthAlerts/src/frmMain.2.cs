@@ -1,4 +1,3 @@
-using EarthAlerts.My;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;

@@ -1,4 +1,3 @@
-using EarthAlerts.Properties;
 
 namespace EarthAlerts
 {

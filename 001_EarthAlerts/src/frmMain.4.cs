@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using EarthAlerts.My;
-using EarthAlerts.My.Resources;
 using Microsoft.VisualBasic.CompilerServices;
 using VbPowerPack;
 

@@ -5,34 +5,6 @@ namespace EarthAlerts
     public partial class frmMain : System.Windows.Forms.Form
     {
 
-        // Required by the Windows Form Designer
-        private System.ComponentModel.IContainer components;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        internal System.Windows.Forms.CheckBox chkSettings_Notify_Sound;
-        internal System.Windows.Forms.NumericUpDown numSettings_Notify_Sound_Tornado_Frequency;
-        internal System.Windows.Forms.CheckBox chkSettings_Notify_Sound_Tornado;
-        internal System.Windows.Forms.NumericUpDown numSettings_Notify_Sound_Tsunami_Frequency;
-        internal System.Windows.Forms.CheckBox chkSettings_Notify_Sound_Tsunami;
-        internal System.Windows.Forms.NumericUpDown numSettings_Notify_Sound_Volcano_Frequency;
-        internal System.Windows.Forms.NumericUpDown numSettings_Notify_Sound_Earthquake_Frequency;
-        internal System.Windows.Forms.NumericUpDown numSettings_Notify_Sound_Weather_Frequency;
-        internal System.Windows.Forms.CheckBox chkSettings_Notify_Sound_Volcano;
-        internal System.Windows.Forms.CheckBox chkSettings_Notify_Sound_Earthquake;
-        internal System.Windows.Forms.CheckBox chkSettings_Notify_Sound_Weather;
-        private System.Timers.Timer Timer_PlaySound_Tsunami;
-        private System.Timers.Timer Timer_PlaySound_Earthquake;
-        private System.Timers.Timer Timer_PlaySound_Volcano;
-        private System.Timers.Timer Timer_PlaySound_Tornado;
-        private System.Timers.Timer Timer_PlaySound_Weather;
-
         private void Settings_AdjustTimers(enumAdjustTimer iWhichTimer)
         {
             try

@@ -11,14 +11,9 @@ using System.Web.Services.Protocols;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using System.Windows.Media;
-using System.Xaml;
 using System.Xml.XPath;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic.PowerPacks;
-using Microsoft.VisualBasic.PowerPacks.Printing;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using System.Windows.Forms;
 using static Microsoft.VisualBasic.Conversion;
 

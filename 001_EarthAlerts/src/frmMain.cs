@@ -2,28 +2,6 @@ namespace EarthAlerts
 {
 	public partial class frmMain : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// Members are numbered by position from zero, so Begin is the value m_iUpdatingStatusCheck
-		/// holds before anything assigns it. Reordering the members changes that starting value and
-		/// any integer comparison or stored number based on them.
-		/// </summary>
-		enum enumUpdatingStatusCheck
-		{
-			Begin,
-			Active,
-			End,
-		}
-		/// <summary>
-		/// Each member pairs with one of the three status icon fields below: Idle, Disabled and
-		/// Updating. A new member would need its own icon. Idle is member zero, so it is the mode a
-		/// fresh form starts in.
-		/// </summary>
-		enum enumUpdatingIconMode
-		{
-			Idle,
-			Disabled,
-			Updating,
-		}
 
 		/// <summary>
 		/// This is zero-initialised like every enum field, so it reads Begin until first assigned.

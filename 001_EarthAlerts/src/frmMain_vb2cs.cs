@@ -1,6 +1,5 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic.PowerPacks;
 using System;
 using System.Drawing;
 using System.IO;
