@@ -34,21 +34,71 @@ namespace EarthAlerts
 
         #region "Enumeration"
 
-            public enum enumApplication_StartupMode
+            public enum enumAppMode
             {
-                Full,
+                Window,
                 Taskbar
             }
 
-            public enum enumApplication_CurrentMode
+            public enum enumStatus_CurrentMode
             {
                 Disabled,
                 Initializing,
                 Idle,
                 Updating,
-                UpdateCanceled,
-                UpdateTimeout,
+                Update_Stopped,
+                Update_ConnectionProblem,
                 UpdateFinishing
+            }
+
+            public enum enumApplication_AutoUpdate
+            {
+                Off,
+                On
+            }
+
+            public enum enumStatus_InternetConnection
+            {
+                Checking,
+                Online,
+                Offline
+            }
+
+            public enum enumAlertGrouping
+            {
+                Overview_Global,
+                Overview_UnitedStates,
+                Locations_Global,
+                Locations_UnitedStates
+            }
+
+            public enum enumCurrentScreen
+            {
+                Unassigned,
+                Global_Earthquake,
+                Global_Tsunami,
+                Global_Volcano,
+                Global_TropicalCyclone,
+                UnitedStates_SevereWeather,
+                UnitedStates_Volcano,
+                UnitedStates_Fire,
+                UnitedStates_Landslide,
+                Location_Global_Weather,
+                Location_Global_Earthquake,
+                Location_UnitedStates_Weather,
+                Location_UnitedStates_Earthquake,
+                Location_UnitedStates_FireOther,
+                Settings,
+                About,
+                Donate
+            }
+
+            /// <summary>
+            /// USER.Application_Reports_MeasurementUnits: 0 = mixed, 1 = Metric, 2 = English (US).
+            /// </summary>
+            public static class enumUnits_Measurement
+            {
+                public const int Metric = 1;
             }
 
             /// <summary>
@@ -64,7 +114,7 @@ namespace EarthAlerts
                 ApplicationAndDatabaseFiles
             }
 
-            public enum enumApplication_ConnectionStatus
+            public enum enumStatus_LastUpdate
             {
                 Good,
                 Fair,
@@ -82,7 +132,10 @@ namespace EarthAlerts
                 Alert_Mag5Plus = 3,
                 Alert_Mag6Plus = 4,
                 Alert_Mag7Plus = 5,
-                Alert_Mag8Plus = 6
+                Alert_Mag8Plus = 6,
+                Yellow = 7,
+                Orange = 8,
+                Red = 9
             }
 
             public enum enumAlertLevel_Tsunami
@@ -91,64 +144,87 @@ namespace EarthAlerts
                 Alert_InformationStatement = 1,
                 Alert_Advisory = 2,
                 Alert_Watch = 3,
-                Alert_Warning = 4
+                Alert_Warning = 4,
+                Alert_Ongoing = 5,
+                NONE = None
             }
 
-            public enum enumAlertLevel_Volcano
+            public enum enumAlertLevel_Volcano_Global
             {
                 None = 0,
                 Info = 1,
-                Alert = 2
+                Alert_NewActivity = 2
             }
 
-            public enum enumAlertLevel_Tropical
+            public enum enumAlertLevel_Volcano_UnitedStates
             {
                 None = 0,
                 Info = 1,
-                Alert_TropicalDepression = 2,
-                Alert_TropicalStorm = 3,
-                Alert_TropicalCyclone_TropicalDepressionStrength = 4,
-                Alert_TropicalCyclone_TropicalStormStrength = 5,
-                Alert_TropicalCyclone_HurricaneStrength = 6,
-                Alert_Typhoon = 7,
-                Alert_Hurricane = 8
+                Alert_AdvisoryYellow = 2,
+                Alert_WatchOrange = 3,
+                Alert_WarningRed = 4
             }
 
-            public enum enumAlertLevel_Fire
+            public enum enumAlertLevel_TropicalCyclone
+            {
+                None = 0,
+                Alert_TropicalDepression = 1,
+                Alert_TropicalStorm = 2,
+                Alert_CycloneCategory1 = 3,
+                Alert_CycloneCategory2 = 4,
+                Alert_CycloneCategory3 = 5,
+                Alert_CycloneCategory4 = 6,
+                Alert_CycloneCategory5 = 7
+            }
+
+            public enum enumAlertLevel_Fire_Other
             {
                 None = 0,
                 Info = 1,
-                Alert = 2
+                Alert_NewIncident_Class_B_D = 2,
+                Alert_NewIncident_ClassesA = 3
             }
 
             public enum enumAlertLevel_Landslide
             {
                 None = 0,
-                Alert = 1
+                Alert = 1,
+                NONE = None
             }
 
             /// <summary>
-            /// Values 100–108 and 911 line up with the Location_UnitedStates_Weather_* and
-            /// Location_UnitedStates_Emergency entries of
-            /// enumApplication_MostSignificant_AlertLevel. Each weather value there is this value
-            /// plus 800 (Watch 105 → 905), and Emergency is 911 in both.
+            /// The numbers are the levels UPDATER stores in Data_Weather_AlertLevel (Program.cs);
+            /// the names are matched by substring, so they must stay as they are.
             /// </summary>
             public enum enumAlertLevel_NationalWeatherService
             {
                 None = 0,
-                Alert_Hurricane = 100,
-                Alert_Tornado_Warning = 101,
-                Alert_Tornado_Watch = 102,
-                Alert_Warning = 103,
-                Alert_ShortTermForecast = 104,
-                Alert_Watch = 105,
-                Alert_Other = 106,
-                Alert_Advisory = 107,
-                Alert_Statement = 108,
-                Alert_Emergency = 911
+                Alert_Weather_Statement = 1,
+                Alert_Weather_Advisory = 2,
+                Alert_Weather_Severe = 3,
+                Alert_Weather_Watch = 4,
+                Alert_Weather_ShortTermForecast = 5,
+                Alert_Weather_Warning = 6,
+                Alert_Flood_Other = 7,
+                Alert_Flood_Warning = 8,
+                Alert_TropicalStorm_Other = 9,
+                Alert_TropicalStorm_Warning = 10,
+                Alert_Hurricane_Other = 11,
+                Alert_Hurricane_Warning = 12,
+                Alert_Tornado_Other = 13,
+                Alert_Tornado_Warning = 14,
+                Alert_Fire_Other = 15,
+                Alert_Fire_Warning = 16,
+                Alert_Volcano_Other = 17,
+                Alert_Volcano_Warning = 18,
+                Alert_Tsunami_Other = 19,
+                Alert_Tsunami_WarningWatch = 20,
+                Alert_Earthquake_Other = 21,
+                Alert_Earthquake_Warning = 22,
+                Alert_Emergency = 23
             }
 
-            public enum enumAlertLevel_StormPredictionCenter
+            public enum enumAlertLevel_SevereWeatherWatch
             {
                 None = 0,
                 Alert_Tornado = 1,
@@ -160,29 +236,43 @@ namespace EarthAlerts
             /// The numeric bands group the kinds of alert: 1xx global and US overview, 5xx global
             /// location, 9xx US location.
             /// </summary>
-            public enum enumApplication_MostSignificant_AlertLevel
+            public enum enumAlertLevel_MostSignificant
             {
+                Undefined = -1,
                 None = 0,
-                Overview_Global_Earthquake = 100,
-                Overview_Global_Tsunami = 110,
-                Overview_Global_Volcano = 120,
-                Overview_Global_Tropical = 130,
-                Overview_UnitedStates_SevereWeather = 150,
-                Overview_UnitedStates_Volcano = 160,
-                Overview_UnitedStates_Landslide = 170,
+                Global_Earthquake = 100,
+                Global_Tsunami = 110,
+                Global_Volcano = 120,
+                Global_Tropical = 130,
+                UnitedStates_SevereWeather = 150,
+                UnitedStates_Volcano = 160,
+                UnitedStates_Landslide = 170,
                 Location_Global_Earthquake = 500,
-                Location_UnitedStates_Weather_Hurricane = 900,
-                Location_UnitedStates_Weather_Tornado_Warning = 901,
-                Location_UnitedStates_Weather_Tornado_Watch = 902,
-                Location_UnitedStates_Weather_Warning = 903,
-                Location_UnitedStates_Weather_ShortTermForecast = 904,
-                Location_UnitedStates_Weather_Watch = 905,
-                Location_UnitedStates_Weather_Other = 906,
-                Location_UnitedStates_Weather_Advisory = 907,
-                Location_UnitedStates_Weather_Statement = 908,
-                Location_UnitedStates_Emergency = 911,
-                Location_UnitedStates_Earthquake = 915,
-                Location_UnitedStates_Fire = 920
+                Location_UnitedStates_NWS_Weather_Statement = 901,
+                Location_UnitedStates_NWS_Weather_Advisory = 902,
+                Location_UnitedStates_NWS_Weather_Severe = 903,
+                Location_UnitedStates_NWS_Weather_Watch = 904,
+                Location_UnitedStates_NWS_Weather_ShortTermForecast = 905,
+                Location_UnitedStates_NWS_Weather_Warning = 906,
+                Location_UnitedStates_NWS_Flood_Other = 907,
+                Location_UnitedStates_NWS_Flood_Warning = 908,
+                Location_UnitedStates_NWS_TropicalStorm_Other = 909,
+                Location_UnitedStates_NWS_TropicalStorm_Warning = 910,
+                Location_UnitedStates_NWS_Hurricane_Other = 911,
+                Location_UnitedStates_NWS_Hurricane_Warning = 912,
+                Location_UnitedStates_NWS_Tornado_Other = 913,
+                Location_UnitedStates_NWS_Tornado_Warning = 914,
+                Location_UnitedStates_NWS_Fire_Other = 915,
+                Location_UnitedStates_NWS_Fire_Warning = 916,
+                Location_UnitedStates_NWS_Volcano_Other = 917,
+                Location_UnitedStates_NWS_Volcano_Warning = 918,
+                Location_UnitedStates_NWS_Tsunami_Other = 919,
+                Location_UnitedStates_NWS_Tsunami_WarningWatch = 920,
+                Location_UnitedStates_NWS_Earthquake_Other = 921,
+                Location_UnitedStates_NWS_Earthquake_Warning = 922,
+                Location_UnitedStates_NWS_Emergency = 923,
+                Location_UnitedStates_Earthquake = 950,
+                Location_UnitedStates_FireOther = 960
             }
 
             public enum enumImageType_Earthquake
@@ -255,6 +345,19 @@ namespace EarthAlerts
 
         public static string g_sPath_EA_ApplicationData = "";
         public static string g_sPath_EA_ApplicationData_Images = "";
+        public static string g_sPath_EA_ApplicationData_Backup = "";
+        public static string g_sPath_EA_ApplicationData_Messages = "";
+        public const string g_sFile_EA_ApplicationData_Messages_SentHistory_Email = "SentHistory_Email.txt";
+        public const string g_sFile_EA_ApplicationData_Messages_SentHistory_Mobile = "SentHistory_Mobile.txt";
+        public static string g_sApplicationData_Messages_SentHistory_Email = "";
+        public static string g_sApplicationData_Messages_SentHistory_Mobile = "";
+
+        public static enumCurrentScreen g_iCurrentScreen = enumCurrentScreen.Unassigned;
+        public static bool g_bApplicationStopping = false;
+        public static bool g_bApplicationExit_RestoredBackupSettingsAndData = false;
+        public static bool g_bIsShowingLegend_ImageViewer = false;
+        public static string g_sTaskbarNotifyWindow_Alerts_Added = "";
+        public static string g_sTaskbarNotifyWindow_Alerts_Displayed = "";
 
         public static System.Diagnostics.FileVersionInfo g_oApplicationInfo = null;
         public static string g_sVersionInfo_EA_Program = "";
@@ -263,7 +366,7 @@ namespace EarthAlerts
         public static OleDbConnection g_oApplicationDatabase_Connection = null;
 
         public static string g_sPath_GoogleEarth = "";
-        public static string g_sPath_GoogleEarth_KML = "";
+        public static string g_sPath_EA_ApplicationData_GoogleEarth = "";
 
         public static IFormatProvider g_oCulture_EnglishUS = new System.Globalization.CultureInfo("en-US", true);
 
@@ -292,7 +395,7 @@ namespace EarthAlerts
                 try
                 {
                     // first, make sure application is not already running
-                    if (ApplicationStartup_IsAlreadyRunning()) { ExitApplication(); return; }
+                    if (ApplicationStartup_IsAlreadyRunning()) { ApplicationExit(); return; }
                     //
                     // set default UI look and feel
                     Application.EnableVisualStyles();
@@ -308,6 +411,9 @@ namespace EarthAlerts
                     // setup data folder and subfolders
                     g_sPath_EA_ApplicationData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\" + g_sApplicationName_Folder + @"\";
                     g_sPath_EA_ApplicationData_Images = g_sPath_EA_ApplicationData + @"images\";
+                    g_sPath_EA_ApplicationData_Backup = g_sPath_EA_ApplicationData + @"backup\";
+                    g_sPath_EA_ApplicationData_Messages = g_sPath_EA_ApplicationData + @"messages\";
+                    g_sPath_EA_ApplicationData_GoogleEarth = g_sPath_EA_ApplicationData + @"GoogleEarth\";
                     //
                     // set working folder
                     Directory.SetCurrentDirectory(g_sPath_EA_ProgramFiles);
@@ -367,7 +473,10 @@ namespace EarthAlerts
                     ApplicationDatabase_Open();
 
                     SplashScreen.ProgressText = "Loading user settings and data...";
-                    USER.LoadData(false);
+                    USER.LoadData();
+                    USER.LoadSettings();
+                    g_sApplicationData_Messages_SentHistory_Email = FileIO_LoadText(g_sPath_EA_ApplicationData_Messages + g_sFile_EA_ApplicationData_Messages_SentHistory_Email);
+                    g_sApplicationData_Messages_SentHistory_Mobile = FileIO_LoadText(g_sPath_EA_ApplicationData_Messages + g_sFile_EA_ApplicationData_Messages_SentHistory_Mobile);
 
                     SplashScreen.ProgressText = "Performing startup tasks...";
                     if (USER.Application_LaunchWhenWindowsStarts) { Registry_Set_ApplicationStartup(true); }
@@ -384,11 +493,11 @@ namespace EarthAlerts
                 }
                 catch (OutOfMemoryException ex)
                 {
-                    HandleTheError("APP - Main (Startup)", ex, true);
+                    HandleTheError("Program - Main (Startup)", ex, true);
                 }
                 catch (Exception ex)
                 {
-                    HandleTheError("APP - Main (Startup)", ex, false);
+                    HandleTheError("Program - Main (Startup)", ex, false);
                 }
             }
 
@@ -398,13 +507,13 @@ namespace EarthAlerts
         /// Shared exit path. It is also called before any startup work when another instance is
         /// running; at that point the paths are still empty and the connection is null.
         /// </summary>
-        public static void ExitApplication()
+        public static void ApplicationExit()
         {
             Cursor.Current = Cursors.WaitCursor;
             
             try
             {
-                if (GoogleEarth_IsInstalled()) { DeleteFilesInFolder(g_sPath_GoogleEarth_KML, ".KML"); DeleteFilesInFolder(g_sPath_GoogleEarth_KML, ".PNG"); }
+                if (GoogleEarth_IsInstalled()) { FileIO_DeleteFilesInFolder(g_sPath_EA_ApplicationData_GoogleEarth, ".KML"); FileIO_DeleteFilesInFolder(g_sPath_EA_ApplicationData_GoogleEarth, ".PNG"); }
 
                 // The database connection is closed before the update helper is launched, so the
                 // database file is not held open by this process when the helper starts.
@@ -432,7 +541,7 @@ namespace EarthAlerts
         /// Errors are never rethrown. When a message is shown and a full update is not in progress,
         /// the auto-update cycle is restarted by switching it off and on.
         /// </summary>
-        public static void HandleTheError(string sLocation, Exception oException, bool bDisplayMessage)
+        public static void HandleTheError(string sLocation, Exception oException, bool bDisplayMessage = false)
         {
             // will handle the error, display a message, and take other necessary steps 
             try
@@ -442,7 +551,7 @@ namespace EarthAlerts
                 if (bDisplayMessage)
                 {
                     System.Windows.Forms.MessageBox.Show("We are very sorry, but an error has occurred..." + g_CRLF + g_CRLF + sError, "Earth Alerts - Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    if (UPDATER.CurrentStatus != UPDATER.enumCurrentStatus.UpdatingAll) { UPDATER.AutoUpdateOFF(); UPDATER.AutoUpdateON(); }
+                    if (UPDATER.Status_CurrentMode != enumStatus_CurrentMode.Updating) { UPDATER.AutoUpdate = enumApplication_AutoUpdate.Off; UPDATER.AutoUpdate = enumApplication_AutoUpdate.On; }
                 }
             }
             catch
@@ -633,7 +742,7 @@ namespace EarthAlerts
             return sResult;
         }
 
-        public static string SubString_ExtractPiece(string sSourceData, string sSearchTagBegin, string sSearchTagEnd, bool bAlsoRemoveSearchTagBegin)
+        public static string SubString_ExtractPiece(string sSourceData, string sSearchTagBegin, string sSearchTagEnd = "", bool bAlsoRemoveSearchTagBegin = true)
         {
             int iBeginTag = 0;
             int iEndTag = 0;
@@ -943,6 +1052,10 @@ namespace EarthAlerts
                     if (!Directory.Exists(g_sPath_EA_ApplicationData_Images)) { try { Directory.CreateDirectory(g_sPath_EA_ApplicationData_Images); } catch { } }
                 }
             }
+            foreach (string sFolder in new string[] { g_sPath_EA_ApplicationData_Backup, g_sPath_EA_ApplicationData_Messages, g_sPath_EA_ApplicationData_GoogleEarth })
+            {
+                if (!Directory.Exists(sFolder)) { try { Directory.CreateDirectory(sFolder); } catch { } }
+            }
             //
             // check user settings file to see if application needed UPGRADE...if so, perform special steps at startup
             string sDataFile = g_sPath_EA_ApplicationData + "User_Settings.xml";
@@ -950,16 +1063,16 @@ namespace EarthAlerts
             {
                 try
                 {
-                    string sData = APP.ReadFromTextFile(sDataFile);
+                    string sData = Program.FileIO_LoadText(sDataFile);
 
                     // check version 97 to version 98
                     if (sData.IndexOf("<CurrentPosition_Worldwide_") >= 0)
                     {
                         g_bApplicationStart_UpgradeDetected_PreviousToVersion2007 = true;
-                        // CreateNew succeeds here because WriteToTextFile deletes the existing
+                        // CreateNew succeeds here because FileIO_WriteToText deletes the existing
                         // file first.
-                        sData = APP.ReadFromTextFile(sDataFile); sData = sData.Replace("Notify_Email_SendAlertType_Worldwide", "Notify_Email_SendAlertType_Global"); APP.WriteToTextFile(sData, sDataFile, FileMode.CreateNew);
-                        sDataFile = g_sPath_EA_ApplicationData + "User_Data.xml"; if (System.IO.File.Exists(sDataFile)) { try { sData = APP.ReadFromTextFile(sDataFile); sData = sData.Replace("USLocation>", "Location_UnitedStates>"); APP.WriteToTextFile(sData, sDataFile, FileMode.CreateNew); } catch { } }
+                        sData = Program.FileIO_LoadText(sDataFile); sData = sData.Replace("Notify_Email_SendAlertType_Worldwide", "Notify_Email_SendAlertType_Global"); Program.FileIO_WriteToText(sData, sDataFile, FileMode.CreateNew);
+                        sDataFile = g_sPath_EA_ApplicationData + "User_Data.xml"; if (System.IO.File.Exists(sDataFile)) { try { sData = Program.FileIO_LoadText(sDataFile); sData = sData.Replace("USLocation>", "Location_UnitedStates>"); Program.FileIO_WriteToText(sData, sDataFile, FileMode.CreateNew); } catch { } }
                     }
                     // END check version 97 to version 98
                 }
@@ -1072,9 +1185,6 @@ namespace EarthAlerts
                         if (System.IO.File.Exists(sValue)) 
                         { 
                             g_sPath_GoogleEarth = sValue;
-                            // Generated KML and icon files go in the application data folder,
-                            // which ExitApplication clears of .KML and .PNG files.
-                            g_sPath_GoogleEarth_KML = g_sPath_EA_ApplicationData;
                         }
                         else
                         {
@@ -1111,29 +1221,29 @@ namespace EarthAlerts
         /// either coordinate is empty. Placeholders are filled by plain text replacement; the name
         /// and description sit inside CDATA and the snippet does not.
         /// </summary>
-        public static void GoogleEarth_Start(string sPlacemarkName, string sSnippet, string sDescription, string sLatitude, string sLongitude)
+        public static void GoogleEarth_CreateData(string sPlacemarkName, string sSnippet, string sDescription, string sLatitude, string sLongitude)
         {
             try
             {
                 if (sLatitude == "" | sLongitude == "") { return; }
 
                 // create KML file
-                string sKMLFilePath = APP.g_sPath_GoogleEarth_KML + @"EA_" + System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + @".KML";
+                string sKMLFilePath = Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_" + System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + @".KML";
                 string sImageFilePath_Description = "";
                 string sImageFilePath_Placemark = "";
                 // SaveImage_ToFile refuses to write unless this flag is set. It is set only around
                 // the icon extraction and cleared again before the KML is built.
-                APP.g_bAllowImagesToBeSavedToFile = true;
+                Program.g_bAllowImagesToBeSavedToFile = true;
                 System.Drawing.Image oImage;
-                if (!System.IO.File.Exists(APP.g_sPath_GoogleEarth_KML + @"EA_Main.png")) { oImage = APP.Get_Image_FromResource(@"EarthAlerts.app_images.Application_Main.png"); APP.SaveImage_ToFile(APP.g_sPath_GoogleEarth_KML + @"EA_Main.png", oImage); }
-                if (!System.IO.File.Exists(APP.g_sPath_GoogleEarth_KML + @"EA_Earthquake.png")) { oImage = APP.Get_Image_FromResource(@"EarthAlerts.app_images.Alert_Earthquake.png"); APP.SaveImage_ToFile(APP.g_sPath_GoogleEarth_KML + @"EA_Earthquake.png", oImage); }
-                if (!System.IO.File.Exists(APP.g_sPath_GoogleEarth_KML + @"EA_Volcano.png")) { oImage = APP.Get_Image_FromResource(@"EarthAlerts.app_images.Alert_Volcano.png"); APP.SaveImage_ToFile(APP.g_sPath_GoogleEarth_KML + @"EA_Volcano.png", oImage); }
-                if (!System.IO.File.Exists(APP.g_sPath_GoogleEarth_KML + @"EA_Main_Small.png")) { oImage = APP.Get_Image_FromResource(@"EarthAlerts.app_images.Application_Main_Small.png"); APP.SaveImage_ToFile(APP.g_sPath_GoogleEarth_KML + @"EA_Main_Small.png", oImage); }
-                sImageFilePath_Description = APP.g_sPath_GoogleEarth_KML + @"EA_Main.png";
-                if (sPlacemarkName.IndexOf("Earthquake") >= 0) { sImageFilePath_Placemark = APP.g_sPath_GoogleEarth_KML + @"EA_Earthquake.png"; }
-                else if (sPlacemarkName.IndexOf("Volcano") >= 0) { sImageFilePath_Placemark = APP.g_sPath_GoogleEarth_KML + @"EA_Volcano.png"; }
-                else { sImageFilePath_Placemark = APP.g_sPath_GoogleEarth_KML + @"EA_Main_Small.png"; }
-                APP.g_bAllowImagesToBeSavedToFile = false;
+                if (!System.IO.File.Exists(Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Main.png")) { oImage = Program.Get_Image_FromResource(@"EarthAlerts.app_images.Application_Main.png"); Program.SaveImage_ToFile(Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Main.png", oImage); }
+                if (!System.IO.File.Exists(Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Earthquake.png")) { oImage = Program.Get_Image_FromResource(@"EarthAlerts.app_images.Alert_Earthquake.png"); Program.SaveImage_ToFile(Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Earthquake.png", oImage); }
+                if (!System.IO.File.Exists(Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Volcano.png")) { oImage = Program.Get_Image_FromResource(@"EarthAlerts.app_images.Alert_Volcano.png"); Program.SaveImage_ToFile(Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Volcano.png", oImage); }
+                if (!System.IO.File.Exists(Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Main_Small.png")) { oImage = Program.Get_Image_FromResource(@"EarthAlerts.app_images.Application_Main_Small.png"); Program.SaveImage_ToFile(Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Main_Small.png", oImage); }
+                sImageFilePath_Description = Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Main.png";
+                if (sPlacemarkName.IndexOf("Earthquake") >= 0) { sImageFilePath_Placemark = Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Earthquake.png"; }
+                else if (sPlacemarkName.IndexOf("Volcano") >= 0) { sImageFilePath_Placemark = Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Volcano.png"; }
+                else { sImageFilePath_Placemark = Program.g_sPath_EA_ApplicationData_GoogleEarth + @"EA_Main_Small.png"; }
+                Program.g_bAllowImagesToBeSavedToFile = false;
                 string sKMLData =
                 "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + g_CRLF +
                 "<kml xmlns=\"http://earth.google.com/kml/2.0\">" + g_CRLF +
@@ -1194,7 +1304,7 @@ namespace EarthAlerts
                 sKMLData = sKMLData.Replace("!TILT!", (sPlacemarkName.IndexOf("Earthquake") >= 0) ? "0" : "70");
                 sKMLData = sKMLData.Replace("!DESCRIPTION_ICON_FILE!", sImageFilePath_Description);
                 sKMLData = sKMLData.Replace("!PLACEMARK_ICON_FILE!", sImageFilePath_Placemark);
-                APP.WriteToTextFile(sKMLData, sKMLFilePath, System.IO.FileMode.CreateNew);
+                Program.FileIO_WriteToText(sKMLData, sKMLFilePath, System.IO.FileMode.CreateNew);
 
                 // start Google Earth and show KML file
                 if (System.IO.File.Exists(sKMLFilePath))
@@ -1208,7 +1318,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                HandleTheError("Application - GoogleEarth_Start", ex, false);
+                HandleTheError("Application - GoogleEarth_CreateData", ex, false);
             }
         }
 
@@ -1223,7 +1333,7 @@ namespace EarthAlerts
             try
             {
                 byte[] oImageByteArray = null;
-                string sImageFormat = APP.SubString_Right(sImageFilePath, 3).ToUpper();
+                string sImageFormat = Program.SubString_Right(sImageFilePath, 3).ToUpper();
                 switch (sImageFormat)
                 {
                     case "GIF":
@@ -1321,7 +1431,7 @@ namespace EarthAlerts
                 if (oResult != null) { return oResult; }
                 
                 // the image on disk is zero bytes, delete it to prevent future attempts to read it
-                DeleteFileIfExists(sImageFile);
+                FileIO_DeleteFileIfExists(sImageFile);
                 return null;
             }
             catch (System.IO.IOException ex)
@@ -1354,7 +1464,7 @@ namespace EarthAlerts
             byte[] oImageDataBytes = null;
             try
             {
-                APP.DeleteFileIfExists(sImageFile);
+                Program.FileIO_DeleteFileIfExists(sImageFile);
                 oWriter = new System.IO.FileStream(sImageFile, System.IO.FileMode.CreateNew, System.IO.FileAccess.Write);
                 oBinaryWriter = new System.IO.BinaryWriter(oWriter);
                 string sImageFormat = SubString_Right(sImageFile, 3).ToUpper();
@@ -1408,7 +1518,7 @@ namespace EarthAlerts
             }
         }
 
-        private static byte[] GetBytes_FromImage(System.Drawing.Image oImage, System.Drawing.Imaging.ImageFormat oImageFormat)
+        internal static byte[] GetBytes_FromImage(System.Drawing.Image oImage, System.Drawing.Imaging.ImageFormat oImageFormat)
         {
             // convert image to byte array
             System.IO.MemoryStream oStream = new System.IO.MemoryStream();
@@ -1450,7 +1560,7 @@ namespace EarthAlerts
             {
                 if (ex.Message.IndexOf("Sound API only supports playing PCM wave files.") >= 0) 
                 { 
-                    int retVal = APP.PlaySound(sPathAndFilename, 0, SND_FILENAME | SND_ASYNC);
+                    int retVal = Program.PlaySound(sPathAndFilename, 0, SND_FILENAME | SND_ASYNC);
                 }
                 else
                 {
@@ -1495,7 +1605,8 @@ namespace EarthAlerts
             try
             {
                 // The Jet database lives in the program folder, next to the exe.
-                string sProviderConnection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + APP.g_sPath_EA_ProgramFiles + m_sAppDatabase_Name + ";Jet OLEDB:Database Password=" + m_sAppDatabase_Password;
+                if (!System.IO.File.Exists(g_sPath_EA_ProgramFiles + m_sAppDatabase_Name)) { return; }
+                string sProviderConnection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.g_sPath_EA_ProgramFiles + m_sAppDatabase_Name + ";Jet OLEDB:Database Password=" + m_sAppDatabase_Password;
                 g_oApplicationDatabase_Connection = new OleDbConnection(sProviderConnection);
                 g_oApplicationDatabase_Connection.Open();
 
@@ -1533,7 +1644,7 @@ namespace EarthAlerts
         /// Returns "" on any failure, so a missing file and an empty file look the same to the
         /// caller.
         /// </summary>
-        public static string ReadFromTextFile(string sFile)
+        public static string FileIO_LoadText(string sFile)
         {
             //This function will read data from a text file
             string sDataReadFromTextFile = "";
@@ -1547,19 +1658,19 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                HandleTheError("Application - ReadFromTextFile", ex, false);
+                HandleTheError("Application - FileIO_LoadText", ex, false);
             }
             return sDataReadFromTextFile;
         }
 
-        public static void WriteToTextFile(string sDataToWrite, string sFile, System.IO.FileMode oFileMode)
+        public static void FileIO_WriteToText(string sDataToWrite, string sFile, System.IO.FileMode oFileMode)
         {
             //This function will write the passed data in to a text file
             try
             {
                 // Deleting first lets FileMode.CreateNew succeed when the file already exists.
                 // Append mode keeps the existing content.
-                if (oFileMode != System.IO.FileMode.Append) { APP.DeleteFileIfExists(sFile); }
+                if (oFileMode != System.IO.FileMode.Append) { Program.FileIO_DeleteFileIfExists(sFile); }
                 System.IO.FileStream oWriter = new System.IO.FileStream(sFile, oFileMode, System.IO.FileAccess.Write);
                 System.IO.StreamWriter oStreamWriter = new System.IO.StreamWriter(oWriter);
                 oStreamWriter.Write(sDataToWrite);
@@ -1569,7 +1680,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                HandleTheError("Application - WriteToTextFile", ex, false);
+                HandleTheError("Application - FileIO_WriteToText", ex, false);
             }
         }
 
@@ -1578,7 +1689,7 @@ namespace EarthAlerts
         /// case (for example ".KML"). An empty sFileType deletes every file. sDirectory must end
         /// with a backslash. Top-level files only, and each failed delete is skipped.
         /// </summary>
-        public static void DeleteFilesInFolder(string sDirectory, string sFileType)
+        public static void FileIO_DeleteFilesInFolder(string sDirectory, string sFileType)
         {
             try
             {
@@ -1605,11 +1716,11 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                HandleTheError("Application - DeleteFilesInFolder", ex, false);
+                HandleTheError("Application - FileIO_DeleteFilesInFolder", ex, false);
             }
         }
 
-        public static void DeleteFileIfExists(string sFile)
+        public static void FileIO_DeleteFileIfExists(string sFile)
         {
             // deletes a file
             try
@@ -1621,7 +1732,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                HandleTheError("Application - DeleteFileIfExists", ex, false);
+                HandleTheError("Application - FileIO_DeleteFileIfExists", ex, false);
             }
         }
 
@@ -1629,7 +1740,7 @@ namespace EarthAlerts
         /// Returns the surface distance, floored to whole miles or kilometres. Inputs are decimal
         /// degrees. Any unit other than the two enum members returns 0, and so does any exception.
         /// </summary>
-        public static int Calculate_GreatCircleFormula(double dLocation1_Latitude, double dLocation1_Longitude, double dLocation2_Latitude, double dLocation2_Longitude, APP.enumDistanceMeasurement iDistanceType)
+        public static int Calculate_GreatCircleFormula(double dLocation1_Latitude, double dLocation1_Longitude, double dLocation2_Latitude, double dLocation2_Longitude, Program.enumDistanceMeasurement iDistanceType)
         {
             int iDistance = 0;
             try
@@ -1697,6 +1808,143 @@ namespace EarthAlerts
                 dResult = 0;
             }
             return dResult;
+        }
+
+        /// <summary>
+        /// Saves an image whatever g_bAllowImagesToBeSavedToFile holds; the flag is put back after.
+        /// </summary>
+        public static bool WriteToFile_Image(string sImageFile, System.Drawing.Image oImage)
+        {
+            bool bAllowImagesToBeSavedToFile = g_bAllowImagesToBeSavedToFile;
+            g_bAllowImagesToBeSavedToFile = true;
+            bool bResult = SaveImage_ToFile(sImageFile, oImage);
+            g_bAllowImagesToBeSavedToFile = bAllowImagesToBeSavedToFile;
+            return bResult;
+        }
+
+        public static string ReplaceFirstOccurrence(string sSource, string sToFind, string sToReplace)
+        {
+            return ReplaceByCount(sSource, sToFind, sToReplace, 1);
+        }
+
+        /// <summary>
+        /// Turns the numeric character references left in the text (&amp;#xHH; and &amp;#NNN;) into
+        /// their characters.
+        /// </summary>
+        public static string ReplaceExtendedCharactersHTML(string sRawData)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(sRawData, "&#(x[0-9A-Fa-f]{1,6}|[0-9]{1,7});", m =>
+                char.ConvertFromUtf32(m.Groups[1].Value.StartsWith("x") ? Convert.ToInt32(m.Groups[1].Value.Substring(1), 16) : int.Parse(m.Groups[1].Value)));
+        }
+
+        public static int LevenshteinDistance_Compute(string sSource, string sTarget)
+        {
+            int[,] aDistance = new int[sSource.Length + 1, sTarget.Length + 1];
+            for (int i = 0; i <= sSource.Length; i++) { aDistance[i, 0] = i; }
+            for (int j = 0; j <= sTarget.Length; j++) { aDistance[0, j] = j; }
+            for (int i = 1; i <= sSource.Length; i++)
+            {
+                for (int j = 1; j <= sTarget.Length; j++)
+                {
+                    int iCost = (sSource[i - 1] == sTarget[j - 1]) ? 0 : 1;
+                    aDistance[i, j] = System.Math.Min(System.Math.Min(aDistance[i - 1, j] + 1, aDistance[i, j - 1] + 1), aDistance[i - 1, j - 1] + iCost);
+                }
+            }
+            return aDistance[sSource.Length, sTarget.Length];
+        }
+
+        /// <summary>
+        /// Extracts the .kml held in a compressed .kmz in sFolder as a .kml of the same base name.
+        /// </summary>
+        public static void FileIO_ExtractFromCompressed(string sFolder, string sCompressedFile)
+        {
+            try
+            {
+                using (System.IO.Compression.ZipArchive oArchive = System.IO.Compression.ZipFile.OpenRead(sFolder + sCompressedFile))
+                {
+                    foreach (System.IO.Compression.ZipArchiveEntry oEntry in oArchive.Entries)
+                    {
+                        if (oEntry.Name.ToUpper().EndsWith(".KML"))
+                        {
+                            string sFile = sFolder + System.IO.Path.GetFileNameWithoutExtension(sCompressedFile) + ".kml";
+                            FileIO_DeleteFileIfExists(sFile);
+                            System.IO.Compression.ZipFileExtensions.ExtractToFile(oEntry, sFile);
+                            break;
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                HandleTheError("Application - FileIO_ExtractFromCompressed", ex, false);
+            }
+        }
+
+        /// <summary>
+        /// Downloads a KML/KMZ file into the Google Earth data folder, then opens it in the viewer
+        /// when asked to.
+        /// </summary>
+        public static void GoogleEarth_DownloadData_LaunchApp(string sURL, string sLocalFile, bool bLaunchApp = false)
+        {
+            try
+            {
+                FileIO_DeleteFileIfExists(g_sPath_EA_ApplicationData_GoogleEarth + sLocalFile);
+                using (WebClient oWebClient = new WebClient())
+                {
+                    oWebClient.DownloadFile(sURL, g_sPath_EA_ApplicationData_GoogleEarth + sLocalFile);
+                }
+                if (bLaunchApp) { GoogleEarth_Launch(sLocalFile); }
+            }
+            catch (Exception ex)
+            {
+                HandleTheError("Application - GoogleEarth_DownloadData_LaunchApp", ex, false);
+            }
+        }
+
+        /// <summary>
+        /// Opens a file of the Google Earth data folder in the viewer.
+        /// </summary>
+        public static void GoogleEarth_Launch(string sLocalFile)
+        {
+            try
+            {
+                if (GoogleEarth_IsInstalled() && System.IO.File.Exists(g_sPath_EA_ApplicationData_GoogleEarth + sLocalFile))
+                {
+                    System.Diagnostics.ProcessStartInfo oStartInfo = new System.Diagnostics.ProcessStartInfo();
+                    oStartInfo.FileName = g_sPath_GoogleEarth;
+                    oStartInfo.Arguments = "\"" + g_sPath_EA_ApplicationData_GoogleEarth + sLocalFile + "\"";
+                    oStartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                    System.Diagnostics.Process.Start(oStartInfo);
+                }
+            }
+            catch (Exception ex)
+            {
+                HandleTheError("Application - GoogleEarth_Launch", ex, false);
+            }
+        }
+
+        /// <summary>
+        /// Waits (at most 30 seconds) until a running viewer is idle, so a second file opened after
+        /// it goes into the same window.
+        /// </summary>
+        public static void GoogleEarth_WaitForIdle()
+        {
+            try
+            {
+                foreach (System.Diagnostics.Process oProcess in System.Diagnostics.Process.GetProcessesByName(System.IO.Path.GetFileNameWithoutExtension(g_sPath_GoogleEarth)))
+                {
+                    oProcess.WaitForInputIdle(30000);
+                }
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Sends through the SMTP server of the user's settings.
+        /// </summary>
+        public static string SendEmail(string sRecipient, string sSender, string sSubject, string sMessageBody, string sAttachFile, bool bBodyFormatHTML)
+        {
+            return SendEmail(USER.Notify_EmailMobile_SMTP_Server, USER.Notify_EmailMobile_SMTP_Port, USER.Notify_EmailMobile_SMTP_EnableSSL, USER.Notify_EmailMobile_SMTP_UserName, USER.Notify_EmailMobile_SMTP_Password, sRecipient, sSender, sSubject, sMessageBody, sAttachFile, bBodyFormatHTML);
         }
     }
 }

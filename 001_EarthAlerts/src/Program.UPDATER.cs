@@ -170,7 +170,7 @@ namespace EarthAlerts
       /// <param name="sURL">Complete URL</param>
       /// <param name="bIgnoreRetrievalErrors">true/false</param>
       /// <remarks>Returns Empty String if there is an error.</remarks>
-      public static string Utility_Download_HTML(string sURL, int iTimeoutInSeconds, bool bIgnoreRetrievalErrors)
+      public static string Utility_Download_HTML(string sURL, int iTimeoutInSeconds = 30, bool bIgnoreRetrievalErrors = false)
       {
          // Downloads are skipped while updating is stopped or the connection is marked as lost.
          // The same check is repeated after each blocking step so that a stop takes effect
@@ -296,7 +296,7 @@ namespace EarthAlerts
       /// Returns an RSS feed.
       /// </summary>
       /// <param name="sURL">Complete URL</param>
-      private static FeedRSS Utility_Download_FeedRSS(string sURL, int iTimeoutInSeconds)
+      private static FeedRSS Utility_Download_FeedRSS(string sURL, int iTimeoutInSeconds = 30)
       {
          // Stays default (no feed) when the mode check returns early or the read fails. Callers
          // must allow for that value.
@@ -330,7 +330,7 @@ namespace EarthAlerts
       /// </summary>
       /// <param name="sURL">Complete URL</param>
       /// <remarks>Returns an empty feed if there is an error.</remarks>
-      private static SyndicationFeed Utility_Download_FeedATOM(string sURL, int iTimeoutInSeconds)
+      private static SyndicationFeed Utility_Download_FeedATOM(string sURL, int iTimeoutInSeconds = 30)
       {
          SyndicationFeed sContents;
 

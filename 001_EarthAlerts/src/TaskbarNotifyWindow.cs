@@ -269,11 +269,11 @@ namespace EarthAlerts
             //
             // Initialize popper window constant title and version text
             //
-            m_sTitle = EarthAlerts.APP.g_oApplicationInfo.FileDescription;
+            m_sTitle = EarthAlerts.Program.g_oApplicationInfo.FileDescription;
             // Fixed boxes for the title, version and update notice. Their places do not depend on
             // how many items are listed.
             m_rectangle_Title = new Rectangle(35, 2, 200, 25);
-            m_sVersion = "Version " + EarthAlerts.APP.g_oApplicationInfo.ProductMajorPart.ToString() + "." + EarthAlerts.APP.g_oApplicationInfo.ProductMinorPart.ToString() + "." + EarthAlerts.APP.g_oApplicationInfo.ProductBuildPart.ToString();
+            m_sVersion = "Version " + EarthAlerts.Program.g_oApplicationInfo.ProductMajorPart.ToString() + "." + EarthAlerts.Program.g_oApplicationInfo.ProductMinorPart.ToString() + "." + EarthAlerts.Program.g_oApplicationInfo.ProductBuildPart.ToString();
             m_rectangle_Version = new Rectangle(36, 14, 200, 25);
             m_rectangle_UpdateAvailableLink = new Rectangle(155, 7, 200, 25);
         }
@@ -320,12 +320,12 @@ namespace EarthAlerts
                 if (m_bUpdateAvailable)
                 {
                     // The text holds a line break, so the notice draws as two lines.
-                    m_sUpdateAvailableLink = "Update available" + EarthAlerts.APP.g_LF + EarthAlerts.APP.ApplicationUpdateVersionNumber;
+                    m_sUpdateAvailableLink = "Update available" + EarthAlerts.Program.g_LF + EarthAlerts.Program.ApplicationUpdateVersionNumber;
                     // Requires StartIt to have run, since the instance is used without a null
                     // check. This uses the "00" background, which has room for the update notice.
                     // A later AddToList swaps in the count-based background.
-                    m_oTaskbarNotifyWindow.SetBackgroundBitmap(new System.Drawing.Bitmap(EarthAlerts.APP.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_Background00.bmp")), Color.FromArgb(255, 0, 255));
-                    m_oTaskbarNotifyWindow.SetCloseBitmap(new System.Drawing.Bitmap(EarthAlerts.APP.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_CloseButton.bmp")), Color.FromArgb(255, 0, 255), new System.Drawing.Point(280,8));
+                    m_oTaskbarNotifyWindow.SetBackgroundBitmap(new System.Drawing.Bitmap(EarthAlerts.Program.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_Background00.bmp")), Color.FromArgb(255, 0, 255));
+                    m_oTaskbarNotifyWindow.SetCloseBitmap(new System.Drawing.Bitmap(EarthAlerts.Program.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_CloseButton.bmp")), Color.FromArgb(255, 0, 255), new System.Drawing.Point(280,8));
                 }
                 else
                 {
@@ -430,7 +430,7 @@ namespace EarthAlerts
                 sAlertName = sAlertName.Replace("&&", "&");
                 // Every stored alert name ends with g_LF. The line counts below rely on that, and
                 // so does the "!= \"\"" test for whether a slot is used.
-                sAlertName = sAlertName + EarthAlerts.APP.g_LF;
+                sAlertName = sAlertName + EarthAlerts.Program.g_LF;
                 // increment total count
                 m_iTotalCount += 1;
                 // Slots fill in call order, 1 to 4. A fifth call still raises m_iTotalCount but
@@ -551,10 +551,10 @@ namespace EarthAlerts
                 // "NotifyPopper_Background03.bmp". Pure magenta pixels are cut out of the window
                 // shape. This replaces any background the UpdateAvailable setter chose, so
                 // whichever of the two runs last decides the bitmap.
-                m_oTaskbarNotifyWindow.SetBackgroundBitmap(new System.Drawing.Bitmap(EarthAlerts.APP.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_Background" + m_iTotalCount.ToString("00") + ".bmp")), Color.FromArgb(255, 0, 255));
+                m_oTaskbarNotifyWindow.SetBackgroundBitmap(new System.Drawing.Bitmap(EarthAlerts.Program.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_Background" + m_iTotalCount.ToString("00") + ".bmp")), Color.FromArgb(255, 0, 255));
                 // Must follow SetBackgroundBitmap, because SetCloseBitmap places the button from
                 // the form width that call has just set.
-                m_oTaskbarNotifyWindow.SetCloseBitmap(new System.Drawing.Bitmap(EarthAlerts.APP.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_CloseButton.bmp")), Color.FromArgb(255, 0, 255), new System.Drawing.Point(280,8));
+                m_oTaskbarNotifyWindow.SetCloseBitmap(new System.Drawing.Bitmap(EarthAlerts.Program.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_CloseButton.bmp")), Color.FromArgb(255, 0, 255), new System.Drawing.Point(280,8));
 
                 // Becomes true only when the fourth slot has been filled. InitializeIt is the only
                 // place it is cleared.
@@ -564,7 +564,7 @@ namespace EarthAlerts
             }
             catch (Exception oException)
             {                
-                EarthAlerts.APP.HandleTheError("frmTaskbarNotify - AddToList", oException, false);
+                EarthAlerts.Program.HandleTheError("frmTaskbarNotify - AddToList", oException, false);
             }
         }
 
@@ -734,7 +734,7 @@ namespace EarthAlerts
                 if (!m_bSelectionClicked)
                 {
                     // frees memory that WindowsOS
-                    EarthAlerts.APP.FlushMemory();
+                    EarthAlerts.Program.FlushMemory();
                 }
                 // Both timers stop here. Only ShowStuff in the Hidden state starts them again,
                 // which also restarts the fader count.
@@ -1078,7 +1078,7 @@ namespace EarthAlerts
             }
             catch (Exception oExceptionClass)
             {
-                EarthAlerts.APP.HandleTheError("frmTaskbarNotify - CalculateMouseRectangles", oExceptionClass, false);
+                EarthAlerts.Program.HandleTheError("frmTaskbarNotify - CalculateMouseRectangles", oExceptionClass, false);
             }
         }
         // -------------
@@ -1199,7 +1199,7 @@ namespace EarthAlerts
             }
             catch (Exception oException)
             {
-                EarthAlerts.APP.HandleTheError("frmTaskbarNotify - OnTimerMain_Elapsed", oException, false);
+                EarthAlerts.Program.HandleTheError("frmTaskbarNotify - OnTimerMain_Elapsed", oException, false);
             }
         }
         // ---------------------
@@ -1236,7 +1236,7 @@ namespace EarthAlerts
             }
             catch (Exception oException)
             {
-                EarthAlerts.APP.HandleTheError("frmTaskbarNotify - OnTimerFader_Elapsed", oException, false);
+                EarthAlerts.Program.HandleTheError("frmTaskbarNotify - OnTimerFader_Elapsed", oException, false);
             }
         }
         #endregion

@@ -800,7 +800,7 @@ namespace EarthAlerts
 						// EMERGENCY
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Emergency)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Emergency)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -812,7 +812,7 @@ namespace EarthAlerts
 						// TSUNAMI WARNING - Tsunami Warning, Tsunami Watch (alert level 20)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Tsunami_WarningWatch)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Tsunami_WarningWatch)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -824,7 +824,7 @@ namespace EarthAlerts
 						// NWS EARTHQUAKE WARNING - Earthquake Warning (alert level 22)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Earthquake_Warning)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Earthquake_Warning)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -836,7 +836,7 @@ namespace EarthAlerts
 						// VOLCANO WARNING - Volcano Warning (alert level 18)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Volcano_Warning)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Volcano_Warning)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -848,7 +848,7 @@ namespace EarthAlerts
 						// TORNADO WARNING - Tornado Warning (alert level 14)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Tornado_Warning)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Tornado_Warning)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -860,7 +860,7 @@ namespace EarthAlerts
 						// HURRICANE WARNING - Hurricane Warning (alert level 12)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Hurricane_Warning)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Hurricane_Warning)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -872,7 +872,7 @@ namespace EarthAlerts
 						// TSUNAMI - Everything else (alert level 19)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Tsunami_Other)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Tsunami_Other)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -884,7 +884,7 @@ namespace EarthAlerts
 						// EARTHQUAKE - Everything else (alert level 21)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Earthquake_Other)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Earthquake_Other)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -896,7 +896,7 @@ namespace EarthAlerts
 						// TROPICAL STORM WARNING - Tropical Storm Warning (alert level 10)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_TropicalStorm_Warning)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_TropicalStorm_Warning)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -908,7 +908,7 @@ namespace EarthAlerts
 						// FLOOD WARNING - Flood Warning (alert level 8)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Flood_Warning)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Flood_Warning)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -920,7 +920,7 @@ namespace EarthAlerts
 						// WEATHER WARNING - Dust Storm/Blizzard/Wind Chill/Dense Fog, etc. Warning (alert level 6)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Warning)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Warning)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -932,7 +932,7 @@ namespace EarthAlerts
 						// FIRE WARNING - Red Flag Warning (alert level 16)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Fire_Warning)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Fire_Warning)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -944,7 +944,7 @@ namespace EarthAlerts
 						// TORNADO - Everything else (alert level 13)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Tornado_Other)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Tornado_Other)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -956,7 +956,7 @@ namespace EarthAlerts
 						// HURRICANE WARNING - Everything else (alert level 11)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Hurricane_Other)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Hurricane_Other)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -968,7 +968,7 @@ namespace EarthAlerts
 						// TROPICAL STORM WARNING - Everything else (alert level 9)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_TropicalStorm_Other)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_TropicalStorm_Other)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -980,7 +980,7 @@ namespace EarthAlerts
 						// WEATHER SHORT TERM FORECAST - Marine Forecast/Beach Forecast/Flood Watch/Dust Storm Advisory/Blizzard Advisory/Wind Chill Advisory/Dense Fog Advisory, etc. (alert level 5)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_ShortTermForecast)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_ShortTermForecast)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -992,7 +992,7 @@ namespace EarthAlerts
 						// FLOOD STATEMENT - Flood Statement (alert level 7)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Flood_Other)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Flood_Other)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -1004,7 +1004,7 @@ namespace EarthAlerts
 						// WEATHER WATCH - Tornado Watch/Tsunami Watch/Flood Watch/Dust Storm Watch/Blizzard Watch/Wind Chill Watch/Dense Fog Watch, etc. (alert level 4)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Watch)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Watch)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -1016,7 +1016,7 @@ namespace EarthAlerts
 						// WEATHER SEVERE - Severe Thunderstorm Warning/Watch (alert level 3)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Severe)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Severe)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -1028,7 +1028,7 @@ namespace EarthAlerts
 						// VOLCANO WARNING - Everything else (alert level 17)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Volcano_Other)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Volcano_Other)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -1040,7 +1040,7 @@ namespace EarthAlerts
 						// FIRE WARNING - Everything else (alert level 15)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Fire_Other)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Fire_Other)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -1052,7 +1052,7 @@ namespace EarthAlerts
 						// WEATHER ADVISORY - Wind Advisory, etc. (alert level 2)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Advisory)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Advisory)
 							{
 								sAlertName = sAlertNames[i];
 								break;
@@ -1064,7 +1064,7 @@ namespace EarthAlerts
 						// WEATHER STATEMENT - Marine Weather Statement, etc. (alert level 1)
 						for (int i = 0; i <= sAlertNames.Length - 1; i++)
 						{
-							if (Program.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Statement)
+							if (UPDATER.Get_Locations_UnitedStates_Weather_AlertLevelFromName(sAlertNames[i]) == Program.enumAlertLevel_NationalWeatherService.Alert_Weather_Statement)
 							{
 								sAlertName = sAlertNames[i];
 								break;

@@ -26,9 +26,9 @@ namespace EarthAlerts
                     // including "___"; otherwise the rest of the data after the line feed is one
                     // section.
                     if (sData.Contains("___"))
-                        sSection = Program.SubString_ExtractPiece(input: sData, sStart: Program.g_LF, sStop: "___", bStopIfNotFound: false) + "___";
+                        sSection = Program.SubString_ExtractPiece(sData, Program.g_LF, "___", false) + "___";
                     else
-                        sSection = Program.SubString_ExtractPiece(input: sData, sStart: Program.g_LF, sStop: "", bStopIfNotFound: false);
+                        sSection = Program.SubString_ExtractPiece(sData, Program.g_LF, "", false);
 
                     // Replace removes every identical copy of the section, so duplicate sections
                     // count once. If the extracted section holds no marker and cannot be removed,
@@ -44,7 +44,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Get_UnitedStates_Volcano_ActiveAlertsCount", ex, false);
+                Program.HandleTheError("UPDATER - Get_UnitedStates_Volcano_ActiveAlertsCount", ex, false);
             }
 
             return iAlerts;
@@ -70,7 +70,7 @@ namespace EarthAlerts
                 // counted.
                 while (true)
                 {
-                    sSection = Program.SubString_ExtractPiece(input: sData, sStart: Program.g_LF, sStop: "___", bStopIfNotFound: false);
+                    sSection = Program.SubString_ExtractPiece(sData, Program.g_LF, "___", false);
                     if (sSection.Length == 0)
                         break;
 
@@ -78,9 +78,9 @@ namespace EarthAlerts
                     // Fire events are keyed as "state|first line of the section", so the same fire
                     // listed under two locations of one state counts once when duplicate checking
                     // is on.
-                    sLocationName = sStateCode + "|" + Program.SubString_ExtractPiece(input: sSection, sStart: Program.g_LF, sStop: Program.g_LF + Program.g_LF);
-                    sStatus = Program.SubString_ExtractPiece(input: sSection, sStart: "STATUS:", sStop: Program.g_LF + Program.g_LF, bStopIfNotFound: false).ToUpper();
-                    sUpdated = Program.SubString_ExtractPiece(input: sSection, sStart: "UPDATED:" + Program.g_TAB, sStop: Program.g_LF).ToUpper();
+                    sLocationName = sStateCode + "|" + Program.SubString_ExtractPiece(sSection, Program.g_LF, Program.g_LF + Program.g_LF);
+                    sStatus = Program.SubString_ExtractPiece(sSection, "STATUS:", Program.g_LF + Program.g_LF, false).ToUpper();
+                    sUpdated = Program.SubString_ExtractPiece(sSection, "UPDATED:" + Program.g_TAB, Program.g_LF).ToUpper();
 
                     // A NEW fire always counts; an ONGOING fire counts only while its UPDATED line
                     // carries no " AGO)" suffix.
@@ -102,7 +102,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Get_Locations_UnitedStates_FireOther_ActiveAlertsCount", ex, false);
+                Program.HandleTheError("UPDATER - Get_Locations_UnitedStates_FireOther_ActiveAlertsCount", ex, false);
             }
 
             return iAlerts;
@@ -127,10 +127,10 @@ namespace EarthAlerts
                 {
                     // Only the text between the first "[" and "]" is scanned, and each "{...}"
                     // object inside it is taken and removed in turn.
-                    sHTML = Program.SubString_ExtractPiece(input: sHTML, sStart: "[", sStop: "]");
+                    sHTML = Program.SubString_ExtractPiece(sHTML, "[", "]");
                     while (true)
                     {
-                        sLocationInfo = Program.SubString_ExtractPiece(input: sHTML, sStart: "{", sStop: "}", bStopIfNotFound: false);
+                        sLocationInfo = Program.SubString_ExtractPiece(sHTML, "{", "}", false);
                         if (sLocationInfo.Length == 0)
                             break;
 
@@ -142,8 +142,8 @@ namespace EarthAlerts
                         // search path instead.
                         if (!sLocationInfo.Contains("\"c\": \"US\""))
                         {
-                            sLocationName = Program.SubString_ExtractPiece(input: sLocationInfo, sStart: "\"name\": \"", sStop: "\"");
-                            sLocationID = Program.SubString_ExtractPiece(input: sLocationInfo, sStart: "\"zmw\": \"", sStop: "\"");
+                            sLocationName = Program.SubString_ExtractPiece(sLocationInfo, "\"name\": \"", "\"");
+                            sLocationID = Program.SubString_ExtractPiece(sLocationInfo, "\"zmw\": \"", "\"");
                             // Ids already listed are skipped, and the id "99999" is never listed.
                             if (!str_return.Contains(sLocationID))
                             {
@@ -160,8 +160,8 @@ namespace EarthAlerts
 
                     // Dropping the trailing line feed lets the following check read "no line feed"
                     // as "exactly one entry".
-                    if (Program.SubString_Right(input: str_return, numberOfCharacters: 1) == Program.g_LF)
-                        str_return = Program.SubString_Left(input: str_return, numberOfCharacters: str_return.Length - 1);
+                    if (Program.SubString_Right(str_return, 1) == Program.g_LF)
+                        str_return = Program.SubString_Left(str_return, str_return.Length - 1);
 
                     // When nothing was added, str_return still holds "<NO MATCHES FOUND>" and has
                     // no "|", so sLocation[1] throws and the catch returns that same text.
@@ -174,7 +174,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Locations_Global_Search", ex, false);
+                Program.HandleTheError("UPDATER - Locations_Global_Search", ex, false);
                 str_return = "<NO MATCHES FOUND>";
             }
 
@@ -198,8 +198,8 @@ namespace EarthAlerts
 
                 // The name must look like "Place, Country". Without ", " IndexOf is -1 and both
                 // parts come out empty, so the method returns the error.
-                sPlaceName = Program.SubString_Left(input: sLocationName, numberOfCharacters: sLocationName.IndexOf(", ")).Trim();
-                sCountry = Program.SubString_ExtractPiece(input: sLocationName, sStart: ", ");
+                sPlaceName = Program.SubString_Left(sLocationName, sLocationName.IndexOf(", ")).Trim();
+                sCountry = Program.SubString_ExtractPiece(sLocationName, ", ");
                 if (sPlaceName.Length == 0 | sCountry.Length == 0)
                     return "ERROR: Could not retrieve Place Name and/or Country Name values";
 
@@ -227,8 +227,8 @@ namespace EarthAlerts
                     sTimeZoneCode = sTimeZoneCode.ToUpper();
                 else
                 {
-                    sTimeZoneCode = Program.ProperCase(input: sTimeZoneCode, sDelimiter: "/");
-                    sTimeZoneCode = Program.ProperCase(input: sTimeZoneCode, sDelimiter: " ");
+                    sTimeZoneCode = Program.ProperCase(sTimeZoneCode, "/");
+                    sTimeZoneCode = Program.ProperCase(sTimeZoneCode, " ");
                 }
 
                 if (sPlaceName.Length > 0 & sCountry.Length > 0 & sLatitude.Length > 0 & sLongitude.Length > 0)
@@ -236,7 +236,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Locations_Global_LocationAttributes_New_Download", ex, false);
+                Program.HandleTheError("UPDATER - Locations_Global_LocationAttributes_New_Download", ex, false);
                 str_return = "";
             }
 
@@ -259,7 +259,7 @@ namespace EarthAlerts
                 string sData = "", sLocationInfo = "", sURL, sRawHTML, sLocationURL, sLocationName, sPlaceName, sStateCode;
 
                 sURL = m_sURL_Weather_NWS_Locations_UnitedStates_Search.Replace(oldValue: "<QUERY>", newValue: sSearchCriteria);
-                sRawHTML = Utility_Download_HTML(sURL: sURL, iTimeOut: 30);
+                sRawHTML = Utility_Download_HTML(sURL: sURL, iTimeoutInSeconds: 30);
                 if (sRawHTML.Length <= 0)
                     return str_return;
 
@@ -295,8 +295,8 @@ namespace EarthAlerts
                             // The value is taken as "City ST": the last 2 characters are the state
                             // and the 3 before them, the space and the state, are cut off the
                             // city.
-                            sCity = Program.SubString_Left(input: sLocationInfo, numberOfCharacters: sLocationInfo.Length - 3);
-                            sState = Program.SubString_Right(input: sLocationInfo, numberOfCharacters: 2);
+                            sCity = Program.SubString_Left(sLocationInfo, sLocationInfo.Length - 3);
+                            sState = Program.SubString_Right(sLocationInfo, 2);
                         }
                     }
                     else
@@ -304,9 +304,9 @@ namespace EarthAlerts
                         sData = "forecast.weather.gov/MapClick.php?CityName=";
                         if (sRawHTML.Contains(sData))
                         {
-                            sLocationInfo = Program.SubString_ExtractPiece(input: sRawHTML, sStart: sData, sStop: "&site=", bStopIfNotFound: false).Replace("+", " ");
-                            sCity = Program.SubString_ExtractPiece(input: sLocationInfo, sStart: sData, sStop: "&state=");
-                            sState = Program.SubString_ExtractPiece(input: sLocationInfo, sStart: "&state=");
+                            sLocationInfo = Program.SubString_ExtractPiece(sRawHTML, sData, "&site=", false).Replace("+", " ");
+                            sCity = Program.SubString_ExtractPiece(sLocationInfo, sData, "&state=");
+                            sState = Program.SubString_ExtractPiece(sLocationInfo, "&state=");
                         }
                     }
 
@@ -317,13 +317,13 @@ namespace EarthAlerts
                 {
                     // Only the results table that starts at the first MapClick link is scanned for
                     // anchors.
-                    sRawHTML = Program.SubString_ExtractPiece(sRawHTML, sStart: "<a href=\"https://forecast.weather.gov/MapClick.php?", sStop: "</table>", bStopIfNotFound: false);
+                    sRawHTML = Program.SubString_ExtractPiece(sRawHTML, "<a href=\"https://forecast.weather.gov/MapClick.php?", "</table>", false);
                     sData = "<a href=\"";
 
                     string[] saLocationRecords = null;
                     while (true)
                     {
-                        sLocationInfo = Program.SubString_ExtractPiece(input: sRawHTML, sStart: sData, sStop: "</a>");
+                        sLocationInfo = Program.SubString_ExtractPiece(sRawHTML, sData, "</a>");
                         if (sLocationInfo.Length == 0)
                             break;
 
@@ -331,7 +331,7 @@ namespace EarthAlerts
                         // The anchor is removed from the remaining HTML so the next pass finds the
                         // following one.
                         sRawHTML = sRawHTML.Replace(sLocationInfo, "");
-                        sLocationName = Program.SubString_ExtractPiece(input: sLocationInfo, sStart: "\">", sStop: "</a>").Trim();
+                        sLocationName = Program.SubString_ExtractPiece(sLocationInfo, "\">", "</a>").Trim();
                         if (sLocationName.Length > 0)
                         {
                             // The replaces are applied in order, so runs of up to 7 spaces shrink
@@ -339,7 +339,7 @@ namespace EarthAlerts
                             sLocationName = sLocationName.Replace("   ", " ");
                             sLocationName = sLocationName.Replace("   ", " ");
                             sLocationName = sLocationName.Replace("  ", " ");
-                            sLocationURL = Program.SubString_ExtractPiece(input: sLocationInfo, sStart: sData, sStop: "\">");
+                            sLocationURL = Program.SubString_ExtractPiece(sLocationInfo, sData, "\">");
                             // str_return holds the URLs already seen for now, which stops
                             // duplicates. It is reset below before the real result is built.
                             if (!str_return.Contains(sLocationURL))
@@ -365,8 +365,8 @@ namespace EarthAlerts
                         }
                     }
 
-                    if (Program.SubString_Right(input: str_return, numberOfCharacters: 1) == Program.g_LF)
-                        str_return = Program.SubString_Left(input: str_return, numberOfCharacters: str_return.Length - 1);
+                    if (Program.SubString_Right(str_return, 1) == Program.g_LF)
+                        str_return = Program.SubString_Left(str_return, str_return.Length - 1);
 
                     if (!str_return.Contains(Program.g_LF))
                     {
@@ -379,7 +379,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Locations_UnitedStates_Search", ex, false);
+                Program.HandleTheError("UPDATER - Locations_UnitedStates_Search", ex, false);
                 str_return = "<NO MATCHES FOUND>";
             }
 
@@ -417,18 +417,18 @@ namespace EarthAlerts
                 // geocoder's locality lookup further down.
                 if (sLocationName.Contains(" ("))
                 {
-                    sLocalityName = Program.SubString_ExtractPiece(input: sLocationName, sStart: " (", sStop: ")");
+                    sLocalityName = Program.SubString_ExtractPiece(sLocationName, " (", ")");
                     if (sLocalityName.EndsWith(" County"))
                         sLocalityName = sLocalityName.Replace(oldValue: " County", newValue: "");
                     if (sLocalityName.EndsWith(" Parish"))
                         sLocalityName = sLocalityName.Replace(oldValue: " Parish", newValue: "");
 
-                    sLocationName = Program.SubString_Left(input: sLocationName, numberOfCharacters: sLocationName.IndexOf(" ("));
+                    sLocationName = Program.SubString_Left(sLocationName, sLocationName.IndexOf(" ("));
                 }
                 sLocationName = sLocationName.Trim();
 
                 if (sRawHTML_NWS.Length == 0)
-                    sRawHTML_NWS = Utility_Download_HTML(sURL: sURL, iTimeOut: 30);
+                    sRawHTML_NWS = Utility_Download_HTML(sURL: sURL, iTimeoutInSeconds: 30);
 
                 // Territory zone ids set the state code, because those names may not carry a
                 // 2-letter state. GUZ001 is GU, and any other GUZ00 zone is MP.
@@ -538,16 +538,16 @@ namespace EarthAlerts
 
                 // The zone id is first cut at a closing quote and then, as a second try, at "&".
                 // Only a 6-character id is accepted.
-                sWeatherZoneCode = Program.SubString_ExtractPiece(input: sRawHTML_NWS, sStart: "MapClick.php?zoneid=", sStop: "\"").Trim().ToUpper();
+                sWeatherZoneCode = Program.SubString_ExtractPiece(sRawHTML_NWS, "MapClick.php?zoneid=", "\"").Trim().ToUpper();
 
                 if (sWeatherZoneCode.Length == 0)
-                    sWeatherZoneCode = Program.SubString_ExtractPiece(input: sRawHTML_NWS, sStart: "MapClick.php?zoneid=", sStop: "&").Trim().ToUpper();
+                    sWeatherZoneCode = Program.SubString_ExtractPiece(sRawHTML_NWS, "MapClick.php?zoneid=", "&").Trim().ToUpper();
 
                 if (sWeatherZoneCode.Length != 6)
                     return "ERROR: Could not find NWS Weather Zone Code for " + (sPlaceName + ", " + sStateCode).ToUpper();
 
                 sURL = "http://forecast.weather.gov/MapClick.php?zoneid=" + sWeatherZoneCode;
-                sRawHTML_WeatherUnderground = Utility_Download_HTML(sURL: sURL, iTimeOut: 15, bUseDefaultCredentials: true);
+                sRawHTML_WeatherUnderground = Utility_Download_HTML(sURL: sURL, iTimeoutInSeconds: 15);
 
                 sWeatherOfficeCode = "";
                 // Guam and the Northern Marianas always use the office "GUM". Elsewhere the
@@ -556,24 +556,24 @@ namespace EarthAlerts
                     sWeatherOfficeCode = "GUM";
                 else
                 {
-                    sWeatherOfficeCode = Program.SubString_ExtractPiece(input: sRawHTML_WeatherUnderground, sStart: "wfo=", sStop: "&").Trim().ToUpper();
+                    sWeatherOfficeCode = Program.SubString_ExtractPiece(sRawHTML_WeatherUnderground, "wfo=", "&").Trim().ToUpper();
                     if (sWeatherOfficeCode.Length != 3)
-                        sWeatherOfficeCode = Program.SubString_ExtractPiece(input: sRawHTML_WeatherUnderground, sStart: "product.php?site=", sStop: "&").Trim().ToUpper();
+                        sWeatherOfficeCode = Program.SubString_ExtractPiece(sRawHTML_WeatherUnderground, "product.php?site=", "&").Trim().ToUpper();
                     if (sWeatherOfficeCode.Length != 3)
-                        sWeatherOfficeCode = Program.SubString_ExtractPiece(input: sRawHTML_WeatherUnderground, sStart: "site=NWS&issuedby=", sStop: "&").Trim().ToUpper();
+                        sWeatherOfficeCode = Program.SubString_ExtractPiece(sRawHTML_WeatherUnderground, "site=NWS&issuedby=", "&").Trim().ToUpper();
                     if (sWeatherOfficeCode.Length != 3)
-                        sWeatherOfficeCode = Program.SubString_ExtractPiece(input: sRawHTML_WeatherUnderground, sStart: "www.weather.gov/", sStop: "\">").Trim().ToUpper();
+                        sWeatherOfficeCode = Program.SubString_ExtractPiece(sRawHTML_WeatherUnderground, "www.weather.gov/", "\">").Trim().ToUpper();
                     if (sWeatherOfficeCode.Length != 3)
                     {
-                        sWeatherOfficeCode = Program.SubString_ExtractPiece(input: sRawHTML_WeatherUnderground, sStart: "noaa.gov/", sStop: ">NWS ").Trim().ToUpper();
+                        sWeatherOfficeCode = Program.SubString_ExtractPiece(sRawHTML_WeatherUnderground, "noaa.gov/", ">NWS ").Trim().ToUpper();
                         sWeatherOfficeCode = sWeatherOfficeCode.Replace("/", "");
                     }
                 }
                 if (sWeatherOfficeCode.Length != 3)
                     return "ERROR: Could not find NWS Weather Office Code for " + (sPlaceName + ", " + sStateCode).ToUpper();
 
-                sWeatherOfficeName = Program.SubString_ExtractPiece(input: sRawHTML_WeatherUnderground, sStart: "More Information:", sStop: "<span").ToUpper();
-                sWeatherOfficeName = Program.SubString_ExtractPiece(input: sWeatherOfficeName, sStart: "title=\"", sStop: "\"").Trim();
+                sWeatherOfficeName = Program.SubString_ExtractPiece(sRawHTML_WeatherUnderground, "More Information:", "<span").ToUpper();
+                sWeatherOfficeName = Program.SubString_ExtractPiece(sWeatherOfficeName, "title=\"", "\"").Trim();
                 sWeatherOfficeName = sWeatherOfficeName.Replace("LOCAL FORECAST OFFICE", "");
                 sWeatherOfficeName = sWeatherOfficeName.Trim();
                 if (sWeatherOfficeName.Length == 0)
@@ -603,7 +603,7 @@ namespace EarthAlerts
                     }
                 }
 
-                sWeatherZoneName = Program.SubString_ExtractPiece(input: sRawHTML_WeatherUnderground, sStart: "Zone Area Forecast for ", sStop: "<").Trim();
+                sWeatherZoneName = Program.SubString_ExtractPiece(sRawHTML_WeatherUnderground, "Zone Area Forecast for ", "<").Trim();
                 if (sWeatherZoneName.EndsWith("'"))
                     sWeatherZoneName = Program.SubString_Left(sWeatherZoneName, sWeatherZoneName.Length - 1);
                 if (sWeatherZoneName.EndsWith("\""))
@@ -612,7 +612,7 @@ namespace EarthAlerts
                 if (sWeatherZoneName.Length == 0)
                     return "ERROR: Could not find NWS Weather Zone Name information for " + (sPlaceName + ", " + sStateCode).ToUpper();
 
-                sWeatherZoneName = Utility_RemoveHTML(sContent: sWeatherZoneName, bRemoveNonBreakingSpace: false);
+                sWeatherZoneName = Utility_RemoveHTML(sRawData: sWeatherZoneName, bRetainURLs: false);
                 sWeatherZoneName = sWeatherZoneName.Replace("/", " / ");
                 sWeatherZoneName = sWeatherZoneName.Replace("    ", " ");
                 sWeatherZoneName = sWeatherZoneName.Replace("   ", " ");
@@ -636,7 +636,7 @@ namespace EarthAlerts
                         break;
                 }
 
-                sWeatherRadarCode = Program.SubString_ExtractPiece(input: sRawHTML_NWS, sStart: "rid=", sStop: "&").ToUpper();
+                sWeatherRadarCode = Program.SubString_ExtractPiece(sRawHTML_NWS, "rid=", "&").ToUpper();
                 if (sWeatherRadarCode.Length == 0)
                 {
                     switch (sStateCode)
@@ -652,7 +652,7 @@ namespace EarthAlerts
 									sURL = "http://forecast.weather.gov/MapClick.php?zoneid=" + sWeatherZoneCode;
 									break;
 							}
-							sWeatherRadarCode = Program.SubString_ExtractPiece(input: Utility_Download_HTML(sURL: sURL, iTimeOut: 15, bUseDefaultCredentials: true), sStart: "rid=", sStop: "&").ToUpper();                     
+							sWeatherRadarCode = Program.SubString_ExtractPiece(Utility_Download_HTML(sURL: sURL, iTimeoutInSeconds: 15), "rid=", "&").ToUpper();                     
                             break;
                         case "AS":
                             sWeatherRadarCode = "";
@@ -710,7 +710,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Locations_UnitedStates_LocationAttributes_New_Download", ex, false);
+                Program.HandleTheError("UPDATER - Locations_UnitedStates_LocationAttributes_New_Download", ex, false);
                 str_return = "";
             }
 
@@ -727,24 +727,24 @@ namespace EarthAlerts
             try
             {
                 string sResponseString = Utility_Download_HTML(sURL: "http://www.nws.noaa.gov/nwr/coverage/ccov.php?State=<STATE_CODE>".Replace(oldValue: "<STATE_CODE>", newValue: sStateCode));
-                string sLocalityCode = Program.SubString_ExtractPiece(input: sResponseString, sStart: "'><td>" + sLocalityName + "</td><td>", sStop: "</td>").Trim();
+                string sLocalityCode = Program.SubString_ExtractPiece(sResponseString, "'><td>" + sLocalityName + "</td><td>", "</td>").Trim();
                 if (sLocalityCode.Length == 0 && !sLocalityName.StartsWith("City of "))
                 {
                     sLocalityName = "City of " + sLocalityName;
-                    sLocalityCode = Program.SubString_ExtractPiece(input: sResponseString, sStart: "'><td>" + sLocalityName + "</td><td>", sStop: "</td>").Trim();
+                    sLocalityCode = Program.SubString_ExtractPiece(sResponseString, "'><td>" + sLocalityName + "</td><td>", "</td>").Trim();
                     if (sLocalityCode.Length == 0)
                     {
                         sLocalityName = sLocalityName.Replace(oldValue: "City of ", newValue: "");
                         sLocalityName += " (city)";
-                        sLocalityCode = Program.SubString_ExtractPiece(input: sResponseString, sStart: "'><td>" + sLocalityName + "</td><td>", sStop: "</td>").Trim();
+                        sLocalityCode = Program.SubString_ExtractPiece(sResponseString, "'><td>" + sLocalityName + "</td><td>", "</td>").Trim();
                     }
                 }
-                if (sLocalityCode.Length >= 5 && Program.IsNumeric(sString: sLocalityCode))
-                    str_return = Program.SubString_Right(input: sLocalityCode, numberOfCharacters: 5);
+                if (sLocalityCode.Length >= 5 && Program.IsNumeric(sLocalityCode))
+                    str_return = Program.SubString_Right(sLocalityCode, 5);
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Locations_UnitedStates_Fetch_NWS_FIPS_LocalityCode", ex, false);
+                Program.HandleTheError("UPDATER - Locations_UnitedStates_Fetch_NWS_FIPS_LocalityCode", ex, false);
                 str_return = "Unavailable";
             }
             return str_return;
@@ -771,8 +771,8 @@ namespace EarthAlerts
 
                 if (sHTML.Length > 0)
                 {
-                    sTimeZoneID = Program.SubString_ExtractPiece(input: sHTML, sStart: "\"timeZoneId\" : \"", sStop: "\",");
-                    sTimeZoneName = Program.SubString_ExtractPiece(input: sHTML, sStart: "\"timeZoneName\" : \"", sStop: "\"");
+                    sTimeZoneID = Program.SubString_ExtractPiece(sHTML, "\"timeZoneId\" : \"", "\",");
+                    sTimeZoneName = Program.SubString_ExtractPiece(sHTML, "\"timeZoneName\" : \"", "\"");
 
                     switch (sTimeZoneID)
                     {
@@ -786,7 +786,7 @@ namespace EarthAlerts
                             sResult = "-10";
                             break;
                         default:
-                            sResult = (int.Parse(Program.SubString_ExtractPiece(input: sHTML, sStart: "\"rawOffset\" : ", sStop: ",")) / 3600).ToString();
+                            sResult = (int.Parse(Program.SubString_ExtractPiece(sHTML, "\"rawOffset\" : ", ",")) / 3600).ToString();
                             break;
                     }
                 }
@@ -795,7 +795,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Locations_All_Fetch_GoogleAPI_TimeZone", ex, false);
+                Program.HandleTheError("UPDATER - Locations_All_Fetch_GoogleAPI_TimeZone", ex, false);
                 str_return = "||";
             }
 
@@ -847,7 +847,7 @@ namespace EarthAlerts
                                 {
                                     // 15 is the length of "\"long_name\" : \"".
                                     iLocation += 15;
-                                    sLocalityName = Program.SubString_Mid(input: sHTML, startIndex: iLocation, length: sHTML.IndexOf("\"," + Program.g_LF, iLocation) - iLocation);
+                                    sLocalityName = Program.SubString_Mid(sHTML, iLocation, sHTML.IndexOf("\"," + Program.g_LF, iLocation) - iLocation);
                                     if (sLocalityName.EndsWith(" County"))
                                         sLocalityName = sLocalityName.Replace(oldValue: " County", newValue: "");
                                     if (sLocalityName.EndsWith(" Parish"))
@@ -886,26 +886,26 @@ namespace EarthAlerts
                     {
                         // When a partial match has its own geometry, the parse uses only the text
                         // that follows it.
-                        sRecord = Program.SubString_ExtractPiece(input: sHTML, sStart: "\"partial_match\"");
+                        sRecord = Program.SubString_ExtractPiece(sHTML, "\"partial_match\"");
                         if (sRecord.Contains("\"geometry\""))
                             sHTML = sRecord;
                     }
 
-                    sHTML = Program.SubString_ExtractPiece(input: sHTML, sStart: "\"location\"", sStop: "\"location_type\"");
+                    sHTML = Program.SubString_ExtractPiece(sHTML, "\"location\"", "\"location_type\"");
                     if (sHTML.Length > 0)
                     {
-                        sRecord = Program.SubString_ExtractPiece(input: sHTML, sStart: "\"lat\" : ", sStop: "," + Program.g_LF);
+                        sRecord = Program.SubString_ExtractPiece(sHTML, "\"lat\" : ", "," + Program.g_LF);
                         // Coordinates are rounded to 3 decimals, so 40.71277 gives "40.713". The
                         // number format follows the current culture, which may not use "." as the
                         // decimal point.
                         sLatitude = string.Format("{0:##0.000}", double.Parse(sRecord));
-                        sRecord = Program.SubString_ExtractPiece(input: sHTML, sStart: "\"lng\" : ", sStop: Program.g_LF);
+                        sRecord = Program.SubString_ExtractPiece(sHTML, "\"lng\" : ", Program.g_LF);
                         sLongitude = string.Format("{0:##0.000}", double.Parse(sRecord));
                         sHTML = Utility_Download_HTML(sURL: "https://maps.googleapis.com/maps/api/elevation/json?locations=<LATITUDE>,<LONGITUDE>&key=YOUR_GOOGLE_API_KEY".Replace(oldValue: "<LATITUDE>", newValue: sLatitude).Replace(oldValue: "<LONGITUDE>", newValue: sLongitude));
 
                         if (sHTML.Length > 0)
                         {
-                            sRecord = Program.SubString_ExtractPiece(input: sHTML, sStart: "\"elevation\" : ", sStop: "," + Program.g_LF);
+                            sRecord = Program.SubString_ExtractPiece(sHTML, "\"elevation\" : ", "," + Program.g_LF);
                             if (Program.IsNumeric(sRecord))
                             {
                                 sRecord = Utility_Convert_MetersToFeet(sMeters: sRecord);
@@ -920,7 +920,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Locations_All_Fetch_GoogleAPI_Geographic", ex, false);
+                Program.HandleTheError("UPDATER - Locations_All_Fetch_GoogleAPI_Geographic", ex, false);
                 str_return = "||";
             }
 
@@ -945,13 +945,13 @@ namespace EarthAlerts
                     // bIsGlobal is always true, so these inner tests repeat the outer one.
                     if (bIsGlobalLocation == bIsGlobal)
                     {
-                        oLocation = USER.Locations_Global[index: 0];
+                        oLocation = USER.Locations_Global[Index: 0];
                         m_iWeather_CurrentConditions_PrimaryLocation_Processing = enumWeather_CurrentConditions_PrimaryLocation_Processing.Global;
                     }
                 }
                 else
                 {
-                    oLocation = USER.Locations_UnitedStates[index: 0];
+                    oLocation = USER.Locations_UnitedStates[Index: 0];
                     m_iWeather_CurrentConditions_PrimaryLocation_Processing = enumWeather_CurrentConditions_PrimaryLocation_Processing.UnitedStates;
                 }
 
@@ -1004,7 +1004,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
-                Program.HandleTheError(sProgram: "UPDATER - Get_Locations_All_Weather_CurrentConditions_PrimaryLocation", ex, false);
+                Program.HandleTheError("UPDATER - Get_Locations_All_Weather_CurrentConditions_PrimaryLocation", ex, false);
             }
         }
     }

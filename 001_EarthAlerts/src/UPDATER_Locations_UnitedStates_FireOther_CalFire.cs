@@ -84,7 +84,7 @@ namespace EarthAlerts {
                         }
                 }
 
-                foreach (var item in m_oFeed_Locations_UnitedStates_FireOther_CalFire.Items) {
+                foreach (RssItem item in m_oFeed_Locations_UnitedStates_FireOther_CalFire.Items) {
 
                     // A failure on one incident is swallowed so that the loop moves on to the next
                     // feed item. Any partial work on that item is dropped.

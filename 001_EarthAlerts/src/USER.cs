@@ -11,6 +11,15 @@ namespace EarthAlerts
     /// </summary>
     internal static class USER
     {
+        /// <summary>
+        /// Values of Application_Reports_MeasurementUnits: 0 = mixed, 1 = Metric, 2 = English (US).
+        /// </summary>
+        public static class enumMeasurementUnits
+        {
+            public const int Metric_Only = 1;
+            public const int US_Standard_Only = 2;
+        }
+
         private static Program.enumAlertLevel_MostSignificant m_iApplication_MostSignificant_AlertLevel = Program.enumAlertLevel_MostSignificant.None;
         public static Locations Locations_Global { get => m_colLocations_Global; set => m_colLocations_Global = value; }
         public static Locations Locations_UnitedStates { get => m_colLocations_UnitedStates; set => m_colLocations_UnitedStates = value; }

@@ -58,8 +58,8 @@ namespace EarthAlerts
                 if (m_bIsTaskbarMode && USER.Notify_Visual_Enabled && USER.Notify_Visual_DisplayNotificationWindow
                         && Program.ApplicationUpdateAvailable)
                 {
-                    m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(9999,
-                        "Software update available", false, Program.ApplicationUpdateVersionNumber));
+                    TaskbarNotifyWindow_AddToList(9999,
+                        "Software update available", false, Program.ApplicationUpdateVersionNumber);
                 }
 
                 // When no alert level is set, messaging and pop-up filling are skipped entirely;
@@ -135,8 +135,8 @@ namespace EarthAlerts
                                         // line.
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(100,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(100,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                         break;
 
@@ -146,8 +146,8 @@ namespace EarthAlerts
                                         sTemp_Message = sGT.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(110,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(110,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                         break;
 
@@ -157,8 +157,8 @@ namespace EarthAlerts
                                         sTemp_Message = sGV.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(120,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(120,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                         break;
 
@@ -168,8 +168,8 @@ namespace EarthAlerts
                                         sTemp_Message = sGTP.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(130,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(130,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                         break;
 
@@ -179,8 +179,8 @@ namespace EarthAlerts
                                         sTemp_Message = sUSSS.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(150,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(150,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                         break;
 
@@ -190,8 +190,8 @@ namespace EarthAlerts
                                         sTemp_Message = sUSSV.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(160,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(160,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                         break;
 
@@ -201,8 +201,8 @@ namespace EarthAlerts
                                         sTemp_Message = sUSSL.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(170,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(170,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                         break;
 
@@ -218,10 +218,9 @@ namespace EarthAlerts
                                         sTemp_Message = sLGE.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(
-                                                new NotifyObject(
+                                            TaskbarNotifyWindow_AddToList(
                                                     iReferred_Location_UnitedStates_Earthquake,
-                                                    sTemp_Message, true, sTemp_ID));
+                                                    sTemp_Message, true, sTemp_ID);
                                             // This marks the referred United States location as
                                             // already shown.
                                             bReferred_Location_UnitedStates_Earthquake = true;
@@ -236,10 +235,9 @@ namespace EarthAlerts
                                         sTemp_Message = sLUGE.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(
-                                                new NotifyObject(
+                                            TaskbarNotifyWindow_AddToList(
                                                     iReferred_Location_Global_Earthquake,
-                                                    sTemp_Message, false, sTemp_ID));
+                                                    sTemp_Message, false, sTemp_ID);
                                             // This marks the referred global location as already
                                             // shown.
                                             bReferred_Location_Global_Earthquake = true;
@@ -278,10 +276,9 @@ namespace EarthAlerts
                                         sTemp_Message = sNWS.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(
-                                                new NotifyObject(
+                                            TaskbarNotifyWindow_AddToList(
                                                     iReferred_Location_UnitedStates_Earthquake,
-                                                    sTemp_Message, true, sTemp_ID));
+                                                    sTemp_Message, true, sTemp_ID);
                                             bReferred_Location_UnitedStates_Earthquake = true;
                                         }
                                         break;
@@ -294,10 +291,9 @@ namespace EarthAlerts
                                         sTemp_Message = sUSFO.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(
-                                                new NotifyObject(
+                                            TaskbarNotifyWindow_AddToList(
                                                     iReferred_Location_UnitedStates_Earthquake,
-                                                    sTemp_Message, true, sTemp_ID));
+                                                    sTemp_Message, true, sTemp_ID);
                                             bReferred_Location_UnitedStates_Earthquake = true;
                                         }
                                         break;
@@ -308,7 +304,7 @@ namespace EarthAlerts
                                 // IsFull and stops adding once the window has no room. Reordering
                                 // these blocks changes which alerts are dropped when space runs
                                 // out.
-                                if (!m_oTaskbarNotifyWindow.IsFull)
+                                if (!TaskbarNotifyWindow.IsFull)
                                 {
 
                                     // The global earthquake overview is skipped when it was
@@ -328,15 +324,15 @@ namespace EarthAlerts
                                         sTemp_Message = sOGE.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(100,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(100,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                     }
 
                                     // Only cyclone categories 1 to 5 qualify here. Tropical storm
                                     // and tropical depression are added by later, lower-priority
                                     // blocks with the same code 130.
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.Global_Tropical &
                                             (USER.Data_Global_Tropical_Cyclone_AlertLevel ==
@@ -355,14 +351,14 @@ namespace EarthAlerts
                                         sTemp_Message = sOGTP2.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(130,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(130,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                     }
 
                                     // The United States volcano is added for any level other than
                                     // Info and other than the zero value.
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.UnitedStates_Volcano &
                                             (USER.Data_UnitedStates_Volcano_AlertLevel !=
@@ -374,8 +370,8 @@ namespace EarthAlerts
                                         sTemp_Message = sOUSV.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(160,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(160,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                     }
 
@@ -383,7 +379,7 @@ namespace EarthAlerts
                                     // switch already added it, which is tracked by
                                     // bReferred_Location_UnitedStates_Earthquake. Without that
                                     // check the same location would appear twice.
-                                    if (!m_oTaskbarNotifyWindow.IsFull &&
+                                    if (!TaskbarNotifyWindow.IsFull &&
                                             USER.Locations_UnitedStates.Count > 0 &&
                                             !bReferred_Location_UnitedStates_Earthquake)
                                     {
@@ -534,14 +530,13 @@ namespace EarthAlerts
                                         // entries.
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(
-                                                new NotifyObject(
+                                            TaskbarNotifyWindow_AddToList(
                                                     iReferred_Location_UnitedStates_Earthquake,
-                                                    sTemp_Message, true, sTemp_ID));
+                                                    sTemp_Message, true, sTemp_ID);
                                         }
                                     }
 
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.Global_Tropical &
                                             USER.Data_Global_Tropical_Cyclone_AlertLevel ==
@@ -552,12 +547,12 @@ namespace EarthAlerts
                                         sTemp_Message = sOGTP3.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(130,
-                                                 sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(130,
+                                                 sTemp_Message, false, sTemp_ID);
                                         }
                                     }
 
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.UnitedStates_SevereWeather &
                                             USER.Data_UnitedStates_SevereWeather_AlertLevel ==
@@ -568,15 +563,15 @@ namespace EarthAlerts
                                         sTemp_Message = sOUSSS.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(150, sTemp_Message,
-                                                false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(150, sTemp_Message,
+                                                false, sTemp_ID);
                                         }
                                     }
 
                                     // Same guard as for the United States location. The referred
                                     // global location is not repeated if the switch already added
                                     // it.
-                                    if (!m_oTaskbarNotifyWindow.IsFull &&
+                                    if (!TaskbarNotifyWindow.IsFull &&
                                             USER.Locations_Global.Count > 0 &&
                                             !bReferred_Location_Global_Earthquake)
                                     {
@@ -606,9 +601,8 @@ namespace EarthAlerts
                                                 if (Program.g_sTaskbarNotifyWindow_Alerts_Added.Contains(
                                                         sTemp_ID + ">" + sTemp_Message) == false)
                                                 {
-                                                    m_oTaskbarNotifyWindow.NotifyContent.Add(
-                                                        new NotifyObject(iReferred_Location_Global_Earthquake,
-                                                        sTemp_Message, false, sTemp_ID));
+                                                    TaskbarNotifyWindow_AddToList(iReferred_Location_Global_Earthquake,
+                                                        sTemp_Message, false, sTemp_ID);
                                                 }
                                             }
                                         }
@@ -616,7 +610,7 @@ namespace EarthAlerts
 
                                     // Magnitude 6+ is lower priority than the referred locations,
                                     // so the overview entry with code 100 comes only here.
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.Global_Earthquake &
                                             USER.Data_Global_Earthquake_AlertLevel ==
@@ -631,8 +625,7 @@ namespace EarthAlerts
                                             if (Program.g_sTaskbarNotifyWindow_Alerts_Added.Contains(
                                                     sTemp_ID + ">" + sTemp_Message) == false)
                                             {
-                                                m_oTaskbarNotifyWindow.NotifyContent.Add(
-                                                    new NotifyObject(100, sTemp_Message, false, sTemp_ID));
+                                                TaskbarNotifyWindow_AddToList(100, sTemp_Message, false, sTemp_ID);
                                             }
                                         }
 
@@ -641,7 +634,7 @@ namespace EarthAlerts
                                     // Every United States location is scanned, including the
                                     // referred one. A duplicate of an entry already recorded is
                                     // dropped by the Alerts_Added check.
-                                    if (!m_oTaskbarNotifyWindow.IsFull)
+                                    if (!TaskbarNotifyWindow.IsFull)
                                         if (USER.Locations_UnitedStates.Count > 0)
                                         {
 
@@ -718,17 +711,16 @@ namespace EarthAlerts
                                                     // The location's own index is passed in place of a
                                                     // fixed code, and the flag is true, as for every
                                                     // United States location entry.
-                                                    m_oTaskbarNotifyWindow.NotifyContent.Add(
-                                                        new NotifyObject(iUSL, sTemp_Message, true, sTemp_ID));
+                                                    TaskbarNotifyWindow_AddToList(iUSL, sTemp_Message, true, sTemp_ID);
                                                 }
 
                                                 // The loop stops as soon as the window fills, so
                                                 // locations later in the list are never queried.
-                                                if (m_oTaskbarNotifyWindow.IsFull) break;
+                                                if (TaskbarNotifyWindow.IsFull) break;
                                             }
                                         }
 
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.Global_Tropical &
                                             USER.Data_Global_Tropical_Cyclone_AlertLevel ==
@@ -739,12 +731,12 @@ namespace EarthAlerts
                                         sTemp_Message = sOGTPz.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(130,
-                                                 sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(130,
+                                                 sTemp_Message, false, sTemp_ID);
                                         }
                                     }
 
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.Global_Tsunami &
                                             USER.Data_Global_Tsunami_AlertLevel ==
@@ -755,15 +747,15 @@ namespace EarthAlerts
                                         sTemp_Message = sOGT.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(110,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(110,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                     }
 
                                     // Severe weather levels other than Tornado and other than the
                                     // zero value land here, below the tornado block which has
                                     // higher priority.
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.UnitedStates_SevereWeather &
                                             USER.Data_UnitedStates_SevereWeather_AlertLevel !=
@@ -775,12 +767,12 @@ namespace EarthAlerts
                                         sTemp_Message = sOUSSSz.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(150, sTemp_Message,
-                                                false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(150, sTemp_Message,
+                                                false, sTemp_ID);
                                         }
                                     }
 
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Locations_Global.Count > 0)
                                     {
                                         int igcounter = 0;
@@ -808,8 +800,8 @@ namespace EarthAlerts
                                                         if (Program.g_sTaskbarNotifyWindow_Alerts_Added.Contains(
                                                                 sTemp_ID + ">" + sTemp_Message) == false)
                                                         {
-                                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(igcounter,
-                                                                sTemp_Message, false, sTemp_ID));
+                                                            TaskbarNotifyWindow_AddToList(igcounter,
+                                                                sTemp_Message, false, sTemp_ID);
                                                         }
                                                     }
                                                 }
@@ -818,13 +810,13 @@ namespace EarthAlerts
                                             // Same early exit as the United States loop: once the
                                             // window is full, the remaining global locations are
                                             // left out.
-                                            if (m_oTaskbarNotifyWindow.IsFull) break;
+                                            if (TaskbarNotifyWindow.IsFull) break;
                                         }
                                     }
 
                                     // Only the NewActivity level of the global volcano is added,
                                     // and it comes near the end of the priority order.
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.Global_Volcano &
                                             USER.Data_Global_Volcano_AlertLevel ==
@@ -835,13 +827,13 @@ namespace EarthAlerts
                                         sTemp_Message = sOGV.Replace(sTemp_ID + "|", "");
                                         if (sTemp_ID.Length > 0 & sTemp_Message.Length > 0)
                                         {
-                                            m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(120,
-                                                sTemp_Message, false, sTemp_ID));
+                                            TaskbarNotifyWindow_AddToList(120,
+                                                sTemp_Message, false, sTemp_ID);
                                         }
                                     }
 
                                     // This is the last and lowest-priority slot.
-                                    if (!m_oTaskbarNotifyWindow.IsFull &
+                                    if (!TaskbarNotifyWindow.IsFull &
                                             USER.Application_MostSignificant_AlertLevel !=
                                             Program.enumAlertLevel_MostSignificant.UnitedStates_Landslide &
                                             USER.Data_UnitedStates_Landslide_AlertLevel ==
@@ -850,8 +842,8 @@ namespace EarthAlerts
                                         string sOUSL = UPDATER.Get_AlertInfo_Landslide();
                                         sTemp_ID = Program.SubString_Left(sOUSL, sOUSL.IndexOf("|"));
                                         sTemp_Message = sOUSL.Replace(sTemp_ID + "|", "");
-                                        m_oTaskbarNotifyWindow.NotifyContent.Add(new NotifyObject(170,
-                                            sTemp_Message, false, sTemp_ID));
+                                        TaskbarNotifyWindow_AddToList(170,
+                                            sTemp_Message, false, sTemp_ID);
                                     }
 
                                 }

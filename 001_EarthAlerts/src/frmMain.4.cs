@@ -78,7 +78,7 @@ namespace EarthAlerts
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Program.HandleTheError("frmMain - linkContent_Location_Weather_Image_ZoomLevel_Click", ref ex2, !this.m_bIsTaskbarMode);
+				Program.HandleTheError("frmMain - linkContent_Location_Weather_Image_ZoomLevel_Click", ex2, !this.m_bIsTaskbarMode);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -132,7 +132,7 @@ namespace EarthAlerts
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Program.HandleTheError("frmMain - linkContent_Location_Weather_Image_Loop_Click", ref ex2, !this.m_bIsTaskbarMode);
+				Program.HandleTheError("frmMain - linkContent_Location_Weather_Image_Loop_Click", ex2, !this.m_bIsTaskbarMode);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -150,7 +150,7 @@ namespace EarthAlerts
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Program.HandleTheError("frmMain - linkContent_UnitedStates_Volcano_Detail_Click", ref ex2, !this.m_bIsTaskbarMode);
+				Program.HandleTheError("frmMain - linkContent_UnitedStates_Volcano_Detail_Click", ex2, !this.m_bIsTaskbarMode);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -168,7 +168,7 @@ namespace EarthAlerts
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Program.HandleTheError("frmMain - linkContent_Location_FireOther_Detail_Click", ref ex2, !this.m_bIsTaskbarMode);
+				Program.HandleTheError("frmMain - linkContent_Location_FireOther_Detail_Click", ex2, !this.m_bIsTaskbarMode);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -248,7 +248,7 @@ namespace EarthAlerts
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Program.HandleTheError("frmMain - linkContent_ListAll_Click", ref ex2, !this.m_bIsTaskbarMode);
+				Program.HandleTheError("frmMain - linkContent_ListAll_Click", ex2, !this.m_bIsTaskbarMode);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -320,7 +320,7 @@ namespace EarthAlerts
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Program.HandleTheError("frmMain - linkContent_Locations_GoogleEarth_Click", ref ex2, !this.m_bIsTaskbarMode);
+				Program.HandleTheError("frmMain - linkContent_Locations_GoogleEarth_Click", ex2, !this.m_bIsTaskbarMode);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -376,7 +376,7 @@ namespace EarthAlerts
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Program.HandleTheError("frmMain - tblpnlActiveAlertsList_LinkClicked", ref ex2, false);
+				Program.HandleTheError("frmMain - tblpnlActiveAlertsList_LinkClicked", ex2, false);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -471,7 +471,7 @@ namespace EarthAlerts
 			{
 				ProjectData.SetProjectError(ex);
 				Exception ex2 = ex;
-				Program.HandleTheError("frmMain - pbMain_Application_MostSignificantAlert_Orb_MouseHover", ref ex2, !this.m_bIsTaskbarMode);
+				Program.HandleTheError("frmMain - pbMain_Application_MostSignificantAlert_Orb_MouseHover", ex2, !this.m_bIsTaskbarMode);
 				ProjectData.ClearProjectError();
 			}
 		}

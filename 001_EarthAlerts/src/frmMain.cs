@@ -16,7 +16,7 @@ namespace EarthAlerts
 		/// their members may only be called on the thread that created them; a call from any other
 		/// thread throws InvalidOperationException.
 		/// </summary>
-		private wpfTaskbarNotify m_oTaskbarNotifyWindow;
+		private TaskbarNotifyWindow m_oTaskbarNotifyWindow;
 		/// <summary>
 		/// DoWork on this worker runs on a thread-pool thread, so it must not touch form controls.
 		/// ProgressChanged and RunWorkerCompleted are raised on the thread that called
