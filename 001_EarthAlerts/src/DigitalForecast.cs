@@ -391,10 +391,10 @@ namespace EarthAlerts
 	          string _result;
 	          _result = sMetric + ((sDirection != "") ? " from the " + sDirection : "");
 	          // Any unit setting other than Metric falls through to miles per hour.
-	          enumMeasurementUnits iMeasurementUnits = (EarthAlerts.enumMeasurementUnits)USER.Application_Reports_MeasurementUnits;
+	          int iMeasurementUnits = USER.Application_Reports_MeasurementUnits;
 	          switch (iMeasurementUnits)
 	          {
-	              case enumMeasurementUnits.Metric:
+	              case USER.enumMeasurementUnits.Metric_Only:
 	                  int _kph = (int)(Math.Round((double)(iSpeedKnots * 1.852)));
 	                  // Speeds under 8 km/h, or under 5 mph below, get no "up to" figure. For
 	                  // example, 4 knots is 7 km/h and gets no figure, but it is 5 mph and does

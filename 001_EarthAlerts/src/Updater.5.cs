@@ -24,33 +24,33 @@ namespace EarthAlerts
             {
                 bool bKeepLooping;
                 bool bCheck_Weather_NWS_Emergency;
-                bool bCheck_Weather_NWS_Volcano_Warning;
                 bool bCheck_Weather_NWS_Tsunami_WarningWatch;
                 bool bCheck_Weather_NWS_Earthquake_Warning;
-                bool bCheck_Weather_NWS_Volcano_Other;
-                bool bCheck_Weather_NWS_Earthquake_Other;
-                bool bCheck_Weather_NWS_Fire_Warning;
-                bool bCheck_Weather_NWS_Hurricane_Warning;
-                bool bCheck_Earthquake_Magnitude_6PlusAndDepth_70kmOrLess;
-                bool bCheck_Weather_NWS_Tsunami_Other;
-                bool bCheck_Weather_NWS_TropicalStorm_Warning;
+                bool bCheck_Earthquake_Magnitude_6Plus;
+                bool bCheck_Weather_NWS_Volcano_Warning;
                 bool bCheck_Weather_NWS_Tornado_Warning;
-                bool bCheck_Weather_NWS_Hurricane_Other;
+                bool bCheck_Weather_NWS_Hurricane_Warning;
+                bool bCheck_Weather_NWS_Tsunami_Other;
+                bool bCheck_Earthquake_Magnitude_6PlusAndDepth_70kmOrLess;
+                bool bCheck_Weather_NWS_Earthquake_Other;
+                bool bCheck_Weather_NWS_Flood_Warning;
+                bool bCheck_Weather_NWS_TropicalStorm_Warning;
+                bool bCheck_Weather_NWS_Tornado_Other;
                 bool bCheck_Earthquake_Magnitude_5;
                 bool bCheck_Weather_NWS_TropicalStorm_Other;
-                bool bCheck_Weather_NWS_Tornado_Other;
+                bool bCheck_Weather_NWS_Hurricane_Other;
                 bool bCheck_Weather_NWS_Weather_Warning;
-                bool bCheck_Weather_NWS_Flood_Warning;
+                bool bCheck_Weather_NWS_Weather_ShortTermForecast;
                 bool bCheck_FireOther_Wildfire;
                 bool bCheck_Weather_NWS_Flood_Other;
-                bool bCheck_Weather_NWS_Weather_ShortTermForecast;
-                bool bCheck_Weather_NWS_Fire_Other;
+                bool bCheck_Weather_NWS_Weather_Statement;
+                bool bCheck_Weather_NWS_Fire_Warning;
                 bool bCheck_Weather_NWS_Weather_Watch;
                 bool bCheck_Weather_NWS_Weather_Severe;
-                bool bCheck_Weather_NWS_Volcano_Advisory;
+                bool bCheck_Weather_NWS_Volcano_Other;
                 bool bCheck_FireOther_Fire;
+                bool bCheck_Weather_NWS_Fire_Other;
                 bool bCheck_Weather_NWS_Weather_Advisory;
-                bool bCheck_Weather_NWS_Weather_Statement;
                 // Set once and never reset inside the loop. It becomes true at the first match,
                 // and that is what stops both the inner and the outer loop.
                 bKeepLooping = false;
@@ -69,38 +69,39 @@ namespace EarthAlerts
                     // Every flag is cleared on every pass so that exactly one kind is tested per
                     // pass; a flag left over from an earlier pass would change the ranking.
                     bCheck_Weather_NWS_Emergency = false;
-                    bCheck_Weather_NWS_Volcano_Warning = false;
                     bCheck_Weather_NWS_Tsunami_WarningWatch = false;
                     bCheck_Weather_NWS_Earthquake_Warning = false;
-                    bCheck_Weather_NWS_Volcano_Other = false;
-                    bCheck_Weather_NWS_Earthquake_Other = false;
-                    bCheck_Weather_NWS_Fire_Warning = false;
-                    bCheck_Weather_NWS_Hurricane_Warning = false;
-                    bCheck_Earthquake_Magnitude_6PlusAndDepth_70kmOrLess = false;
-                    bCheck_Weather_NWS_Tsunami_Other = false;
-                    bCheck_Weather_NWS_TropicalStorm_Warning = false;
+                    bCheck_Earthquake_Magnitude_6Plus = false;
+                    bCheck_Weather_NWS_Volcano_Warning = false;
                     bCheck_Weather_NWS_Tornado_Warning = false;
-                    bCheck_Weather_NWS_Hurricane_Other = false;
+                    bCheck_Weather_NWS_Hurricane_Warning = false;
+                    bCheck_Weather_NWS_Tsunami_Other = false;
+                    bCheck_Earthquake_Magnitude_6PlusAndDepth_70kmOrLess = false;
+                    bCheck_Weather_NWS_Earthquake_Other = false;
+                    bCheck_Weather_NWS_Flood_Warning = false;
+                    bCheck_Weather_NWS_TropicalStorm_Warning = false;
+                    bCheck_Weather_NWS_Tornado_Other = false;
                     bCheck_Earthquake_Magnitude_5 = false;
                     bCheck_Weather_NWS_TropicalStorm_Other = false;
-                    bCheck_Weather_NWS_Tornado_Other = false;
+                    bCheck_Weather_NWS_Hurricane_Other = false;
                     bCheck_Weather_NWS_Weather_Warning = false;
-                    bCheck_Weather_NWS_Flood_Warning = false;
+                    bCheck_Weather_NWS_Weather_ShortTermForecast = false;
                     bCheck_FireOther_Wildfire = false;
                     bCheck_Weather_NWS_Flood_Other = false;
-                    bCheck_Weather_NWS_Weather_ShortTermForecast = false;
-                    bCheck_Weather_NWS_Fire_Other = false;
+                    bCheck_Weather_NWS_Weather_Statement = false;
+                    bCheck_Weather_NWS_Fire_Warning = false;
                     bCheck_Weather_NWS_Weather_Watch = false;
                     bCheck_Weather_NWS_Weather_Severe = false;
-                    bCheck_Weather_NWS_Volcano_Advisory = false;
+                    bCheck_Weather_NWS_Volcano_Other = false;
                     bCheck_FireOther_Fire = false;
+                    bCheck_Weather_NWS_Fire_Other = false;
                     bCheck_Weather_NWS_Weather_Advisory = false;
-                    bCheck_Weather_NWS_Weather_Statement = false;
 
-                    // The pass number and the Data_*_AlertLevel code a flag tests are unrelated.
-                    // For example, pass 2 (Volcano_Warning) tests weather level 20, while pass 5
-                    // (Volcano_Other) tests 18. Change the level codes only together with whatever
-                    // produces them.
+                    // The pass number and the Data_*_AlertLevel code a flag tests are unrelated. Each
+                    // weather flag tests the level Program.cs stores for its name, and the weather
+                    // passes follow the order of Program.cs's chain: pass 2 (Tsunami_WarningWatch) tests
+                    // weather level 20, pass 5 (Volcano_Warning) tests 18. Change the level codes only
+                    // together with whatever produces them.
                     switch (i)
                     {
                         case 1:
@@ -111,49 +112,49 @@ namespace EarthAlerts
 
                         case 2:
                             {
-                                bCheck_Weather_NWS_Volcano_Warning = true;
+                                bCheck_Weather_NWS_Tsunami_WarningWatch = true;
                                 break;
                             }
 
                         case 3:
                             {
-                                bCheck_Weather_NWS_Tsunami_WarningWatch = true;
+                                bCheck_Weather_NWS_Earthquake_Warning = true;
                                 break;
                             }
 
                         case 4:
                             {
-                                bCheck_Weather_NWS_Earthquake_Warning = true;
+                                bCheck_Earthquake_Magnitude_6Plus = true;
                                 break;
                             }
 
                         case 5:
                             {
-                                bCheck_Weather_NWS_Volcano_Other = true;
+                                bCheck_Weather_NWS_Volcano_Warning = true;
                                 break;
                             }
 
                         case 6:
                             {
-                                bCheck_Weather_NWS_Earthquake_Other = true;
+                                bCheck_Weather_NWS_Tornado_Warning = true;
                                 break;
                             }
 
                         case 7:
                             {
-                                bCheck_Weather_NWS_Fire_Warning = true;
+                                bCheck_Weather_NWS_Hurricane_Warning = true;
                                 break;
                             }
 
                         case 8:
                             {
-                                bCheck_Weather_NWS_Hurricane_Warning = true;
+                                bCheck_Weather_NWS_Tsunami_Other = true;
                                 break;
                             }
 
                         case 9:
                             {
-                                bCheck_Weather_NWS_Tsunami_Other = true;
+                                bCheck_Weather_NWS_Earthquake_Other = true;
                                 break;
                             }
 
@@ -165,13 +166,13 @@ namespace EarthAlerts
 
                         case 11:
                             {
-                                bCheck_Weather_NWS_Tornado_Warning = true;
+                                bCheck_Weather_NWS_TropicalStorm_Warning = true;
                                 break;
                             }
 
                         case 12:
                             {
-                                bCheck_Weather_NWS_TropicalStorm_Warning = true;
+                                bCheck_Weather_NWS_Flood_Warning = true;
                                 break;
                             }
 
@@ -189,19 +190,19 @@ namespace EarthAlerts
 
                         case 15:
                             {
-                                bCheck_Weather_NWS_Fire_Other = true;
+                                bCheck_Weather_NWS_Fire_Warning = true;
                                 break;
                             }
 
                         case 16:
                             {
-                                bCheck_Weather_NWS_Hurricane_Other = true;
+                                bCheck_Weather_NWS_Tornado_Other = true;
                                 break;
                             }
 
                         case 17:
                             {
-                                bCheck_Weather_NWS_Tornado_Other = true;
+                                bCheck_Weather_NWS_Hurricane_Other = true;
                                 break;
                             }
 
@@ -213,7 +214,7 @@ namespace EarthAlerts
 
                         case 19:
                             {
-                                bCheck_Weather_NWS_Flood_Warning = true;
+                                bCheck_Weather_NWS_Weather_ShortTermForecast = true;
                                 break;
                             }
 
@@ -237,7 +238,7 @@ namespace EarthAlerts
 
                         case 23:
                             {
-                                bCheck_Weather_NWS_Volcano_Advisory = true;
+                                bCheck_Weather_NWS_Volcano_Other = true;
                                 break;
                             }
 
@@ -255,19 +256,19 @@ namespace EarthAlerts
 
                         case 26:
                             {
-                                bCheck_Weather_NWS_Weather_Advisory = true;
+                                bCheck_Weather_NWS_Fire_Other = true;
                                 break;
                             }
 
                         case 27:
                             {
-                                bCheck_Weather_NWS_Weather_Statement = true;
+                                bCheck_Weather_NWS_Weather_Advisory = true;
                                 break;
                             }
 
                         case 28:
                             {
-                                bCheck_Weather_NWS_Weather_ShortTermForecast = true;
+                                bCheck_Weather_NWS_Weather_Statement = true;
                                 break;
                             }
                     }
@@ -311,49 +312,49 @@ namespace EarthAlerts
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Volcano_Warning == true && oLocations[k].Data_Weather_AlertLevel == 20)
+                        else if (bCheck_Weather_NWS_Tsunami_WarningWatch == true && oLocations[k].Data_Weather_AlertLevel == 20)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Tsunami_WarningWatch == true && oLocations[k].Data_Weather_AlertLevel == 22)
+                        else if (bCheck_Weather_NWS_Earthquake_Warning == true && oLocations[k].Data_Weather_AlertLevel == 22)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Earthquake_Warning == true && (oLocations[k].Data_Earthquake_AlertLevel == 6 | oLocations[k].Data_Earthquake_AlertLevel == 5 | oLocations[k].Data_Earthquake_AlertLevel == 4))
+                        else if (bCheck_Earthquake_Magnitude_6Plus == true && (oLocations[k].Data_Earthquake_AlertLevel == 6 | oLocations[k].Data_Earthquake_AlertLevel == 5 | oLocations[k].Data_Earthquake_AlertLevel == 4))
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Earthquake = true;
                         }
-                        else if (bCheck_Weather_NWS_Volcano_Other == true && oLocations[k].Data_Weather_AlertLevel == 18)
+                        else if (bCheck_Weather_NWS_Volcano_Warning == true && oLocations[k].Data_Weather_AlertLevel == 18)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Earthquake_Other == true && oLocations[k].Data_Weather_AlertLevel == 14)
+                        else if (bCheck_Weather_NWS_Tornado_Warning == true && oLocations[k].Data_Weather_AlertLevel == 14)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Fire_Warning == true && oLocations[k].Data_Weather_AlertLevel == 12)
+                        else if (bCheck_Weather_NWS_Hurricane_Warning == true && oLocations[k].Data_Weather_AlertLevel == 12)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Hurricane_Warning == true && oLocations[k].Data_Weather_AlertLevel == 19)
+                        else if (bCheck_Weather_NWS_Tsunami_Other == true && oLocations[k].Data_Weather_AlertLevel == 19)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Tsunami_Other == true && oLocations[k].Data_Weather_AlertLevel == 21)
+                        else if (bCheck_Weather_NWS_Earthquake_Other == true && oLocations[k].Data_Weather_AlertLevel == 21)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
@@ -365,13 +366,13 @@ namespace EarthAlerts
                             if (bUseLoop == true)
                                 bCheckActive_Earthquake = true;
                         }
-                        else if (bCheck_Weather_NWS_Tornado_Warning == true && oLocations[k].Data_Weather_AlertLevel == 10)
+                        else if (bCheck_Weather_NWS_TropicalStorm_Warning == true && oLocations[k].Data_Weather_AlertLevel == 10)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_TropicalStorm_Warning == true && oLocations[k].Data_Weather_AlertLevel == 8)
+                        else if (bCheck_Weather_NWS_Flood_Warning == true && oLocations[k].Data_Weather_AlertLevel == 8)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
@@ -383,19 +384,19 @@ namespace EarthAlerts
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Fire_Other == true && oLocations[k].Data_Weather_AlertLevel == 16)
+                        else if (bCheck_Weather_NWS_Fire_Warning == true && oLocations[k].Data_Weather_AlertLevel == 16)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Hurricane_Other == true && oLocations[k].Data_Weather_AlertLevel == 13)
+                        else if (bCheck_Weather_NWS_Tornado_Other == true && oLocations[k].Data_Weather_AlertLevel == 13)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Tornado_Other == true && oLocations[k].Data_Weather_AlertLevel == 11)
+                        else if (bCheck_Weather_NWS_Hurricane_Other == true && oLocations[k].Data_Weather_AlertLevel == 11)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
@@ -413,7 +414,7 @@ namespace EarthAlerts
                             if (bUseLoop == true)
                                 bCheckActive_FireOther = true;
                         }
-                        else if (bCheck_Weather_NWS_Flood_Warning == true && oLocations[k].Data_Weather_AlertLevel == 5)
+                        else if (bCheck_Weather_NWS_Weather_ShortTermForecast == true && oLocations[k].Data_Weather_AlertLevel == 5)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
@@ -437,7 +438,7 @@ namespace EarthAlerts
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Volcano_Advisory == true && oLocations[k].Data_Weather_AlertLevel == 17)
+                        else if (bCheck_Weather_NWS_Volcano_Other == true && oLocations[k].Data_Weather_AlertLevel == 17)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
@@ -455,19 +456,19 @@ namespace EarthAlerts
                             if (bUseLoop == true)
                                 bCheckActive_FireOther = true;
                         }
-                        else if (bCheck_Weather_NWS_Weather_Advisory == true && oLocations[k].Data_Weather_AlertLevel == 15)
+                        else if (bCheck_Weather_NWS_Fire_Other == true && oLocations[k].Data_Weather_AlertLevel == 15)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Weather_Statement == true && oLocations[k].Data_Weather_AlertLevel == 2)
+                        else if (bCheck_Weather_NWS_Weather_Advisory == true && oLocations[k].Data_Weather_AlertLevel == 2)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)
                                 bCheckActive_Weather = true;
                         }
-                        else if (bCheck_Weather_NWS_Weather_ShortTermForecast == true && oLocations[k].Data_Weather_AlertLevel == 1)
+                        else if (bCheck_Weather_NWS_Weather_Statement == true && oLocations[k].Data_Weather_AlertLevel == 1)
                         {
                             bKeepLooping = true;
                             if (bUseLoop == true)

@@ -27,7 +27,8 @@ namespace EarthAlerts
                 // entries from the last refresh do not carry over.
                 if (USER.Notify_Visual_Enabled && USER.Notify_Visual_DisplayNotificationWindow)
                 {
-                    m_oTaskbarNotifyWindow.ResetIt();
+                    TaskbarNotifyWindow.InitializeIt();
+                    Program.g_sTaskbarNotifyWindow_Alerts_Added = "";
                 }
 
                 // These flags record whether the switch below already added the referred location,
@@ -953,11 +954,10 @@ namespace EarthAlerts
                 // Any window still showing is hidden before it is resized to the new content and
                 // shown again. When there is nothing to show, memory is flushed instead.
                 if (USER.Notify_Visual_Enabled && USER.Notify_Visual_DisplayNotificationWindow & 
-                        m_oTaskbarNotifyWindow.NotifyContent.Count > 0)
+                        TaskbarNotifyWindow.TotalCount > 0)
                 {
                     this.Invoke(new TaskbarInfoWindow.Delegate_Action(TaskbarInfoWindow.HideIt));
-                    m_oTaskbarNotifyWindow.SetHeight();
-                    m_oTaskbarNotifyWindow.ShowIt();
+                    TaskbarNotifyWindow.ShowIt();
                 }
                 else
                 {
@@ -980,6 +980,72 @@ namespace EarthAlerts
             // anything checking this status sees the post-update work as finished.
             m_iUpdatingStatusCheck = enumUpdatingStatusCheck.PostUpdateCompleted;
 
+        }
+
+        /// <summary>
+        /// Adds one entry to the taskbar pop-up. Its "name>location|" key goes into the added list
+        /// that the checks above read; an entry already displayed since the last maintenance run
+        /// is left out.
+        /// </summary>
+        private void TaskbarNotifyWindow_AddToList(int iActivityIndex, string sAlertLocation, bool bIsUnitedStatesLocation, string sAlertName)
+        {
+            string sCheckForAlertStats = sAlertName + ">" + sAlertLocation + "|";
+            Program.g_sTaskbarNotifyWindow_Alerts_Added += sCheckForAlertStats;
+            if (Program.g_sTaskbarNotifyWindow_Alerts_Displayed.Contains(sCheckForAlertStats))
+                return;
+            Program.g_sTaskbarNotifyWindow_Alerts_Displayed += sCheckForAlertStats;
+            TaskbarNotifyWindow.AddToList(iActivityIndex, sAlertLocation, bIsUnitedStatesLocation, sAlertName);
+        }
+
+        /// <summary>
+        /// A click on a pop-up entry. The update entry (9999) asks to update; any other entry is
+        /// found in the active alert list and opened like a click on that list.
+        /// </summary>
+        private void TaskbarNotifyWindow_Item_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (TaskbarNotifyWindow.ActivityIndexSelected == 9999)
+                {
+                    Main_Ask_UpdateEarthAlertsNow();
+                    return;
+                }
+
+                string sLocationName = TaskbarNotifyWindow.LocationName1;
+                string sAlertName = TaskbarNotifyWindow.AlertName1;
+                switch (TaskbarNotifyWindow.ActivityPositionSelected)
+                {
+                    case 2:
+                        sLocationName = TaskbarNotifyWindow.LocationName2;
+                        sAlertName = TaskbarNotifyWindow.AlertName2;
+                        break;
+                    case 3:
+                        sLocationName = TaskbarNotifyWindow.LocationName3;
+                        sAlertName = TaskbarNotifyWindow.AlertName3;
+                        break;
+                    case 4:
+                        sLocationName = TaskbarNotifyWindow.LocationName4;
+                        sAlertName = TaskbarNotifyWindow.AlertName4;
+                        break;
+                }
+
+                // The pop-up stores the name with "&&" made "&" and a line feed added.
+                if (m_bIsTaskbarMode)
+                    Main_SwitchApplicationMode();
+                for (int i = 0; i < m_oActiveAlerts.Count; i++)
+                {
+                    if (m_oActiveAlerts[i].AlertName.Replace("&&", "&") + Program.g_LF == sAlertName && m_oActiveAlerts[i].AlertLocation == sLocationName)
+                    {
+                        Content_Image_Download_Cancel();
+                        Main_ActiveAlerts_Selection(i);
+                        break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.HandleTheError("frmMain - TaskbarNotifyWindow_Item_Click", ex, !m_bIsTaskbarMode);
+            }
         }
     }
 

@@ -477,7 +477,7 @@ public partial class frmMain : Form
 								break;
 						}
 						// The report is built with the wait cursor off.
-						Content_Earthquake_Option(bShowWaitCursor_In: false);
+						Content_Earthquake_Option(bAction_ListAllReports: false);
 					}
 					else
 					{
@@ -696,7 +696,7 @@ public partial class frmMain : Form
 						linkContent_ListAll.Text = "List all " + iFireCount + " Fire events";
 						linkContent_ListAll.Visible = true;
 					}
-					Content_Location_FireOther_Detail(bShowWaitCursor_In: false);
+					Content_Location_FireOther_Detail(bAction_ListAllReports: false);
 					gbContent_Location_FireOther_Details.Visible = true;
 					gbContent_Activity.Visible = true;
 					// California places, and any fire data that mentions "CAL FIRE |", get CAL

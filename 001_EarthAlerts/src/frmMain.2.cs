@@ -749,14 +749,13 @@ namespace EarthAlerts
 				// labels must be set first.
 				lblDonate_ApplicationTitle.Text = lblAbout_ApplicationTitle.Text;
 				lblDonate_Version.Text = lblAbout_Version.Text;
-				// The WPF notify window is created and shown once, then hidden right away. It
+				// The notify window is created and shown once (StartIt), then hidden right away. It
 				// stays alive for the life of the form and is reused for every notification.
-				m_oTaskbarNotifyWindow = new wpfTaskbarNotify();
-				m_oTaskbarNotifyWindow.Show();
+				TaskbarNotifyWindow.StartIt();
 				// The ItemClick handler is attached before the window is hidden, so it is in place
 				// before any item can be shown.
-				m_oTaskbarNotifyWindow.ItemClick += TaskbarNotifyWindow_Item_Click;
-				m_oTaskbarNotifyWindow.HideIt();
+				TaskbarNotifyWindow.ActivityClick += TaskbarNotifyWindow_Item_Click;
+				TaskbarNotifyWindow.HideIt();
 			}
 			catch (Exception ex)
 			{

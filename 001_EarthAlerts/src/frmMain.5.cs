@@ -649,12 +649,12 @@ namespace EarthAlerts
                     m_bIsSwitching_TaskbarModeToFullMode = true;
                     m_bIsTaskbarMode = false;
                     m_bIsActivated_ContextMenu = false;
-                    m_oTaskbarNotifyWindow.HideIt();
+                    TaskbarNotifyWindow.HideIt();
                     switch (m_iCurrentPosition_Main)
                     {
-                        case enumCurrentPosition_Main.Alerts:
+                        case enumCurrentPosition_Main.Global:
                         case enumCurrentPosition_Main.Locations:
-                        case enumCurrentPosition_Main.Content:
+                        case enumCurrentPosition_Main.UnitedStates:
                             {
                                 // Saved screen positions are dropped when jumping straight to an
                                 // alert report or when the current location group was changed.

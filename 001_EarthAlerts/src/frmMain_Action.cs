@@ -29,12 +29,12 @@ namespace EarthAlerts
                 // content area while the pointer is on the image or icon.
                 Invoke(new Delegate_Action(Content_Activity_HideExpandedList));
 
-                // On the Map and Full View screens the icon carries no alert, so the hint is
+                // On the Settings and About screens the icon carries no alert, so the hint is
                 // cleared and the normal cursor is kept.
                 switch (m_iCurrentPosition_Main)
                 {
-                    case enumCurrentPosition_Main.Map:
-                    case enumCurrentPosition_Main.FullView:
+                    case enumCurrentPosition_Main.Settings:
+                    case enumCurrentPosition_Main.About:
                     {
                         Cursor = Cursors.Default;
                         oToolTip.SetToolTip(pbContent_Icon, "");
@@ -63,7 +63,7 @@ namespace EarthAlerts
                                     {
                                         case enumCurrentPosition_Screen_Global.Earthquake:
                                         {
-                                            if (USER.Data_Global_Earthquake_AlertLevel != enumAlertLevel_Earthquake.No && USER.Data_Global_Earthquake_AlertLevel != enumAlertLevel_Earthquake.Info)
+                                            if (USER.Data_Global_Earthquake_AlertLevel != enumAlertLevel_Earthquake.None && USER.Data_Global_Earthquake_AlertLevel != enumAlertLevel_Earthquake.Info)
                                             {
                                                 // The alert info string holds the headline before
                                                 // the first "|". If no "|" is present, IndexOf gives
@@ -125,7 +125,7 @@ namespace EarthAlerts
                                         }
                                         case enumCurrentPosition_Screen_UnitedStates.Volcano:
                                         {
-                                            if (USER.Data_UnitedStates_Volcano_AlertLevel != enumAlertLevel_Volcano_UnitedStates.No && USER.Data_UnitedStates_Volcano_AlertLevel != enumAlertLevel_Volcano_UnitedStates.Info)
+                                            if (USER.Data_UnitedStates_Volcano_AlertLevel != enumAlertLevel_Volcano_UnitedStates.None && USER.Data_UnitedStates_Volcano_AlertLevel != enumAlertLevel_Volcano_UnitedStates.Info)
                                             {
                                                 v_TooltipMessage = v_TooltipTitleDefault;
                                             }

@@ -26,8 +26,8 @@ namespace EarthAlerts
         // Both location indexes are looked up before the switch. The location cases below read
         // them, and they are also stored in LocationIndex so a click on the row can go back to
         // that place.
-        int iGlobal_MostSignificantAlert_LocationIndex = UPDATER.Get_Locations_MostSignificantAlertLevel(true);
-        int iUnitedStates_MostSignificantAlert_LocationIndex = UPDATER.Get_Locations_MostSignificantAlertLevel(false);
+        int iGlobal_MostSignificantAlert_LocationIndex = UPDATER.Get_Locations_MostSignificantAlertLevel(true, null);
+        int iUnitedStates_MostSignificantAlert_LocationIndex = UPDATER.Get_Locations_MostSignificantAlertLevel(false, null);
         string sAlertInfo_MostSignificant = "";
         // This inner try only guards the parsing of the most significant alert. If it fails,
         // AlertName or AlertLocation stays empty and the check after the switch keeps the entry
@@ -206,7 +206,7 @@ namespace EarthAlerts
           }
         }
 
-        if (USER.Data_Global_Tropical_Cyclone_AlertLevel != Program.enumAlertLevel_TropicalCyclone.NONE)
+        if (USER.Data_Global_Tropical_Cyclone_AlertLevel != Program.enumAlertLevel_TropicalCyclone.None)
         {
           sAlertInfo_MostSignificant = UPDATER.Get_AlertInfo_Tropical();
           rActiveAlert.AlertName = Program.SubString_Left(sAlertInfo_MostSignificant, sAlertInfo_MostSignificant.IndexOf("|"));
@@ -218,7 +218,7 @@ namespace EarthAlerts
           }
         }
 
-        if (USER.Data_UnitedStates_SevereWeather_AlertLevel != Program.enumAlertLevel_SPC_SevereWeather.NONE)
+        if (USER.Data_UnitedStates_SevereWeather_AlertLevel != Program.enumAlertLevel_SevereWeatherWatch.None)
         {
           sAlertInfo_MostSignificant = UPDATER.Get_AlertInfo_SPC_SevereWeather();
           rActiveAlert.AlertName = Program.SubString_Left(sAlertInfo_MostSignificant, sAlertInfo_MostSignificant.IndexOf("|"));
@@ -231,7 +231,7 @@ namespace EarthAlerts
         }
 
         // For United States volcanoes, only levels above Info count as active.
-        if (!(USER.Data_UnitedStates_Volcano_AlertLevel == Program.enumAlertLevel_Volcano_UnitedStates.Info | USER.Data_UnitedStates_Volcano_AlertLevel == Program.enumAlertLevel_Volcano_UnitedStates.NONE))
+        if (!(USER.Data_UnitedStates_Volcano_AlertLevel == Program.enumAlertLevel_Volcano_UnitedStates.Info | USER.Data_UnitedStates_Volcano_AlertLevel == Program.enumAlertLevel_Volcano_UnitedStates.None))
         {
           sAlertInfo_MostSignificant = UPDATER.Get_AlertInfo_Volcano(true);
           rActiveAlert.AlertName = Program.SubString_Left(sAlertInfo_MostSignificant, sAlertInfo_MostSignificant.IndexOf("|"));
@@ -711,8 +711,8 @@ namespace EarthAlerts
             case Program.enumAlertLevel_MostSignificant.Global_Tropical:
               switch (USER.Data_Global_Tropical_Cyclone_AlertLevel)
               {
-                case Program.enumAlertLevel_TropicalCyclone.Alert_HurricaneCelWarning:
-                case Program.enumAlertLevel_TropicalCyclone.Alert_MajorHurrCanWarning:
+                case Program.enumAlertLevel_TropicalCyclone.Alert_CycloneCategory5:
+                case Program.enumAlertLevel_TropicalCyclone.Alert_CycloneCategory4:
                   sOrbColor = "Purple";
                   break;
               }
@@ -722,7 +722,7 @@ namespace EarthAlerts
             case Program.enumAlertLevel_MostSignificant.Location_Global_Earthquake:
               // The location index is fetched again here and used directly on Locations_Global, so
               // it has to be a valid position in that list.
-              iLocationIndex = UPDATER.Get_Locations_MostSignificantAlertLevel(true);
+              iLocationIndex = UPDATER.Get_Locations_MostSignificantAlertLevel(true, null);
 
               switch (USER.Locations_Global[iLocationIndex].Data_Earthquake_AlertLevel)
               {
@@ -748,7 +748,7 @@ namespace EarthAlerts
               sOrbColor = "Purple";
               break;
             case Program.enumAlertLevel_MostSignificant.Location_UnitedStates_Earthquake:
-              iLocationIndex = UPDATER.Get_Locations_MostSignificantAlertLevel(false);
+              iLocationIndex = UPDATER.Get_Locations_MostSignificantAlertLevel(false, null);
 
               switch (USER.Locations_UnitedStates[iLocationIndex].Data_Earthquake_AlertLevel)
               {

@@ -488,7 +488,7 @@ namespace EarthAlerts
 				}
 
 				// VERY IMPORTANT: On the click event when enabling sounds use the SETTINGS SAVE, and check UI turning on the sound function/controls.
-				Main_Settings_Save(bProgramShutdown: false);				// This will commit all changes to the settings file.
+				Main_Settings_Save(bSaveToFile: false);				// This will commit all changes to the settings file.
 			}
 			catch (Exception ex)
 			{
@@ -547,13 +547,13 @@ namespace EarthAlerts
 		{
 			// VERY IMPORTANT: On the click event when enabling email or mobile use the SETTINGS SAVE, and check UI turning on the email mobile function/controls.
 			// This will commit all changes to the settings file.
-			Main_Settings_Save(bProgramShutdown: false);
+			Main_Settings_Save(bSaveToFile: false);
 
 			var sControlName = ((LinkLabel)sender).Name;
 
 			// Any control name containing "Email" sends a simple e-mail, and every other name
 			// sends a text message.
-			enumMessageType iMessageType = sControlName.Contains("Email") ? enumMessageType.EmailSimple : enumMessageType.Text;
+			enumMessageType iMessageType = sControlName.Contains("Email") ? enumMessageType.Email : enumMessageType.Mobile;
 			Main_Messages_Send(iMessageType, bIsTestMessage: true);
 		}
 
@@ -596,7 +596,7 @@ namespace EarthAlerts
 				linkContent_ListAll.Visible = false;
 
 				// Load selected alert option without using a Thread.
-				Content_Earthquake_Option(bDoUseThreading: false);
+				Content_Earthquake_Option(bAction_ListAllReports: false);
 			}
 			catch (Exception ex)
 			{
@@ -659,7 +659,7 @@ namespace EarthAlerts
 				m_iCurrentPosition_Global_Tsunami_Detail = lbl;
 
 				// Load selected tsunami detail.
-				Content_Global_Tsunami_Detail(bIsPrevNext: false);
+				Content_Global_Tsunami_Detail(bAction_SelectedNewItem: false);
 			}
 			catch (Exception ex)
 			{
@@ -773,7 +773,7 @@ namespace EarthAlerts
 				m_iCurrentPosition_UnitedStates_SevereWeather_Option = lbl;
 
 				// Load selected severe weather option.
-				Content_UnitedStates_SevereWeather_Option(bDoUseThreading: false);
+				Content_UnitedStates_SevereWeather_Option(bAction_ListAllReports: false);
 			}
 			catch (Exception ex)
 			{
