@@ -232,7 +232,7 @@ namespace EarthAlerts
 				btnContent_Activity.Text = sActivityTitle;
 				btnContent_Activity.Visible = true;
 				// Rises only when a button is actually filled.
-				this.m_iCount_ActivityButtonsCurrentlyVisible++;
+				m_iCount_ActivityButtonsCurrentlyVisible++;
 			}
 			catch (Exception ex)
 			{

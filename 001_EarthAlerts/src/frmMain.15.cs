@@ -276,7 +276,7 @@ namespace EarthAlerts
                 {
                     this.m_iCurrentPosition_Global_Tropical_Cyclone_Detail = frmMain.enumCurrentPosition_Global_Tropical_Cyclone_Details.News;
                 }
-                this.Content_Activity_SetSelected(this.m_iCurrentPosition_Global_Tropical_Cyclone_Activity);
+                this.Content_Activity_SetSelected(m_iCurrentPosition_Global_Tropical_Cyclone_Activity);
                 // Image change URLs and the looping flag belong to the previous storm. They are
                 // cleared so the loop step does not reuse them.
                 this.m_sURL_Global_Tropical_Cyclone_Image_Change_Tracking_WeatherUnderground = "";
