@@ -1030,8 +1030,6 @@ namespace EarthAlerts
                 }
 
                 // The pop-up stores the name with "&&" made "&" and a line feed added.
-                if (m_bIsTaskbarMode)
-                    Main_SwitchApplicationMode();
                 for (int i = 0; i < m_oActiveAlerts.Count; i++)
                 {
                     if (m_oActiveAlerts[i].AlertName.Replace("&&", "&") + Program.g_LF == sAlertName && m_oActiveAlerts[i].AlertLocation == sLocationName)
@@ -1041,6 +1039,10 @@ namespace EarthAlerts
                         break;
                     }
                 }
+                // The selection has set the main position, so the switch restores the window on
+                // the alert's screen.
+                if (m_bIsTaskbarMode)
+                    Main_SwitchApplicationMode();
             }
             catch (Exception ex)
             {

@@ -77,7 +77,7 @@ namespace EarthAlerts
 				// report area is cleared. The detail switch below still runs.
 				if (m_sData_Report.Length == 0)
 				{
-					lblContent_NoActivity.Text = "No active incidents reported within " + USER.Retrieve_Locations_UnitedStates_FireOther_DistanceMaximum.ToString() + (USER.Application_Reports_MeasurementUnits == MeasurementUnitsNone.KILOMETERS ? " kilometers" : " miles") + " of " + USER.Locations_UnitedStates[m_iCurrentPosition_Location_UnitedStates_Index].LocationName;
+					lblContent_NoActivity.Text = "No active incidents reported within " + USER.Retrieve_Locations_UnitedStates_FireOther_DistanceMaximum.ToString() + (USER.Application_Reports_MeasurementUnits == USER.enumMeasurementUnits.Metric_Only ? " kilometers" : " miles") + " of " + USER.Locations_UnitedStates[m_iCurrentPosition_Location_UnitedStates_Index].LocationName;
 					lblContent_NoActivity.Visible = true;
 					// Report formatting is marshalled through Invoke to run on the form's UI
 					// thread.

@@ -119,9 +119,9 @@ namespace EarthAlerts
                                             case enumCurrentPosition_Global_Tropical_WeatherOutlook_Details.Image1_Map:
                                                 switch (m_iCurrentPosition_Global_Tropical_WeatherOutlook_Option)
                                                 {
-                                                    case enumCurrentPosition_Global_Tropical_WeatherOutlook_Options.USA_NHC_Map:
-                                                    case enumCurrentPosition_Global_Tropical_WeatherOutlook_Options.USA_CPHC_Map:
-                                                    case enumCurrentPosition_Global_Tropical_WeatherOutlook_Options.USA_CIMSS_Tropical_Image:
+                                                    case enumCurrentPosition_Global_Tropical_WeatherOutlook_Options.NorthAtlantic:
+                                                    case enumCurrentPosition_Global_Tropical_WeatherOutlook_Options.CentralPacific:
+                                                    case enumCurrentPosition_Global_Tropical_WeatherOutlook_Options.EasternPacific:
                                                         // Remembers which URL produced the map for these
                                                         // three options. The other options keep the image's
                                                         // natural size.
@@ -135,8 +135,8 @@ namespace EarthAlerts
                                                         break;
                                                 }
                                                 break;
-                                            case enumCurrentPosition_Global_Tropical_WeatherOutlook_Details.Image2_Imagery:
-                                            case enumCurrentPosition_Global_Tropical_WeatherOutlook_Details.Image3_Botw:
+                                            case enumCurrentPosition_Global_Tropical_WeatherOutlook_Details.Image3_Satellite:
+                                            case enumCurrentPosition_Global_Tropical_WeatherOutlook_Details.Image4_Satellite:
                                                 // Imagery and Botw share the stretched tropical
                                                 // size.
                                                 pbContent_Primary.Size = m_oSize_Content_Reports_Tropical;
@@ -333,7 +333,7 @@ namespace EarthAlerts
                                 // Only the Active option with Alerts activity credits Weather
                                 // Underground. Otherwise the SPC credit is shown only for the
                                 // Image1_Map or Image2_Radar detail.
-                                if ((m_iCurrentPosition_UnitedStates_SevereWeather_Option == enumCurrentPosition_UnitedStates_SevereWeather_Options.Active) & (m_iCurrentPosition_UnitedStates_SevereWeather_Activity == enumCurrentPosition_UnitedStates_SevereWeather_Activity.Alerts))
+                                if ((m_iCurrentPosition_UnitedStates_SevereWeather_Option == enumCurrentPosition_UnitedStates_SevereWeather_Options.Active) & (m_iCurrentPosition_UnitedStates_SevereWeather_Activity == 0))
                                 {
                                     if (!m_bIsUnavailable_PrimaryImage)
                                     {
@@ -362,8 +362,8 @@ namespace EarthAlerts
                                 {
                                     switch (m_iCurrentPosition_UnitedStates_Volcano_Detail)
                                     {
-                                        case enumCurrentPosition_UnitedStates_Volcano_Details.Image1:
-                                        case enumCurrentPosition_UnitedStates_Volcano_Details.Image2:
+                                        case enumCurrentPosition_UnitedStates_Volcano_Details.Webcam1:
+                                        case enumCurrentPosition_UnitedStates_Volcano_Details.Webcam2:
                                             // The URL is upper-cased once so host tests ignore
                                             // case. Checks run in order: NPS, then AVO or USGS,
                                             // then Forest Service.
@@ -541,7 +541,7 @@ namespace EarthAlerts
                     case enumCurrentPosition_Main.Locations:
                         // Both groups are accepted only on their WeatherCurrentConditions screen.
                         // The non-short-circuit | and & evaluate all four comparisons.
-                        if (((m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Locations_UnitedStates) & (m_iCurrentPosition_Screen_Location_UnitedStates == enumCurrentPosition_Screen_Location.WeatherCurrentConditions)) | ((m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Locations_Global) & (m_iCurrentPosition_Screen_Location_Global == enumCurrentPosition_Screen_Location.WeatherCurrentConditions)))
+                        if (((m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Locations_UnitedStates) & (m_iCurrentPosition_Screen_Location_UnitedStates == enumCurrentPosition_Screen_Location.Weather)) | ((m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Locations_Global) & (m_iCurrentPosition_Screen_Location_Global == enumCurrentPosition_Screen_Location.Weather)))
                         {
                             // The outer condition allows only these two groups, so _oLocation is
                             // assigned before the detail switch uses it.

@@ -314,7 +314,7 @@ namespace EarthAlerts
 				string string_FileName = "EA_Location_" + ((this.m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Locations_Global) ? "Global" : "USA") + "_" + text.Replace(", ", " ") + ".kml";
 				// The raw signed latitude and longitude are passed on, not the hemisphere text
 				// built above.
-				Program.GoogleEarth_CreateData(string_LocationName, string_Title, string_HTML, array[1], array[2], string_FileName, true);
+				Program.GoogleEarth_CreateData(string_LocationName, string_Title, string_HTML, array[1], array[2]);
 			}
 			catch (Exception ex)
 			{
@@ -385,7 +385,7 @@ namespace EarthAlerts
 		{
 			// Clicking does nothing unless an alert level is set and both alert counts are
 			// non-zero. Index 0 is treated as the most significant alert.
-			if (USER.Application_MostSignificant_AlertLevel != USER.enumAlertLevel_String.clear && USER.Application_ActiveAlerts_Count > 0 && this.m_oActiveAlerts.Count > 0)
+			if (USER.Application_MostSignificant_AlertLevel != Program.enumAlertLevel_MostSignificant.None && USER.Application_ActiveAlerts_Count > 0 && this.m_oActiveAlerts.Count > 0)
 			{
 				string text = this.lblMain_HoverWindow_MostSignificantAlert_Name.Text;
 				// The label was filled by the hover handler. "Unknown Alert" means it had no alert
@@ -412,7 +412,7 @@ namespace EarthAlerts
 				// The popup height is fixed and only the width depends on the content.
 				int height = 35;
 				int num;
-				if (USER.Application_ActiveAlerts_Count == 0 || USER.Application_MostSignificant_AlertLevel == USER.enumAlertLevel_String.clear)
+				if (USER.Application_ActiveAlerts_Count == 0 || USER.Application_MostSignificant_AlertLevel == Program.enumAlertLevel_MostSignificant.None)
 				{
 					this.lblMain_HoverWindow_MostSignificantAlert_Label.ForeColor = Color.Black;
 					this.lblMain_HoverWindow_MostSignificantAlert_Label.Font = new Font("Verdana", 9f, FontStyle.Bold);
