@@ -1,0 +1,26 @@
+<?xml version="1.0" encoding="utf-8"?>
+<xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+<xsl:output method="html" encoding="utf-8" indent="no" />
+<xsl:template match="/">
+<html>
+<head>
+<meta http-equiv="Content-Type" content="text/html; charset=utf-8" />
+<style type="text/css">body{font-family:Tahoma,Arial,sans-serif;font-size:8pt;margin:4px}div.item{margin-bottom:10px}a.title{font-weight:bold;color:#0000cc}span.date{color:#666666}div.desc{margin-top:2px}</style>
+</head>
+<body>
+<xsl:choose>
+<xsl:when test="count(rss/channel/item) = 0"><p>No news items found.</p></xsl:when>
+<xsl:otherwise>
+<xsl:for-each select="rss/channel/item">
+<div class="item">
+<a class="title" href="{link}"><xsl:value-of select="title" /></a><br />
+<span class="date"><xsl:value-of select="pubDate" /><xsl:if test="source"> - <xsl:value-of select="source" /></xsl:if></span>
+<div class="desc"><xsl:value-of select="description" disable-output-escaping="yes" /></div>
+</div>
+</xsl:for-each>
+</xsl:otherwise>
+</xsl:choose>
+</body>
+</html>
+</xsl:template>
+</xsl:stylesheet>
