@@ -15,12 +15,22 @@
 <div class="item">
 <a class="title" href="{link}"><xsl:value-of select="title" /></a><br />
 <span class="date"><xsl:value-of select="pubDate" /><xsl:if test="source"> - <xsl:value-of select="source" /></xsl:if></span>
-<div class="desc"><xsl:value-of select="description" disable-output-escaping="yes" /></div>
+<div class="desc"><xsl:call-template name="notarget"><xsl:with-param name="s" select="string(description)" /></xsl:call-template></div>
 </div>
 </xsl:for-each>
 </xsl:otherwise>
 </xsl:choose>
 </body>
 </html>
+</xsl:template>
+<xsl:template name="notarget">
+<xsl:param name="s" />
+<xsl:choose>
+<xsl:when test="contains($s, ' target=&quot;_blank&quot;')">
+<xsl:value-of select="substring-before($s, ' target=&quot;_blank&quot;')" disable-output-escaping="yes" />
+<xsl:call-template name="notarget"><xsl:with-param name="s" select="substring-after($s, ' target=&quot;_blank&quot;')" /></xsl:call-template>
+</xsl:when>
+<xsl:otherwise><xsl:value-of select="$s" disable-output-escaping="yes" /></xsl:otherwise>
+</xsl:choose>
 </xsl:template>
 </xsl:stylesheet>

@@ -1605,7 +1605,8 @@ namespace EarthAlerts
             try
             {
                 // The Jet database lives in the program folder, next to the exe.
-                if (!System.IO.File.Exists(g_sPath_EA_ProgramFiles + m_sAppDatabase_Name)) { return; }
+                // Only Windows has the Jet OLE DB provider; elsewhere no connection object is made.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) { return; }
                 string sProviderConnection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Program.g_sPath_EA_ProgramFiles + m_sAppDatabase_Name + ";Jet OLEDB:Database Password=" + m_sAppDatabase_Password;
                 g_oApplicationDatabase_Connection = new OleDbConnection(sProviderConnection);
                 g_oApplicationDatabase_Connection.Open();

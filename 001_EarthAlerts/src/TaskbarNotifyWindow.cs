@@ -1523,6 +1523,8 @@ namespace EarthAlerts
         /// </summary>
         protected override void OnPaintBackground(System.Windows.Forms.PaintEventArgs pea)
         {
+            // Nothing to draw until AddToList or UpdateAvailable sets the background.
+            if (m_bitmapBackground == null) return;
             System.Drawing.Graphics grfx = pea.Graphics;
             // Pixel units match the pixel sizes used for fonts and layout.
             grfx.PageUnit = GraphicsUnit.Pixel;
