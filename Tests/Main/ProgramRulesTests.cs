@@ -7,12 +7,9 @@ using Xunit;
 
 public class ProgramRulesTests
 {
-    // Serves a file through the web stand-in that .ci/run starts (WEBSTANDIN_DATA, http_proxy).
     static string Serve(string sName, string sContent)
     {
-        string sFile = Path.Combine(Environment.GetEnvironmentVariable("WEBSTANDIN_DATA") ?? "WEBSTANDIN_DATA unset", "feeds.example", sName);
-        Directory.CreateDirectory(Path.GetDirectoryName(sFile));
-        File.WriteAllText(sFile, sContent);
+        TestProfile.Serve("http://feeds.example/" + sName, sContent);
         return "http://feeds.example/" + sName;
     }
 

@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using EarthAlerts;
+using Xunit;
+
+// The tests share the program's static state (Program, USER, UPDATER), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A fresh profile set up the way Program.Main sets one up before frmMain: paths, folders, LoadData then
+/// LoadSettings. Feeds are served by the web stand-in that .ci/run starts (WEBSTANDIN_DATA, http_proxy).
+/// </summary>
+internal static class TestProfile
+{
+    private static bool m_bReady;
+
+    public static void Ensure()
+    {
+        if (m_bReady) return;
+        m_bReady = true;
+        string sProgramFolder = Path.GetDirectoryName(typeof(FeedRSS).Assembly.Location) + Path.DirectorySeparatorChar;
+        string sData = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        Program.g_sPath_EA_ProgramFiles = sProgramFolder;
+        Program.g_sPath_EA_ProgramFiles_Sounds = sProgramFolder + "sounds" + Path.DirectorySeparatorChar;
+        Program.g_sPath_EA_ApplicationData = sData;
+        Program.g_sPath_EA_ApplicationData_Images = sData + "images" + Path.DirectorySeparatorChar;
+        Program.g_sPath_EA_ApplicationData_Backup = sData + "backup" + Path.DirectorySeparatorChar;
+        Program.g_sPath_EA_ApplicationData_Messages = sData + "messages" + Path.DirectorySeparatorChar;
+        Program.g_sPath_EA_ApplicationData_GoogleEarth = sData + "GoogleEarth" + Path.DirectorySeparatorChar;
+        Program.g_oApplicationInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(sProgramFolder + "EarthAlerts.exe");
+        Program.ApplicationStartup_CheckFoldersAndFiles();
+        USER.LoadData();
+        USER.LoadSettings();
+    }
+
+    /// <summary>Puts a file where the web stand-in serves it as http(s)://host/path.</summary>
+    public static void Serve(string sUrl, string sContent)
+    {
+        var oUri = new Uri(sUrl);
+        string sFile = Path.Combine(Environment.GetEnvironmentVariable("WEBSTANDIN_DATA") ?? "WEBSTANDIN_DATA unset", oUri.Host, Uri.UnescapeDataString(oUri.AbsolutePath).TrimStart('/') + oUri.Query);
+        Directory.CreateDirectory(Path.GetDirectoryName(sFile));
+        File.WriteAllText(sFile, sContent);
+    }
+}
