@@ -1112,7 +1112,7 @@ namespace EarthAlerts
                 string sData = g_sPath_EA_ProgramFiles + g_sApplicationName_File;
                 //
                 RegistryKey oMainKey = Registry.CurrentUser;
-                RegistryKey oKey = oMainKey.OpenSubKey(sKey, true);
+                RegistryKey oKey = oMainKey.CreateSubKey(sKey);
                 string sExistingData = "";
                 try { sExistingData = oKey.GetValue(sValue).ToString(); }
                 catch { sExistingData = ""; }
@@ -1162,12 +1162,12 @@ namespace EarthAlerts
                                 sLocation = "Google Earth"; break;
                         }
 
-                        oKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Google").OpenSubKey(sLocation);
+                        oKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software")?.OpenSubKey("Google")?.OpenSubKey(sLocation);
                         try { sValue = oKey.GetValue("InstallDir").ToString(); }
                         catch { sValue = ""; }
                         if (sValue == "") 
                         {
-                            oKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software").OpenSubKey("Google").OpenSubKey(sLocation).OpenSubKey("autoupdate");
+                            oKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software")?.OpenSubKey("Google")?.OpenSubKey(sLocation)?.OpenSubKey("autoupdate");
                             try { sValue = oKey.GetValue("AppPath").ToString(); }
                             catch { sValue = ""; }
                             // AppPath may use forward slashes, so they are converted before a file
@@ -1184,7 +1184,7 @@ namespace EarthAlerts
                         sValue += sFile;
                         if (System.IO.File.Exists(sValue)) 
                         { 
-                            g_sPath_GoogleEarth = sValue;
+                            g_sPath_GoogleEarth = sValue.Replace('\\', System.IO.Path.DirectorySeparatorChar);
                         }
                         else
                         {
@@ -1585,7 +1585,7 @@ namespace EarthAlerts
                 oMail.Subject = sSubject;
                 oMail.Body = sMessageBody;
                 oMail.IsBodyHtml = bBodyFormatHTML;
-                if (sAttachFile != "") { System.Net.Mail.Attachment oAttachment = new System.Net.Mail.Attachment(sAttachFile); oMail.Attachments.Add(oAttachment); }
+                if (sAttachFile != "") { foreach (string sFile in sAttachFile.Split('|')) { oMail.Attachments.Add(new System.Net.Mail.Attachment(sFile)); } }
                 oClient.Host = sSMTP_Server;
                 oClient.Port = int.Parse(sSMTP_Port);
                 oClient.EnableSsl = bSMTP_EnableSSL;

@@ -397,7 +397,7 @@ namespace EarthAlerts
             //
             m_iTimeToShowIt = 400;  //Time popper takes to surface on taskbar.
             // Restores the totals that ShowStuff divided into per-tick intervals.
-            m_iTimeToKeepIt = 20000; //Time popper remains visible before disappearing.
+            m_iTimeToKeepIt = EarthAlerts.USER.Notify_Visual_DisplayNotificationWindow_HowLongToDisplay * 1000; //Time popper remains visible before disappearing: the user's seconds.
             m_iTimeToHideItIt = 500;  //Time popper takes to disappear from taskbar.
 
             // reinitializations
@@ -556,9 +556,9 @@ namespace EarthAlerts
                 // the form width that call has just set.
                 m_oTaskbarNotifyWindow.SetCloseBitmap(new System.Drawing.Bitmap(EarthAlerts.Program.Get_Image_FromResource("EarthAlerts.app_images.NotifyPopper_CloseButton.bmp")), Color.FromArgb(255, 0, 255), new System.Drawing.Point(280,8));
 
-                // Becomes true only when the fourth slot has been filled. InitializeIt is the only
+                // Becomes true once the user's maximum (at most the four slots) is filled. InitializeIt is the only
                 // place it is cleared.
-                if (m_iTotalCount == 4)
+                if (m_iTotalCount >= Math.Min(4, EarthAlerts.USER.Notify_Visual_DisplayNotificationWindow_MaximumAlertsToDisplay))
                     m_bIsFull = true;
 
             }

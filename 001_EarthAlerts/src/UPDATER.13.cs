@@ -565,7 +565,7 @@ namespace EarthAlerts
                             // included, is removed.
                             sData1 = Program.SubString_ExtractPiece(sData3, sStart1, sStart2, false)
                                 + sStart2;
-                            if (sData1.Length > 0)
+                            if (sData1.Length > sStart2.Length)
                                 sData3 = sData3.Replace(sData1, "");
 
                             // Anything from a script tag onward is not outlook text.
@@ -664,7 +664,7 @@ namespace EarthAlerts
                             sStart2 = Program.g_LF;
                             sData1 = Program.SubString_ExtractPiece(sData3, sStart1, sStart2, false)
                                 + sStart2;
-                            if (sData1.Length > 0)
+                            if (sData1.Length > sStart2.Length)
                                 sData3 = sData3.Replace(sData1, "");
 
                             if (sData3.Contains("<script"))

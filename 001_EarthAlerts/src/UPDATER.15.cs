@@ -1098,9 +1098,7 @@ namespace EarthAlerts
                     else if (m_sData_UnitedStates_Volcano.ToUpper().Contains("ALERT LEVEL = ADVISORY") | m_sData_UnitedStates_Volcano.ToUpper().Contains("COLOR CODE = YELLOW"))
                     {
 
-                        // Advisory/Yellow maps to the same Alert_WatchOrange value as
-                        // Watch/Orange.
-                        m_iData_UnitedStates_Volcano_AlertLevel = Program.enumAlertLevel_Volcano_UnitedStates.Alert_WatchOrange;
+                        m_iData_UnitedStates_Volcano_AlertLevel = Program.enumAlertLevel_Volcano_UnitedStates.Alert_AdvisoryYellow;
                     }
                     else
                     {

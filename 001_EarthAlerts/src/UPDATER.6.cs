@@ -573,7 +573,7 @@ namespace EarthAlerts
                     return "ERROR: Could not find NWS Weather Office Code for " + (sPlaceName + ", " + sStateCode).ToUpper();
 
                 sWeatherOfficeName = Program.SubString_ExtractPiece(sRawHTML_WeatherUnderground, "More Information:", "<span").ToUpper();
-                sWeatherOfficeName = Program.SubString_ExtractPiece(sWeatherOfficeName, "title=\"", "\"").Trim();
+                sWeatherOfficeName = Program.SubString_ExtractPiece(sWeatherOfficeName, "TITLE=\"", "\"").Trim();
                 sWeatherOfficeName = sWeatherOfficeName.Replace("LOCAL FORECAST OFFICE", "");
                 sWeatherOfficeName = sWeatherOfficeName.Trim();
                 if (sWeatherOfficeName.Length == 0)
@@ -763,11 +763,11 @@ namespace EarthAlerts
                 string sURL = "https://maps.googleapis.com/maps/api/timezone/json?location=<LATITUDE>,<LONGITUDE>&timestamp=<TIME_STAMP>&key=YOUR_GOOGLE_API_KEY".Replace(oldValue: "<LATITUDE>", newValue: sLatitude).Replace(oldValue: "<LONGITUDE>", newValue: sLongitude);
                 DateTime today = new DateTime(year: 1970, month: 1, day: 1);
                 DateTime now = DateTime.Now;
-                // This is epoch minus now, so the value is negative seconds. The offset that comes
-                // back does not depend on it here, since rawOffset leaves out daylight saving.
-                long ticks = today.Ticks - now.Ticks;
+                // Whole seconds since the epoch (UTC), as the time zone service takes them. The
+                // offset that comes back does not depend on it, since rawOffset leaves out daylight saving.
+                long ticks = now.ToUniversalTime().Ticks - today.Ticks;
                 TimeSpan timespan = new TimeSpan(ticks: ticks);
-                string sHTML = Utility_Download_HTML(sURL: sURL.Replace(oldValue: "<TIME_STAMP>", newValue: timespan.TotalSeconds.ToString()));
+                string sHTML = Utility_Download_HTML(sURL: sURL.Replace(oldValue: "<TIME_STAMP>", newValue: ((long)timespan.TotalSeconds).ToString()));
 
                 if (sHTML.Length > 0)
                 {

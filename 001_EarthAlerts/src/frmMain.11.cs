@@ -44,9 +44,9 @@ namespace EarthAlerts
                             // quakes.
                             switch (USER.Data_Global_Earthquake_AlertLevel)
                             {
-                                case Program.enumAlertLevel_Earthquake.Yellow:
-                                case Program.enumAlertLevel_Earthquake.Orange:
-                                case Program.enumAlertLevel_Earthquake.Red:
+                                case Program.enumAlertLevel_Earthquake.Alert_Mag6Plus:
+                                case Program.enumAlertLevel_Earthquake.Alert_Mag7Plus:
+                                case Program.enumAlertLevel_Earthquake.Alert_Mag8Plus:
                                     m_iCurrentPosition_Global_Earthquake_Option = enumCurrentPosition_Global_Earthquake_Options.Past24Hours_Alert_Magnitude6Plus;
                                     linkContent_Global_Earthquake_Option_Past24Hours_Alert_Magnitude6Plus.Links[0].Enabled = true;
                                     break;

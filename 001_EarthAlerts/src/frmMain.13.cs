@@ -700,7 +700,7 @@ namespace EarthAlerts
                                                     // For landslides, the third value ends where the
                                                     // "More information" line begins after a blank line,
                                                     // so that line stays uncoloured.
-                                                    sCompare = Program.g_LF + Program.g_LF + "More information on this Landslide Hazard:"; // final headline (is special case) under code color
+                                                    sCompare = Program.g_LF + Program.g_LF + "More information on this landslide hazard:"; // final headline (is special case) under code color
                                                 }
                                                 else
                                                 {

@@ -92,11 +92,11 @@ namespace EarthAlerts
                                     {
                                         if (_USER_Data_UnitedStates_Volcano.Contains("___"))
                                         {
-                                            _Entry = Program.SubString_ExtractPiece(_USER_Data_UnitedStates_Volcano, Program.g_LF, "___") + "___";
+                                            _Entry = Program.SubString_ExtractPiece(_USER_Data_UnitedStates_Volcano, Program.g_LF, "___", false) + "___";
                                         }
                                         else
                                         {
-                                            _Entry = Program.SubString_ExtractPiece(_USER_Data_UnitedStates_Volcano, Program.g_LF, ""); // last entry
+                                            _Entry = Program.SubString_ExtractPiece(_USER_Data_UnitedStates_Volcano, Program.g_LF, "", false); // last entry
                                         }
 
                                         if (_Entry.Length == 0 | _Entry == "___")
@@ -316,17 +316,17 @@ namespace EarthAlerts
                                 {
                                     if (_USER_Data_UnitedStates_Landslide.Contains("___"))
                                     {
-                                        _Entry = Program.SubString_ExtractPiece(_USER_Data_UnitedStates_Landslide, Program.g_LF, "___") + "___";
+                                        _Entry = Program.SubString_ExtractPiece(_USER_Data_UnitedStates_Landslide, Program.g_LF, "___", false) + "___";
                                     }
                                     else
                                     {
-                                        _Entry = Program.SubString_ExtractPiece(_USER_Data_UnitedStates_Landslide, Program.g_LF, ""); // last entry
+                                        _Entry = Program.SubString_ExtractPiece(_USER_Data_UnitedStates_Landslide, Program.g_LF, "", false); // last entry
                                     }
 
                                     if (_Entry.Length == 0)
                                         break;
 
-                                    _Title = Program.SubString_ExtractPiece(_Entry, Program.g_LF, "DETAILS:");
+                                    _Title = Program.SubString_ExtractPiece(_Entry, Program.g_LF, "DETAILS:", false);
                                     // The ISSUED line, after its first ", ", is expected to hold a
                                     // date, then " - ", then coordinates. DateTime.Parse uses the
                                     // current culture and throws if the date part does not parse.
@@ -465,11 +465,11 @@ namespace EarthAlerts
                                         _T2 = Program.g_LF + "SPC ";
                                         if (_T1.IndexOf("___") >= 0)
                                         {
-                                            _Entry = Program.SubString_ExtractPiece(_T1, _T2, "___") + "___";
+                                            _Entry = Program.SubString_ExtractPiece(_T1, _T2, "___", false) + "___";
                                         }
                                         else
                                         {
-                                            _Entry = Program.SubString_ExtractPiece(_T1, _T2, "");
+                                            _Entry = Program.SubString_ExtractPiece(_T1, _T2, "", false);
                                         }
                                         if (_Entry.Length == 0)
                                             break;

@@ -130,7 +130,9 @@ namespace EarthAlerts
                     iCurrentPosition_Location_Earthquake_Detail == enumCurrentPosition_Location_Earthquake_Details.Report))
                 {
                     rtbContent1.Location = m_oLocation_Content_ReportsImages_Earthquake;
+                    rtbContent1.Size = m_oSize_Content_ReportsImages;
                     rtbContent2.Location = m_oLocation_Content_ReportsImages_Earthquake;
+                    rtbContent2.Size = m_oSize_Content_ReportsImages;
 
                     Invoke(new Delegate_Action_OneParam_String(Content_Report_Format), m_sData_Report);
                 }

@@ -100,6 +100,7 @@ namespace EarthAlerts
 
 			//...Now open the Locations screen so user can start managing locations if they like (with U.S. locations disabled!), this makes configurating the user settings much easier!...
 			m_iCurrentPosition_Main = enumCurrentPosition_Main.Settings;
+			m_iCurrentPosition_Screen_Settings = enumCurrentPosition_Screen_Settings.Locations_Global;
 			Settings_ResetScreen_Locations_UnitedStates();
 			Main_Settings_Load();
 			m_bDoSkip_EventHandlerCode = false;

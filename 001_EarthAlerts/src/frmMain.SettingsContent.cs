@@ -757,6 +757,13 @@ namespace EarthAlerts
                                 Main_Messages_Send_Email_Earthquake(sRecipient, sSender, sTitle + ": " + USER.Locations_UnitedStates[i].LocationName + " - ", "", "U.S. location", i, USER.Notify_Email_Locations_Earthquake_Minimum);
                             }
                         }
+                        if (USER.Notify_Email_LocationsUS_Weather)
+                        {
+                            for (int i = 0; i < USER.Locations_UnitedStates.Count; i++)
+                            {
+                                Main_Messages_Send_Email_Weather(sRecipient, sSender, sTitle + ": " + USER.Locations_UnitedStates[i].LocationName + " - ", i);
+                            }
+                        }
                         break;
 
                     case enumMessageType.Mobile:
@@ -771,6 +778,13 @@ namespace EarthAlerts
                                 Main_Messages_Send_Mobile_Earthquake(sRecipient, sSender, sTitle, "U.S. location", i, USER.Notify_Mobile_LocationsUS_Earthquake_Minimum);
                             }
                         }
+                        if (USER.Notify_Mobile_LocationsUS_Tornado)
+                        {
+                            for (int i = 0; i < USER.Locations_UnitedStates.Count; i++)
+                            {
+                                Main_Messages_Send_Mobile_Tornado(sRecipient, sSender, sTitle, i);
+                            }
+                        }
                         break;
                 }
 
@@ -782,6 +796,90 @@ namespace EarthAlerts
             }
 
             Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// The NWS alert of a U.S. location that UPDATER.Get_AlertInfo_NWS names ("name|area"),
+        /// with the "Updated:" line of its report, as "name|area|updated"; "" when it has none.
+        /// </summary>
+        private string Main_Messages_Get_WeatherAlert(int iLocation, out string sReport)
+        {
+            sReport = "";
+            string sInfo = UPDATER.Get_AlertInfo_NWS(iLocation);
+            if (sInfo.Length == 0) { return ""; }
+            string sAlertName = Program.SubString_Left(sInfo, sInfo.IndexOf("|"));
+            sReport = Program.SubString_ExtractPiece(USER.Locations_UnitedStates[iLocation].Data_Weather_Alert, Program.g_LF + sAlertName + Program.g_LF + Program.g_LF, "___", true);
+            return sInfo + "|" + Program.SubString_ExtractPiece(sReport, "Updated: ", Program.g_LF, true);
+        }
+
+        /// <summary>
+        /// E-mails a U.S. location's most significant NWS alert once (the sent history holds its
+        /// name, area and update time) when it meets the minimum setting: 0 all alerts, 1 all but
+        /// short-term forecasts, 2 watches, warnings and emergencies, 3 warnings and emergencies.
+        /// </summary>
+        private void Main_Messages_Send_Email_Weather(string sRecipient, string sSender, string sMessageTitle, int iLocation)
+        {
+            try
+            {
+                Location oLocation = USER.Locations_UnitedStates[iLocation];
+                string sReport;
+                string sAlert = Main_Messages_Get_WeatherAlert(iLocation, out sReport);
+                if (sAlert.Length == 0) { return; }
+                string sAlertName = Program.SubString_Left(sAlert, sAlert.IndexOf("|"));
+                string sLevel = ((Program.enumAlertLevel_NationalWeatherService)oLocation.Data_Weather_AlertLevel).ToString();
+                bool bWarning = sLevel.Contains("Warning") | sLevel.Contains("Emergency");
+                bool bWatch = bWarning | sAlertName.ToUpper().Contains("WATCH");
+                switch (USER.Notify_Email_LocationsUS_Weather_Minimum)
+                {
+                    case 1: if (oLocation.Data_Weather_AlertLevel == (int)Program.enumAlertLevel_NationalWeatherService.Alert_Weather_ShortTermForecast) { return; } break;
+                    case 2: if (!bWatch) { return; } break;
+                    case 3: if (!bWarning) { return; } break;
+                }
+
+                string sKeyValue = "Weather: " + oLocation.LocationName + ", " + sAlert;
+                if (Program.g_sApplicationData_Messages_SentHistory_Email.Contains(sKeyValue)) { return; }
+
+                string sMessageBody = Main_Messages_Send_Email_SetFormattingHTML("", sAlertName + Program.g_LF + Program.g_LF + sReport + "<br />", Main_Messages_Send_Email_Weather_AlertsMap(oLocation.Data_Weather_AlertsMap_ImageLegend, oLocation.WeatherOfficeCode, oLocation.WeatherOfficeLocation));
+                if (Program.SendEmail(sRecipient, sSender, sMessageTitle + sAlertName, sMessageBody, "", true).Length == 0)
+                {
+                    Program.g_sApplicationData_Messages_SentHistory_Email += DateTime.Now.ToString() + "|U.S. location|" + sKeyValue + Program.g_CRLF;
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.HandleTheError("frmMain - Main_Messages_Send_Email_Weather", ex, !m_bIsTaskbarMode);
+            }
+        }
+
+        /// <summary>
+        /// Texts a tornado warning (level 14) of a U.S. location once, with the location's alerts
+        /// map and local radar attached when MMS is on (Main_Messages_Send_Mobile_GetImages).
+        /// </summary>
+        private void Main_Messages_Send_Mobile_Tornado(string sRecipient, string sSender, string sMessageSubject, int iLocation)
+        {
+            try
+            {
+                Location oLocation = USER.Locations_UnitedStates[iLocation];
+                if (oLocation.Data_Weather_AlertLevel != (int)Program.enumAlertLevel_NationalWeatherService.Alert_Tornado_Warning) { return; }
+                string sReport;
+                string sAlert = Main_Messages_Get_WeatherAlert(iLocation, out sReport);
+                if (sAlert.Length == 0) { return; }
+
+                string sKeyValue = "Tornado: " + oLocation.LocationName + ", " + sAlert;
+                if (Program.g_sApplicationData_Messages_SentHistory_Mobile.Contains(sKeyValue)) { return; }
+
+                string[] saAlert = sAlert.Split('|');
+                string sMessageBody = saAlert[0] + " - " + saAlert[1] + Program.g_LF + Program.g_LF + "Updated: " + saAlert[2] + Program.g_LF;
+                string sAttachments = Main_Messages_Send_Mobile_GetImages("Tornado", oLocation.Data_Weather_AlertsMap_ImageFile, iLocation);
+                if (Program.SendEmail(sRecipient, sSender, sMessageSubject, sMessageBody, sAttachments, false).Length == 0)
+                {
+                    Program.g_sApplicationData_Messages_SentHistory_Mobile += DateTime.Now.ToString() + "|U.S. location|" + sKeyValue + Program.g_CRLF;
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.HandleTheError("frmMain - Main_Messages_Send_Mobile_Tornado", ex, !m_bIsTaskbarMode);
+            }
         }
 
         #endregion

@@ -176,11 +176,11 @@ namespace EarthAlerts
 
                 m_sCurrentPosition_UnitedStates_Landslide_Activity = USER.CurrentPosition_UnitedStates_Landslide_Activity;
 
-                // Overview_Global is not a location group. A saved value of Overview_Global is
-                // remapped to U.S. Locations when that feature is enabled, and to Global Locations
+                // The overviews are not location groups (USER's default group, 1, is
+                // Overview_UnitedStates). A saved overview value is remapped to U.S. Locations when that feature is enabled, and to Global Locations
                 // otherwise.
                 m_iCurrentPosition_Location_Group = (Program.enumAlertGrouping)USER.CurrentPosition_Location_Group;
-                if (m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Overview_Global)
+                if (m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Overview_Global | m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Overview_UnitedStates)
                 {
                     if (USER.Application_FeatureEnabled_Locations_UnitedStates == true)
                     {
@@ -514,7 +514,8 @@ namespace EarthAlerts
             // close button is set to minimize, so closing is never cancelled in those cases.
             if (e.CloseReason == CloseReason.WindowsShutDown | e.CloseReason == CloseReason.ApplicationExitCall)
             {
-                Main_ApplicationExit();
+                // Main_ApplicationExit ends in Application.Exit, which raises this event again.
+                if (!Program.g_bApplicationStopping) { Main_ApplicationExit(); }
                 return;
             }
 

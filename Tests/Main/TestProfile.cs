@@ -38,6 +38,7 @@ internal static class TestProfile
     {
         var oUri = new Uri(sUrl);
         string sFile = Path.Combine(Environment.GetEnvironmentVariable("WEBSTANDIN_DATA") ?? "WEBSTANDIN_DATA unset", oUri.Host, Uri.UnescapeDataString(oUri.AbsolutePath).TrimStart('/') + oUri.Query);
+        if (sFile.EndsWith("/")) sFile += "index.html"; // a folder URL (the stand-in serves its index.html)
         Directory.CreateDirectory(Path.GetDirectoryName(sFile));
         File.WriteAllText(sFile, sContent);
     }

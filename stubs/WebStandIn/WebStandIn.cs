@@ -12,6 +12,8 @@ using System.Threading;
 // A stand-in web server that the programs reach as their HTTP proxy (http_proxy). It answers
 // `GET http://host/path?query` and, after `CONNECT host:443`, TLS with a certificate for host signed by
 // the local CA in the state folder, from files in the data folder: <data>/<host>/<path><query>.
+// A POST (a SOAP call) is answered from the same file, or from <path><query>#<method> when its SOAPAction
+// header names a method (".../ndfdXML.wsdl#NDFDgen" -> ndfdXMLserver.php#NDFDgen) and that file exists, as text/xml.
 // Anything else is 404. Usage: mono WebStandIn.exe <port> <data folder> <state folder with ca.pem, ca.key>
 static class WebStandIn
 {
@@ -36,7 +38,14 @@ static class WebStandIn
     static void Serve(Stream s, string host)
     {
         string[] request = ReadLine(s).Split(' ');
-        while (ReadLine(s).Length > 0) { } // the headers: not needed
+        int length = 0;
+        string action = "";
+        for (string header; (header = ReadLine(s)).Length > 0;) // the headers: only a POST's length and SOAP action
+        {
+            if (header.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) length = int.Parse(header.Substring(15).Trim());
+            if (header.StartsWith("SOAPAction:", StringComparison.OrdinalIgnoreCase)) action = header.Substring(11).Trim().Trim('"');
+        }
+        for (int i = 0; i < length && s.ReadByte() >= 0; i++) { } // a POST body: read, not needed
         if (request.Length < 2) return;
         if (request[0] == "CONNECT" && host == null)
         {
@@ -51,10 +60,12 @@ static class WebStandIn
         }
         Uri uri = new Uri(host == null ? request[1] : "https://" + host + request[1]);
         string file = Path.GetFullPath(Path.Combine(data, uri.Host, Uri.UnescapeDataString(uri.AbsolutePath).TrimStart('/') + uri.Query));
+        if ((uri.AbsolutePath + uri.Query).EndsWith("/")) file = Path.Combine(file, "index.html"); // a folder URL: its index.html
+        if (request[0] == "POST" && action.Contains("#") && File.Exists(file + action.Substring(action.IndexOf('#')))) file += action.Substring(action.IndexOf('#'));
         bool found = file.StartsWith(data + Path.DirectorySeparatorChar) && File.Exists(file);
         byte[] body = found ? File.ReadAllBytes(file) : Encoding.ASCII.GetBytes("Not found\n");
         Console.WriteLine(request[0] + " " + uri + " -> " + (found ? file : "404"));
-        Write(s, (found ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Type: application/octet-stream\r\nContent-Length: "
+        Write(s, (found ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Type: " + (request[0] == "POST" ? "text/xml; charset=utf-8" : "application/octet-stream") + "\r\nContent-Length: "
             + body.Length + "\r\nConnection: close\r\n\r\n");
         if (request[0] != "HEAD") s.Write(body, 0, body.Length);
         s.Flush();

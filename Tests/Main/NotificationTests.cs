@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using EarthAlerts;
+using Xunit;
+
+public class NotificationTests
+{
+    const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+    static object Call(frmMain f, string sName, params object[] a) => typeof(frmMain).GetMethod(sName, Private).Invoke(f, a);
+    static object Get(frmMain f, string sName) => typeof(frmMain).GetField(sName, Private).GetValue(f);
+    static void Set(frmMain f, string sName, object o) => typeof(frmMain).GetField(sName, Private).SetValue(f, o);
+
+    static Location TornadoLocation(string sName)
+    {
+        string LF = Program.g_LF;
+        var o = new Location(1, sName, "Moore", "40027", "Cleveland", "OK", "Oklahoma", "United States", "CST", "35.3", "-97.5", "1240", "OUN", "Norman, OK", "OKZ025", "Cleveland", "KTLX", "Oklahoma City, OK", "1");
+        o.Data_Weather_Count = 1;
+        o.Data_Weather_AlertLevel = 14;
+        o.Data_Weather_Alert = LF + "Tornado Warning" + LF + LF + "Updated: 3:43 PM CDT 05-20-2019" + LF + "Location: Cleveland" + LF + "Take cover now." + LF + "___" + LF + "--->Tornado Warning" + LF;
+        return o;
+    }
+
+    // Main_PostUpdateTasks, as the main timer runs it after an update in taskbar mode, with a tornado
+    // warning at a U.S. location and e-mail on: the popup lists it, the tray icon changes to the alert's,
+    // and one message reaches the SMTP stand-in; a second update shows and sends nothing new.
+    [Fact]
+    public void AnUpdateInTaskbarModeShowsThePopupAndTheAlertIconAndMailsTheTornadoWarningOnce()
+    {
+        TestProfile.Ensure();
+        string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        var oSmtp = SmtpStandIn.Start(0, sMail);
+        USER.Notify_EmailMobile_SMTP_Server = "localhost";
+        USER.Notify_EmailMobile_SMTP_Port = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
+        USER.Notify_EmailMobile_SMTP_UserName = "alerts@example.com";
+        USER.Notify_Email_Enabled = USER.Notify_Email_LocationsUS_Weather = true;
+        USER.Notify_Email_Address = "me@example.com";
+        USER.Notify_Visual_Enabled = USER.Notify_Visual_ChangeTaskbarIconForAlerts = USER.Notify_Visual_DisplayNotificationWindow = true;
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        USER.Locations_UnitedStates.Add(TornadoLocation("Moore, OK"));
+        try
+        {
+            UPDATER.Get_MostSignificantAlertLevel();
+            using (var f = new frmMain())
+            {
+                IntPtr h = f.Handle;
+                Set(f, "m_bIsTaskbarMode", true);
+                Set(f, "m_bSendMessages_Email", true);
+                Call(f, "Main_PostUpdateTasks");
+                TaskbarNotifyWindow.HideIt();
+
+                // Overview alerts left by other tests may share the popup.
+                Assert.Contains("Tornado Warning" + Program.g_LF, new[] { TaskbarNotifyWindow.AlertName1, TaskbarNotifyWindow.AlertName2, TaskbarNotifyWindow.AlertName3, TaskbarNotifyWindow.AlertName4 });
+                Assert.NotSame(Get(f, "oTaskbarIcon_Status_Idle"), ((NotifyIcon)Get(f, "oTaskbarIcon")).Icon);
+                string[] saSent = Directory.GetFiles(sMail);
+                Assert.Single(saSent);
+                Assert.Contains("Subject: " + Program.g_oApplicationInfo.FileDescription + ": Moore, OK - Tornado Warning", File.ReadAllText(saSent[0]));
+
+                Call(f, "Main_PostUpdateTasks");
+                TaskbarNotifyWindow.HideIt();
+                Assert.Equal(0, TaskbarNotifyWindow.TotalCount);
+                Assert.Single(Directory.GetFiles(sMail));
+            }
+        }
+        finally
+        {
+            USER.Locations_UnitedStates.RemoveAll();
+            USER.Notify_Email_Enabled = false;
+            Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+            oSmtp.Stop();
+        }
+    }
+
+    // The popup holds no more rows than the user's maximum (and its four slots); e-mail addresses
+    // must look like name@domain.tld; the sent history drops lines over 10 days old and a kept line
+    // stops the same alert from going again.
+    [Fact]
+    public void PopupMaximumAddressCheckAndSentHistoryRules()
+    {
+        TestProfile.Ensure();
+        using (var f = new frmMain())
+        {
+            USER.Notify_Visual_DisplayNotificationWindow_MaximumAlertsToDisplay = 2;
+            TaskbarNotifyWindow.InitializeIt();
+            Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+            Call(f, "TaskbarNotifyWindow_AddToList", 0, "A, OK", true, "Tornado Warning");
+            Call(f, "TaskbarNotifyWindow_AddToList", 0, "A, OK", true, "Tornado Warning");
+            Assert.False(TaskbarNotifyWindow.IsFull);
+            Call(f, "TaskbarNotifyWindow_AddToList", 1, "B, OK", true, "Flood Warning");
+            Assert.True(TaskbarNotifyWindow.IsFull);
+            Assert.Equal(2, TaskbarNotifyWindow.TotalCount);
+            USER.Notify_Visual_DisplayNotificationWindow_MaximumAlertsToDisplay = 10;
+            TaskbarNotifyWindow.InitializeIt();
+            for (int i = 0; i < 4; i++) Call(f, "TaskbarNotifyWindow_AddToList", i, "L" + i, true, "Other Warning");
+            Assert.True(TaskbarNotifyWindow.IsFull);
+            Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+
+            foreach (string s in new[] { "me@example.com", " a.b+c@mail.example.org " })
+                Assert.True((bool)Call(f, "Settings_Notify_ValidateEmailAddress", s), s);
+            foreach (string s in new[] { "me", "me@example", "@example.com", "me@@example.com", "me @example.com" })
+                Assert.False((bool)Call(f, "Settings_Notify_ValidateEmailAddress", s), s);
+
+            DateTime dtNow = new DateTime(2024, 6, 20, 12, 0, 0);
+            string sOld = dtNow.AddDays(-11).ToString() + "|U.S. location|Weather: old" + Program.g_CRLF;
+            string sKept = dtNow.AddDays(-3).ToString() + "|U.S. location|Weather: Moore, OK, Tornado Warning|Cleveland, OK|3:43 PM CDT 05-20-2019" + Program.g_CRLF;
+            Program.g_sApplicationData_Messages_SentHistory_Email = sOld + sKept;
+            Call(f, "Main_Messages_SentHistory_PurgeObsolete", Enum.Parse(typeof(frmMain).GetNestedType("enumMessageType", BindingFlags.NonPublic), "Email"), dtNow.ToUniversalTime());
+            Assert.Equal(sKept, Program.g_sApplicationData_Messages_SentHistory_Email);
+
+            // The kept line matches the alert, so it does not go again; without it, it goes.
+            string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            var oSmtp = SmtpStandIn.Start(0, sMail);
+            USER.Notify_EmailMobile_SMTP_Server = "localhost";
+            USER.Notify_EmailMobile_SMTP_Port = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
+            USER.Locations_UnitedStates.RemoveAll();
+            USER.Locations_UnitedStates.Add(TornadoLocation("Moore, OK"));
+            try
+            {
+                Call(f, "Main_Messages_Send_Email_Weather", "me@example.com", "alerts@example.com", "EA: ", 0);
+                Assert.Empty(Directory.GetFiles(sMail));
+                Program.g_sApplicationData_Messages_SentHistory_Email = sOld;
+                Call(f, "Main_Messages_Send_Email_Weather", "me@example.com", "alerts@example.com", "EA: ", 0);
+                Assert.Single(Directory.GetFiles(sMail));
+            }
+            finally
+            {
+                USER.Locations_UnitedStates.RemoveAll();
+                Program.g_sApplicationData_Messages_SentHistory_Email = "";
+                oSmtp.Stop();
+            }
+        }
+    }
+}
