@@ -348,7 +348,8 @@ namespace EarthAlerts
             System.Net.WebClient oWebClient = new System.Net.WebClient();
             oWebClient.Headers["user-agent"] = "MyRSSReader/1.0";
 
-            sContents = SyndicationFeed.Load(System.Xml.XmlReader.Create(oWebClient.OpenRead(sURL)));
+            using (System.IO.Stream oStream = oWebClient.OpenRead(sURL))
+               sContents = SyndicationFeed.Load(System.Xml.XmlReader.Create(oStream));
          }
          catch (Exception exc)
          {

@@ -255,6 +255,7 @@ namespace EarthAlerts
             //
             m_oTimer_Main = new System.Timers.Timer();
             m_oTimer_Main.Elapsed += OnTimerMain_Elapsed;
+            m_oTimer_Main.SynchronizingObject = this; // the ticks move and hide the window: on its own thread
             m_oTimer_Main.Enabled = false;
             //
             // The fader timer. 
@@ -264,6 +265,7 @@ namespace EarthAlerts
             //
             m_oTimer_Fader = new System.Timers.Timer();
             m_oTimer_Fader.Elapsed += OnTimerFader_Elapsed;
+            m_oTimer_Fader.SynchronizingObject = this;
             m_oTimer_Fader.Interval = 100; //  10 ticks per second; therefore, 30 ElapsedCounts = 3 seconds elapsed.
             m_oTimer_Fader.Enabled = false;
             //

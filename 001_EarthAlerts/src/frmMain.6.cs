@@ -204,6 +204,7 @@ namespace EarthAlerts
 				if (USER.Locations_UnitedStates.Count == 0 & USER.Application_FeatureEnabled_Locations_UnitedStates) {
 					//.....Update the main screen...
 					tvMain_Locations.Nodes["Locations"].Text = "";
+					tvMain_Locations.Enabled = false;
 					tvMain_Screens.Enabled = false;
 					btnMain_Location_MoveUp.Enabled = false;
 					btnMain_Location_MoveDown.Enabled = false;

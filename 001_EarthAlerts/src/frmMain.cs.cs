@@ -389,13 +389,13 @@ namespace EarthAlerts
                         {
                             case (int)Program.enumAppMode.Taskbar:
                                 {
-                                    m_bIsTaskbarMode = true;
+                                    m_bIsTaskbarMode = false;
                                     break;
                                 }
 
                             case (int)Program.enumAppMode.Window:
                                 {
-                                    m_bIsTaskbarMode = false;
+                                    m_bIsTaskbarMode = true;
                                     break;
                                 }
                         }
@@ -434,13 +434,13 @@ namespace EarthAlerts
                         {
                             case (int)Program.enumAppMode.Taskbar:
                                 {
-                                    m_bIsTaskbarMode = true;
+                                    m_bIsTaskbarMode = false;
                                     break;
                                 }
 
                             case (int)Program.enumAppMode.Window:
                                 {
-                                    m_bIsTaskbarMode = false;
+                                    m_bIsTaskbarMode = true;
                                     break;
                                 }
                         }
@@ -451,7 +451,8 @@ namespace EarthAlerts
                     }
 
                     // The program switches between taskbar and window mode only after
-                    // m_bIsTaskbarMode is set in one of the branches above.
+                    // m_bIsTaskbarMode is set in one of the branches above: the switch flips
+                    // it into the startup mode.
                     Main_SwitchApplicationMode();
                 }
             }
@@ -502,7 +503,9 @@ namespace EarthAlerts
 
             this.Invoke(new TaskbarInfoWindow.Delegate_Action(TaskbarInfoWindow.HideIt));
 
-            if (WindowState == FormWindowState.Minimized)
+            // The form starts minimized (designer); once in taskbar mode a minimized state
+            // must not switch back to full mode.
+            if (WindowState == FormWindowState.Minimized && !m_bIsTaskbarMode)
             {
                 Main_SwitchApplicationMode();
             }

@@ -804,9 +804,9 @@ namespace EarthAlerts
             try
             {
                 var v_FullFilename = oFileOpenDialog.FileName;
-                // Only a path that has a backslash is accepted. The label shows the part after the
+                // Only a path that has a directory separator (a backslash on Windows) is accepted. The label shows the part after the
                 // last one, for example "C:\\s\\a.wav" shows "a.wav". The Tag keeps the full path.
-                var v_Position = v_FullFilename.LastIndexOf("\\");
+                var v_Position = v_FullFilename.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 if (v_Position >= 0)
                 {
                     // The dialog is shared by all sound pickers. The name of the link that opened

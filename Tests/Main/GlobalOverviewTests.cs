@@ -49,20 +49,107 @@ public class GlobalOverviewTests
         TestProfile.Serve("http://www.nhc.noaa.gov/text/MIATCPAT1.shtml", "<html><pre>\nBULLETIN\nHURRICANE ZETA ADVISORY NUMBER 5\nMAXIMUM SUSTAINED WINDS 100 MPH\n$$\n</pre></html>");
     }
 
-    [Fact]
-    public void Diagnose()
+    static void Update()
     {
         TestProfile.Ensure();
-        ServeAll();
         USER.Retrieve_UnitedStates_SevereWeather = USER.Retrieve_UnitedStates_Volcano = USER.Retrieve_UnitedStates_Fire = USER.Retrieve_UnitedStates_Landslide = false;
         UPDATER.DoAllTasks = true;
         UPDATER.Status_CurrentMode = Program.enumStatus_CurrentMode.Updating;
         UPDATER.PerformUpdate();
-        File.WriteAllText("/tmp/h5/diag.txt",
-            "EQ " + USER.Data_Global_Earthquake_AlertLevel + " " + USER.Data_Global_Earthquake_Count + "\n" + USER.Data_Global_Earthquake +
-            "\nTS " + USER.Data_Global_Tsunami_AlertLevel + " " + USER.Data_Global_Tsunami_Count + "\n" + USER.Data_Global_Tsunami +
-            "\nVO " + USER.Data_Global_Volcano_AlertLevel + " " + USER.Data_Global_Volcano_Count + "\n" + USER.Data_Global_Volcano +
-            "\nTR " + USER.Data_Global_Tropical_Cyclone_AlertLevel + " " + USER.Data_Global_Tropical_Cyclone_Count + "\n" + USER.Data_Global_Tropical_Cyclone +
-            "\nOUT\n" + USER.Data_Global_Tropical_WeatherOutlook + "\nSTATUS " + UPDATER.Status_CurrentMode + " " + USER.Application_LastUpdated_Text);
+    }
+
+    // Update Now on the issue's four feeds (with the volcano names KMZ and an outlook page): each global
+    // screen's USER data, the alert levels and counts the tree and the active-alerts list show, the stamp.
+    [Fact]
+    public void UpdateNowFillsTheGlobalScreens()
+    {
+        ServeAll();
+        var oKmz = new MemoryStream();
+        using (var oZip = new System.IO.Compression.ZipArchive(oKmz, System.IO.Compression.ZipArchiveMode.Create, true))
+        using (var oWriter = new StreamWriter(oZip.CreateEntry("doc.kml").Open()))
+            oWriter.Write("<kml><Placemark><name>Etna</name><description><![CDATA[<img src=\"http://www.volcano.si.edu/Photos/small/etna.jpg\"><b>Summit Elev:</b> 3,357 m]]></description><latitude>37.748</latitude><longitude>14.999</longitude></Placemark></kml>");
+        string sKmz = Path.Combine(Environment.GetEnvironmentVariable("WEBSTANDIN_DATA"), "www.volcano.si.edu", "ge", "GVPWorldVolcanoes-List.kmz");
+        Directory.CreateDirectory(Path.GetDirectoryName(sKmz));
+        File.WriteAllBytes(sKmz, oKmz.ToArray());
+        TestProfile.Serve("http://www.volcano.si.edu/list_volcano_holocene.cfm", "<a href=\"volcano.cfm?vn=211060\">Etna</a>");
+        TestProfile.Serve("http://www.wunderground.com/tropical/ABNT20.html", "<pre>\nTropical Weather Outlook\n800 AM EDT Sun Dec 13 2026\nNo storms expected.\n$$\n</pre>");
+        USER.Data_Global_Volcano = "";
+        Update();
+
+        Assert.Equal(Program.enumAlertLevel_Earthquake.Alert_Mag6Plus, USER.Data_Global_Earthquake_AlertLevel);
+        Assert.Equal(2, USER.Data_Global_Earthquake_Count);    // the M4.5 is under the 5.0 minimum
+        Assert.Contains("MAGNITUDE:\t6.2 (Strong)", USER.Data_Global_Earthquake);
+        Assert.Contains("*** Earthquake Alert: Event ID ***\nus6a", USER.Data_Global_Earthquake);
+        Assert.Equal(Program.enumAlertLevel_Tsunami.Alert_Warning, USER.Data_Global_Tsunami_AlertLevel);
+        Assert.Contains("http://ptwc.weather.gov/ptwc/images/npacific_map.jpg", USER.Data_Global_Tsunami);
+        Assert.Equal(Program.enumAlertLevel_Volcano_Global.Alert_NewActivity, USER.Data_Global_Volcano_AlertLevel);
+        Assert.Equal(2, USER.Data_Global_Volcano_Count);
+        Assert.Contains("ETNA (VNUM #211060)", USER.Data_Global_Volcano);
+        Assert.Contains("*** Smithsonian URL - VOLCANO PHOTO ***\nhttp://www.volcano.si.edu/Photos/full/etna.jpg", USER.Data_Global_Volcano);
+        Assert.Equal(Program.enumAlertLevel_TropicalCyclone.Alert_CycloneCategory2, USER.Data_Global_Tropical_Cyclone_AlertLevel);
+        Assert.Contains("Hurricane ZETA", USER.Data_Global_Tropical_Cyclone);
+        Assert.Contains("Tropical Weather Outlook for the NORTH ATLANTIC", USER.Data_Global_Tropical_WeatherOutlook);
+        Assert.StartsWith("Updated: ", USER.Application_LastUpdated_Text);
+        Assert.True(USER.Application_ActiveAlerts_Count >= 4, USER.Application_ActiveAlerts_Count.ToString());
+        Assert.Equal(Program.enumStatus_CurrentMode.Idle, UPDATER.Status_CurrentMode);
+    }
+
+    // The rules the screens rest on: the magnitude minimum, M6+ only within 24 hours, the highest tsunami
+    // level first and only bulletins of the last 2 hours, volcano alert only for new activity, the
+    // tropical level from the advisory's winds; a missing feed keeps the previous data.
+    [Fact]
+    public void AlertRules()
+    {
+        ServeAll();
+        TestProfile.Serve("http://earthquake.usgs.gov/earthquakes/feed/v1.0/summary/2.5_week.atom",
+            QuakeFeed(QuakeEntry("us7x", "7.1", 30), QuakeEntry("us5y", "5.6", 1), QuakeEntry("us4z", "4.9", 1)));
+        TestProfile.Serve("http://ptwc.weather.gov/feeds/ptwc_rss_pacific.xml", Rss("",
+            PtwcItem("Tsunami Advisory Number 2", 0.2) + PtwcItem("Tsunami Watch Number 1", 0.4) + PtwcItem("Tsunami Warning Number 9", 3)));
+        TestProfile.Serve("http://www.volcano.si.edu/news/WeeklyVolcanoRSS.xml", Rss(Utc(0, "ddd, dd MMM yyyy 00:00:00 +0000"),
+            Item("Fuego (Guatemala)  - Ongoing", "http://www.volcano.si.edu/", "<p>Explosions continue.</p>")));
+        TestProfile.Serve("http://www.nhc.noaa.gov/text/MIATCPAT1.shtml", "<pre>\nTROPICAL STORM ZETA ADVISORY NUMBER 5\nMAXIMUM SUSTAINED WINDS 45 MPH\n$$\n</pre>");
+        USER.Data_Global_Volcano = "";
+        USER.Retrieve_Global_Earthquake_MagnitudeMinimum = 5.0m;
+        Update();
+        Assert.Equal(Program.enumAlertLevel_Earthquake.Info, USER.Data_Global_Earthquake_AlertLevel);   // the M7.1 is 30 hours old
+        Assert.Equal(2, USER.Data_Global_Earthquake_Count);
+        Assert.Equal(Program.enumAlertLevel_Tsunami.Alert_Watch, USER.Data_Global_Tsunami_AlertLevel);   // the warning is 3 hours old
+        Assert.Equal(2, USER.Data_Global_Tsunami_Count);
+        Assert.Equal(Program.enumAlertLevel_Volcano_Global.Info, USER.Data_Global_Volcano_AlertLevel);
+        Assert.Equal(Program.enumAlertLevel_TropicalCyclone.Alert_TropicalStorm, USER.Data_Global_Tropical_Cyclone_AlertLevel);
+
+        USER.Retrieve_Global_Earthquake_MagnitudeMinimum = 7.0m;
+        File.Delete(Path.Combine(Environment.GetEnvironmentVariable("WEBSTANDIN_DATA"), "ptwc.weather.gov", "feeds", "ptwc_rss_pacific.xml"));
+        Update();
+        Assert.Equal(1, USER.Data_Global_Earthquake_Count);
+        Assert.Contains("EVENT ID:\tus7x", USER.Data_Global_Earthquake);
+        Assert.Equal(Program.enumAlertLevel_Tsunami.Alert_Watch, USER.Data_Global_Tsunami_AlertLevel);   // previous feed kept
+        USER.Retrieve_Global_Earthquake_MagnitudeMinimum = 5.0m;
+    }
+
+    // Google Earth links: the stand-in found through the registry key the README start writes, and each
+    // file the program asks it to open recorded in its opened.log.
+    [Fact]
+    public void GoogleEarthLinkOpensTheDownloadedKml()
+    {
+        TestProfile.Ensure();
+        string sFolder = Path.GetDirectoryName(typeof(GlobalOverviewTests).Assembly.Location);
+        string sLog = Path.Combine(sFolder, "opened.log");
+        File.Delete(sLog);
+        TestProfile.Serve("http://earthquake.usgs.gov/earthquakes/feed/v1.0/detail/us6a.kml", "<kml/>");
+        using (var oKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Google\Google Earth\autoupdate"))
+        {
+            object oPrevious = oKey.GetValue("AppPath");
+            oKey.SetValue("AppPath", sFolder);
+            bool bStarting = Program.g_bApplicationStarting;
+            Program.g_bApplicationStarting = true;
+            Program.g_sPath_GoogleEarth = "";
+            try { Assert.True(Program.GoogleEarth_IsInstalled()); }
+            finally { Program.g_bApplicationStarting = bStarting; if (oPrevious != null) oKey.SetValue("AppPath", oPrevious); }
+        }
+        Program.GoogleEarth_DownloadData_LaunchApp("http://earthquake.usgs.gov/earthquakes/feed/v1.0/detail/us6a.kml", "Earthquake_us6a.kml", true);
+        for (int i = 0; i < 100 && !File.Exists(sLog); i++) System.Threading.Thread.Sleep(100);
+        Program.g_sPath_GoogleEarth = "";    // the other tests run without it, as on a fresh machine
+        Assert.Contains("Earthquake_us6a.kml\texists", File.ReadAllText(sLog));
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using EarthAlerts;
 using Xunit;
@@ -12,6 +13,15 @@ public class NotificationTests
     static object Call(frmMain f, string sName, params object[] a) => typeof(frmMain).GetMethod(sName, Private).Invoke(f, a);
     static object Get(frmMain f, string sName) => typeof(frmMain).GetField(sName, Private).GetValue(f);
     static void Set(frmMain f, string sName, object o) => typeof(frmMain).GetField(sName, Private).SetValue(f, o);
+
+    // Showing the window runs frmMain_Load, which starts the update timers and ends the start-up
+    // phase (a new frmMain needs it): stopped and restored for the tests that follow.
+    static void EndLoad(frmMain f)
+    {
+        foreach (string s in new[] { "Timer_Main", "Timer_TreeViewNodeClick", "Timer_CheckInternetConnection", "Timer_UpdateCurrentConditions_PrimaryLocation" })
+            ((System.Timers.Timer)Get(f, s)).Stop();
+        Program.g_bApplicationStarting = true;
+    }
 
     static Location TornadoLocation(string sName)
     {
@@ -131,6 +141,127 @@ public class NotificationTests
                 Program.g_sApplicationData_Messages_SentHistory_Email = "";
                 oSmtp.Stop();
             }
+        }
+    }
+    // The Select link's dialog answer (OK) puts the chosen file on the hazard's label: the name shown,
+    // the full path kept for its Test link.
+    [Fact]
+    public void ASelectedSoundGoesOnItsHazardsLabel()
+    {
+        TestProfile.Ensure();
+        string sFile = Path.Combine(Program.g_sPath_EA_ProgramFiles_Sounds, "Thunder.wav");
+        using (var f = new frmMain())
+        {
+            Set(f, "m_sNotify_Sound_ButtonControlName", "linkSettings_Notify_Sound_Tornado_Select");
+            f.oFileOpenDialog.FileName = sFile;
+            Call(f, "oFileOpenDialog_OK_Click", f.oFileOpenDialog, new System.ComponentModel.CancelEventArgs());
+            Assert.Equal("Thunder.wav", f.lblSettings_Notify_Sound_Tornado_File.Text);
+            Assert.Equal(sFile, f.lblSettings_Notify_Sound_Tornado_File.Tag);
+        }
+    }
+
+    // After an update in full mode with auto-switch on, the window moves to the most significant
+    // alert: the U.S. locations' weather screen, with the location selected.
+    [Fact]
+    public void AnUpdateInFullModeSwitchesToTheMostSignificantAlert()
+    {
+        TestProfile.Ensure();
+        USER.Notify_Visual_Enabled = USER.Notify_Visual_AutoSwitchToMostSignificantAlert = USER.Retrieve_Locations_UnitedStates_Weather_Alerts = true;
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        USER.Locations_UnitedStates.Add(TornadoLocation("Moore, OK"));
+        // Overview alerts left by other tests would outrank the location's.
+        var oLevels = (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tropical_Cyclone_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_Global_Volcano_AlertLevel, USER.Data_UnitedStates_Landslide_AlertLevel, USER.Data_UnitedStates_SevereWeather_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel);
+        USER.Data_Global_Earthquake_AlertLevel = default; USER.Data_Global_Tropical_Cyclone_AlertLevel = default; USER.Data_Global_Tsunami_AlertLevel = default; USER.Data_Global_Volcano_AlertLevel = default;
+        USER.Data_UnitedStates_Landslide_AlertLevel = default; USER.Data_UnitedStates_SevereWeather_AlertLevel = default; USER.Data_UnitedStates_Volcano_AlertLevel = default;
+        try
+        {
+            UPDATER.Get_MostSignificantAlertLevel();
+            using (var f = new frmMain())
+            try
+            {
+                IntPtr h = f.Handle;
+                Call(f, "Main_TreeView_Locations_RefreshList");
+                Call(f, "Main_PostUpdateTasks");
+                Assert.Equal("Locations", Get(f, "m_iCurrentPosition_Main").ToString());
+                Assert.Equal("Weather", Get(f, "m_iCurrentPosition_Screen_Location_UnitedStates").ToString());
+                Assert.Equal("Moore, OK", ((TreeView)Get(f, "tvMain_Locations")).SelectedNode.Text);
+            }
+            finally { EndLoad(f); }
+        }
+        finally
+        {
+            USER.Locations_UnitedStates.RemoveAll();
+            USER.Notify_Visual_AutoSwitchToMostSignificantAlert = false;
+            Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+            (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tropical_Cyclone_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_Global_Volcano_AlertLevel, USER.Data_UnitedStates_Landslide_AlertLevel, USER.Data_UnitedStates_SevereWeather_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel) = oLevels;
+        }
+    }
+
+    // The popup after an update in taskbar mode: a click on the alert's row opens the window on that
+    // alert; its close button hides it; left alone it goes after the user's seconds.
+    [Fact]
+    public void ThePopupJumpsToTheAlertOnAClickHidesOnCloseAndGoesAfterItsSeconds()
+    {
+        TestProfile.Ensure();
+        const BindingFlags Static = BindingFlags.NonPublic | BindingFlags.Static;
+        T Popup<T>(string sName) => (T)typeof(TaskbarNotifyWindow).GetField(sName, Static).GetValue(null);
+        void Mouse(string sEvent, System.Drawing.Point o) => typeof(TaskbarNotifyWindow).GetMethod(sEvent, Private).Invoke(Popup<TaskbarNotifyWindow>("m_oTaskbarNotifyWindow"), new object[] { new MouseEventArgs(MouseButtons.Left, 1, o.X, o.Y, 0) });
+        USER.Notify_Visual_Enabled = USER.Notify_Visual_DisplayNotificationWindow = USER.Retrieve_Locations_UnitedStates_Weather_Alerts = true;
+        USER.Notify_Visual_AutoSwitchToMostSignificantAlert = false;
+        USER.Notify_Visual_DisplayNotificationWindow_HowLongToDisplay = 1;
+        int iStartupMode = USER.Application_StartupMode;
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        USER.Locations_UnitedStates.Add(TornadoLocation("Moore, OK"));
+        try
+        {
+            UPDATER.Get_MostSignificantAlertLevel();
+            using (var f = new frmMain())
+            try
+            {
+                IntPtr h = f.Handle;
+                Call(f, "Main_TreeView_Locations_RefreshList");
+                USER.Application_StartupMode = (int)Program.enumAppMode.Taskbar;
+                f.Show();   // frmMain_Load, as at start: taskbar mode
+                EndLoad(f);
+                Assert.True((bool)Get(f, "m_bIsTaskbarMode"));
+                Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+                Call(f, "Main_PostUpdateTasks");
+                Assert.True(TaskbarNotifyWindow.IsActive);
+                int iRow = 1 + Array.IndexOf(new[] { TaskbarNotifyWindow.AlertName1, TaskbarNotifyWindow.AlertName2, TaskbarNotifyWindow.AlertName3, TaskbarNotifyWindow.AlertName4 }, "Tornado Warning" + Program.g_LF);
+                var oRow = Popup<System.Drawing.Rectangle>("m_rectangleReal_ReferenceNameLink" + iRow);
+                Mouse("OnMouseMove", new System.Drawing.Point(oRow.Left + 5, oRow.Top + oRow.Height / 2));
+                Mouse("OnMouseUp", new System.Drawing.Point(oRow.Left + 5, oRow.Top + oRow.Height / 2));
+                Assert.False(TaskbarNotifyWindow.IsActive, "popup after click");
+                Assert.False((bool)Get(f, "m_bIsTaskbarMode"), "taskbar mode after click");
+                Assert.Equal("Locations", Get(f, "m_iCurrentPosition_Main").ToString());
+                Assert.Equal("Weather", Get(f, "m_iCurrentPosition_Screen_Location_UnitedStates").ToString());
+
+                Set(f, "m_bIsTaskbarMode", true);
+                Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+                Call(f, "Main_PostUpdateTasks");
+                Assert.True(TaskbarNotifyWindow.IsActive);
+                var oClose = Popup<System.Drawing.Point>("m_locationCloseButton") + new System.Drawing.Size(3, 3);
+                Mouse("OnMouseMove", oClose);
+                Mouse("OnMouseUp", oClose);
+                Assert.False(TaskbarNotifyWindow.IsActive);
+
+                Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+                Call(f, "Main_PostUpdateTasks");
+                Assert.True(TaskbarNotifyWindow.IsActive);
+                for (int i = 0; i < 100 && TaskbarNotifyWindow.IsActive; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.False(TaskbarNotifyWindow.IsActive);
+            }
+            finally { EndLoad(f); }
+        }
+        finally
+        {
+            TaskbarNotifyWindow.HideIt();
+            USER.Locations_UnitedStates.RemoveAll();
+            USER.Notify_Visual_DisplayNotificationWindow_HowLongToDisplay = 20;
+            USER.Application_StartupMode = iStartupMode;
+            Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
         }
     }
 }
