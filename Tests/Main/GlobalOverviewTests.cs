@@ -53,6 +53,7 @@ public class GlobalOverviewTests
     {
         TestProfile.Ensure();
         USER.Retrieve_UnitedStates_SevereWeather = USER.Retrieve_UnitedStates_Volcano = USER.Retrieve_UnitedStates_Fire = USER.Retrieve_UnitedStates_Landslide = false;
+        USER.Retrieve_Global_Earthquake = USER.Retrieve_Global_Tsunami = USER.Retrieve_Global_Volcano = USER.Retrieve_Global_Tropical = USER.Retrieve_Global_Tropical_NorthAtlantic = true;
         UPDATER.DoAllTasks = true;
         UPDATER.Status_CurrentMode = Program.enumStatus_CurrentMode.Updating;
         UPDATER.PerformUpdate();
