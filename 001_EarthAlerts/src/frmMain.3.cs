@@ -493,6 +493,7 @@ namespace EarthAlerts
 							// which keeps the two lists aligned for the index-based lookups
 							// elsewhere.
 							USER.Locations_Global.RemoveAt(iCurrentPosition);
+							m_iCurrentPosition_Location_Global_Index = -1;
 							// Update all the position properties
 							for (int iPosition = 0; iPosition <= USER.Locations_Global.Count - 1; iPosition++)
 							{

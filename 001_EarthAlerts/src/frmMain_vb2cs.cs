@@ -299,6 +299,7 @@ namespace EarthAlerts
 							// the two collections stay aligned.
 							tvMain_Locations.Nodes["Locations"].Nodes.RemoveAt(iUnitedStatesSelectedIndex);
 							USER.Locations_UnitedStates.RemoveAt(iUnitedStatesSelectedIndex);
+							m_iCurrentPosition_Location_UnitedStates_Index = -1;
 
 							// Positions are kept 1-based and gap-free after a removal. For
 							// example, removing the 2nd of 4 renumbers the remaining three as 1,
