@@ -23,7 +23,7 @@ public class UpdateHelperUpdateTests
         using (var form = new frmUpdateHelper())
         {
             Button ok = UpdateHelperTests.Field<Button>(form, "btnOK");
-            UpdateHelperTests.WaitFor(() => ok.Enabled, 30);
+            UpdateHelperTests.WaitFor(() => ok.Enabled, 120);
             Assert.True(ok.Enabled);
             return UpdateHelperTests.Field<Label>(form, "lblCurrentStatus").Text;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using EarthAlerts;
 using Xunit;
 
@@ -126,6 +127,88 @@ public class GlobalOverviewTests
         Assert.Contains("EVENT ID:\tus7x", USER.Data_Global_Earthquake);
         Assert.Equal(Program.enumAlertLevel_Tsunami.Alert_Watch, USER.Data_Global_Tsunami_AlertLevel);   // previous feed kept
         USER.Retrieve_Global_Earthquake_MagnitudeMinimum = 5.0m;
+    }
+
+    // Update Now in the window, run by the main timer: the two settings files backed up, the update, the
+    // post-update tasks (Update Now again, connection online, the tree's counts); the active-alerts list's
+    // tsunami row opens the tsunami screen; Auto Update off, then on at 20 minutes: the last update is put
+    // on the previous multiple of 20 minutes past the hour and the next one is due at the following.
+    [Fact]
+    public void UpdateNowActiveAlertsListAndAutoUpdateFromTheWindow()
+    {
+        ServeAll();
+        TestProfile.Ensure();
+        USER.Retrieve_UnitedStates_SevereWeather = USER.Retrieve_UnitedStates_Volcano = USER.Retrieve_UnitedStates_Fire = USER.Retrieve_UnitedStates_Landslide = false;
+        USER.Retrieve_Global_Earthquake = USER.Retrieve_Global_Tsunami = USER.Retrieve_Global_Volcano = USER.Retrieve_Global_Tropical = true;
+        bool bUnitedStates = USER.Application_FeatureEnabled_Locations_UnitedStates;
+        int iInterval = USER.Application_UpdateInterval;
+        USER.Application_FeatureEnabled_Locations_UnitedStates = false;    // else the main timer waits for a U.S. location
+        foreach (string sFile in new[] { "User_Settings.xml", "User_Data.xml" }) File.Delete(Program.g_sPath_EA_ApplicationData_Backup + sFile);
+        var oStatic = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+        using (var f = new frmMain())
+        try
+        {
+            IntPtr h = f.Handle;
+            f.Show();   // frmMain_Load starts the main timer
+            var oUpdateLink = (LinkLabel)NotificationTests.Get(f, "linkMain_StartStopUpdate");
+            NotificationTests.Call(f, "linkMain_Click", oUpdateLink, null);
+            bool bStarted = false;
+            for (int i = 0; i < 1200 && !(bStarted && NotificationTests.Get(f, "m_iUpdatingStatusCheck").ToString() == "NotUpdating"); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+                bStarted |= NotificationTests.Get(f, "m_iUpdatingStatusCheck").ToString() == "UpdatingNow";
+            }
+            Assert.True(bStarted);
+            Assert.True(File.Exists(Program.g_sPath_EA_ApplicationData_Backup + "User_Settings.xml"));
+            Assert.True(File.Exists(Program.g_sPath_EA_ApplicationData_Backup + "User_Data.xml"));
+            Assert.Equal("       Update Now", oUpdateLink.Text);
+            Assert.Equal(Program.enumStatus_InternetConnection.Online, UPDATER.Status_InternetConnection);
+            TreeNode oGlobal = ((TreeView)NotificationTests.Get(f, "tvMain_Screens")).Nodes[0];
+            Assert.StartsWith("Global overview (", oGlobal.Text);
+            Assert.Equal("Earthquake (2 events, 1 alert)", oGlobal.Nodes[0].Text);
+
+            NotificationTests.Call(f, "Main_ActiveAlerts_CreateList");
+            LinkLabel oTsunami = null;
+            foreach (Control o in ((Control)NotificationTests.Get(f, "tblpnlActiveAlerts")).Controls)
+                if (o is LinkLabel && o.Text.Contains("Tsunami")) oTsunami = (LinkLabel)o;
+            NotificationTests.Call(f, "linkMain_ActiveAlertsList_Click", oTsunami, null);
+            Assert.Equal("Global", NotificationTests.Get(f, "m_iCurrentPosition_Main").ToString());
+            Assert.Equal("Tsunami", NotificationTests.Get(f, "m_iCurrentPosition_Screen_Global").ToString());
+
+            var oAutoLink = (LinkLabel)NotificationTests.Get(f, "linkMain_AutoUpdate");
+            if (UPDATER.AutoUpdate == Program.enumApplication_AutoUpdate.Off) NotificationTests.Call(f, "linkMain_Click", oAutoLink, null);
+            NotificationTests.Call(f, "linkMain_Click", oAutoLink, null);
+            Assert.Equal(Program.enumStatus_CurrentMode.Disabled, UPDATER.Status_CurrentMode);
+            Assert.Equal("     Auto Update OFF", oAutoLink.Text);
+            USER.Application_UpdateInterval = 20;
+            NotificationTests.Call(f, "linkMain_Click", oAutoLink, null);
+            DateTime dtNow = DateTime.Now;
+            var dtLast = (DateTime)typeof(UPDATER).GetField("m_dtLastUpdateStarted", oStatic).GetValue(null);
+            var oNext = (System.Timers.Timer)typeof(UPDATER).GetField("Timer_UpdateInitializer", oStatic).GetValue(null);
+            Assert.Equal(Program.enumStatus_CurrentMode.Idle, UPDATER.Status_CurrentMode);
+            Assert.Equal(0, dtLast.Minute % 20 + dtLast.Second);
+            Assert.InRange((dtNow - dtLast).TotalSeconds + oNext.Interval / 1000, 1198, 1200);
+        }
+        finally
+        {
+            NotificationTests.EndLoad(f);
+            USER.Application_FeatureEnabled_Locations_UnitedStates = bUnitedStates;
+            USER.Application_UpdateInterval = iInterval;
+        }
+    }
+
+    // News: the Google News search for the keywords through the embedded XSL, as the news screen shows it.
+    [Fact]
+    public void NewsSearchIsShownThroughTheEmbeddedXsl()
+    {
+        TestProfile.Ensure();
+        TestProfile.Serve("https://news.google.com/_/rss/search?q=volcano&hl=en-US&gl=US&ceid=US:en", Rss("",
+            Item("Etna erupts again", "http://news.example/etna", "<a href=\"http://news.example/etna\" target=\"_blank\">Lava at the summit</a>")));
+        string sHtml = UPDATER.Utility_Download_NewsRSS(true, "volcano");
+        Assert.Contains("<a class=\"title\" href=\"http://news.example/etna\">Etna erupts again</a>", sHtml);
+        Assert.Contains("<a href=\"http://news.example/etna\">Lava at the summit</a>", sHtml);
+        Assert.Equal("", UPDATER.Utility_Download_NewsRSS(true, "nothing_served"));
     }
 
     // Google Earth links: the stand-in found through the registry key the README start writes, and each

@@ -10,13 +10,13 @@ using Xunit;
 public class NotificationTests
 {
     const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-    static object Call(frmMain f, string sName, params object[] a) => typeof(frmMain).GetMethod(sName, Private).Invoke(f, a);
-    static object Get(frmMain f, string sName) => typeof(frmMain).GetField(sName, Private).GetValue(f);
+    internal static object Call(frmMain f, string sName, params object[] a) => typeof(frmMain).GetMethod(sName, Private).Invoke(f, a);
+    internal static object Get(frmMain f, string sName) => typeof(frmMain).GetField(sName, Private).GetValue(f);
     static void Set(frmMain f, string sName, object o) => typeof(frmMain).GetField(sName, Private).SetValue(f, o);
 
     // Showing the window runs frmMain_Load, which starts the update timers and ends the start-up
     // phase (a new frmMain needs it): stopped and restored for the tests that follow.
-    static void EndLoad(frmMain f)
+    internal static void EndLoad(frmMain f)
     {
         foreach (string s in new[] { "Timer_Main", "Timer_TreeViewNodeClick", "Timer_CheckInternetConnection", "Timer_UpdateCurrentConditions_PrimaryLocation" })
             ((System.Timers.Timer)Get(f, s)).Stop();
