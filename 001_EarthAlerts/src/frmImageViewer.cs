@@ -42,6 +42,8 @@ namespace EarthAlerts
 			try
 			{
 				this.pbImage.Image = oImage;
+				// Mono sizes an AutoSize box at its next layout, not when the image is set.
+				this.pbImage.PerformLayout();
 
 				// On a fresh form, SizeMode is still AutoSize from the designer, so the box has
 				// taken the image's own size.

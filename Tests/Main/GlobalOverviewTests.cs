@@ -198,6 +198,40 @@ public class GlobalOverviewTests
         }
     }
 
+    // A click on a scaled screen image opens it in the image viewer at the size that fits the screen;
+    // a legend link opens its embedded Legend_<name>.png at its own size, one legend viewer at a time.
+    [Fact]
+    public void ImageClickAndLegendLinkOpenTheImageViewer()
+    {
+        TestProfile.Ensure();
+        frmImageViewer Viewer(string sTitle)
+        {
+            foreach (Form o in Application.OpenForms) if (o is frmImageViewer && o.Text == sTitle) return (frmImageViewer)o;
+            return null;
+        }
+        PictureBox Box(frmImageViewer o) => (PictureBox)typeof(frmImageViewer).GetField("pbImage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+        using (var f = new frmMain())
+        {
+            IntPtr h = f.Handle;
+            var oLegend = new LinkLabel { Text = "Earthquake magnitude scale", Tag = "Earthquake" };
+            NotificationTests.Call(f, "linkContent_AdditionalInfo_Click", oLegend, null);
+            frmImageViewer oViewer = Viewer("Earthquake magnitude scale");
+            Assert.Equal(new System.Drawing.Size(16, 16), Box(oViewer).Size);
+            Assert.True(Program.g_bIsShowingLegend_ImageViewer);
+            oViewer.Close();
+            Assert.False(Program.g_bIsShowingLegend_ImageViewer);
+
+            var oPicture = (PictureBox)NotificationTests.Get(f, "pbContent_Primary");
+            oPicture.Image = new System.Drawing.Bitmap(4000, 3000);
+            oPicture.SizeMode = PictureBoxSizeMode.StretchImage;
+            NotificationTests.Call(f, "pbContent_Click", oPicture, EventArgs.Empty);
+            oViewer = Viewer("Earth Alerts - Image Viewer");
+            Assert.InRange(Box(oViewer).Width, 500, SystemInformation.WorkingArea.Width - 100);
+            Assert.InRange(Box(oViewer).Height - Box(oViewer).Width * 3 / 4, -1, 1);
+            oViewer.Close();
+        }
+    }
+
     // News: the Google News search for the keywords through the embedded XSL, as the news screen shows it.
     [Fact]
     public void NewsSearchIsShownThroughTheEmbeddedXsl()
