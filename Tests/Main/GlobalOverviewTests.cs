@@ -193,6 +193,7 @@ public class GlobalOverviewTests
         finally
         {
             NotificationTests.EndLoad(f);
+            NotificationTests.Set(f, "m_bIsTaskbarMode", false);   // its handler stays on the popup's static click event
             USER.Application_FeatureEnabled_Locations_UnitedStates = bUnitedStates;
             USER.Application_UpdateInterval = iInterval;
         }

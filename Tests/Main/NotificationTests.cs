@@ -12,7 +12,7 @@ public class NotificationTests
     const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
     internal static object Call(frmMain f, string sName, params object[] a) => typeof(frmMain).GetMethod(sName, Private).Invoke(f, a);
     internal static object Get(frmMain f, string sName) => typeof(frmMain).GetField(sName, Private).GetValue(f);
-    static void Set(frmMain f, string sName, object o) => typeof(frmMain).GetField(sName, Private).SetValue(f, o);
+    internal static void Set(frmMain f, string sName, object o) => typeof(frmMain).GetField(sName, Private).SetValue(f, o);
 
     // Showing the window runs frmMain_Load, which starts the update timers and ends the start-up
     // phase (a new frmMain needs it): stopped and restored for the tests that follow.
