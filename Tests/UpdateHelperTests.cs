@@ -27,6 +27,7 @@ public class UpdateHelperTests
         Program.g_iApplication_UpdateType = Program.enumApplication_UpdateType.TEST;
         Program.g_iCurrentStatus = Program.enumCurrent_Status.Begin;
         using (var form = new frmUpdateHelper())
+        using (Field<System.Timers.Timer>(form, "Timer_Updating"))   // a disposed form's timer would go on driving the shared state
         {
             Button ok = Field<Button>(form, "btnOK");
             Assert.False(ok.Enabled);

@@ -21,9 +21,10 @@ public class UpdateHelperUpdateTests
         Program.g_iCurrentStatus = Program.enumCurrent_Status.Begin;
         Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Earth Alerts"));
         using (var form = new frmUpdateHelper())
+        using (UpdateHelperTests.Field<System.Timers.Timer>(form, "Timer_Updating"))   // a disposed form's timer would go on driving the shared state
         {
             Button ok = UpdateHelperTests.Field<Button>(form, "btnOK");
-            UpdateHelperTests.WaitFor(() => ok.Enabled, 120);
+            UpdateHelperTests.WaitFor(() => ok.Enabled, 30);
             Assert.True(ok.Enabled);
             return UpdateHelperTests.Field<Label>(form, "lblCurrentStatus").Text;
         }
