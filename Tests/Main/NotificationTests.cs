@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using EarthAlerts;
@@ -21,6 +23,26 @@ public class NotificationTests
         foreach (string s in new[] { "Timer_Main", "Timer_TreeViewNodeClick", "Timer_CheckInternetConnection", "Timer_UpdateCurrentConditions_PrimaryLocation" })
             ((System.Timers.Timer)Get(f, s)).Stop();
         Program.g_bApplicationStarting = true;
+    }
+
+    [DllImport("libc")] static extern int mkfifo(string sPath, int iMode);
+    [DllImport("libc")] static extern int open(string sPath, int iFlags);
+    [DllImport("libc")] static extern int close(int iFile);
+
+    // The action gets sound files as named FIFOs (Fifo("Tornado")). Mono's SoundPlayer plays on a
+    // thread of its own and never throws (so the code's winmm fallback is not reached); a file counts
+    // as played once the player opens it to read, which lets a non-blocking writer open it
+    // (O_WRONLY | O_NONBLOCK). Returns the names played, sorted, comma-separated.
+    static string SoundsPlayed(Action<Func<string, string>> a)
+    {
+        string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(sFolder);
+        a(sName => { string sFile = Path.Combine(sFolder, sName); mkfifo(sFile, 0x180); return sFile; });
+        var oPlayed = new System.Collections.Generic.SortedSet<string>();
+        for (int i = 0; i < 8; i++, Thread.Sleep(100))   // the writer's open and close also let each reader go
+            foreach (string sFile in Directory.GetFiles(sFolder)) { int iFile = open(sFile, 0x801); if (iFile >= 0) { close(iFile); oPlayed.Add(Path.GetFileName(sFile)); } }
+        Directory.Delete(sFolder, true);
+        return string.Join(",", oPlayed);
     }
 
     static Location TornadoLocation(string sName)
@@ -262,6 +284,70 @@ public class NotificationTests
             USER.Notify_Visual_DisplayNotificationWindow_HowLongToDisplay = 20;
             USER.Application_StartupMode = iStartupMode;
             Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+        }
+    }
+
+    // Settings_AdjustTimers runs each hazard's sound timer, every "frequency" minutes, only while sound
+    // and the hazard are on; a tick plays the hazard's file when a level calls for it: U.S. location
+    // weather levels 14 tornado, 6/8/10/12 weather, 22 earthquake, 20 tsunami, 18 volcano; global
+    // earthquake M7+, tsunami watch/warning, U.S. volcano red. The Test link plays its label's file.
+    [Fact]
+    public void SoundTimersRunAtTheirFrequencyAndPlayTheHazardsSoundForItsLevels()
+    {
+        TestProfile.Ensure();
+        USER.SaveEverything();
+        string sSettingsFile = Program.g_sPath_EA_ApplicationData + "User_Settings.xml", sKept = File.ReadAllText(sSettingsFile);
+        string[] saHazards = { "Tsunami", "Earthquake", "Volcano", "Tornado", "Weather" };
+        var oLevels = (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel);
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        Location oLocation = TornadoLocation("Moore, OK");
+        USER.Locations_UnitedStates.Add(oLocation);
+        try
+        {
+            using (var f = new frmMain())
+            {
+                object oAll = Enum.Parse(typeof(frmMain).GetNestedType("enumAdjustTimer", BindingFlags.NonPublic), "All");
+                System.Timers.Timer Timer(string s) => (System.Timers.Timer)Get(f, "Timer_PlaySound_" + s);
+                USER.Notify_Sound_Enabled = true;
+                foreach (string s in saHazards) typeof(USER).GetProperty("Notify_Sound_" + s + "_Enabled").SetValue(null, s != "Volcano");
+                USER.Notify_Sound_Tornado_PlayFrequency = 2;
+                Call(f, "Main_Settings_Load");
+                Call(f, "Settings_AdjustTimers", oAll);
+                Assert.Equal("Tsunami,Earthquake,Tornado,Weather", string.Join(",", saHazards.Where(s => Timer(s).Enabled)));
+                Assert.Equal(2 * 60000d, Timer("Tornado").Interval);
+                Assert.Equal(USER.Notify_Sound_Weather_PlayFrequency * 60000d, Timer("Weather").Interval);
+                f.chkSettings_Notify_Sound.Checked = false;
+                Call(f, "Settings_AdjustTimers", oAll);
+                Assert.DoesNotContain(saHazards, s => Timer(s).Enabled);
+
+                string Tick() => SoundsPlayed(Fifo =>
+                {
+                    foreach (string s in saHazards) typeof(USER).GetProperty("Notify_Sound_" + s + "_File").SetValue(null, Fifo(s));
+                    foreach (string s in saHazards) Call(f, "Timer_PlaySound_" + s + "_Elapsed", null, null);
+                });
+                (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel) = (Program.enumAlertLevel_Earthquake.Alert_Mag6Plus, Program.enumAlertLevel_Tsunami.Alert_Advisory, Program.enumAlertLevel_Volcano_UnitedStates.Alert_WatchOrange);
+                foreach (var (iLevel, sPlayed) in new[] { (14, "Tornado"), (6, "Weather"), (12, "Weather"), (22, "Earthquake"), (20, "Tsunami"), (18, "Volcano"), (16, "") })
+                {
+                    oLocation.Data_Weather_AlertLevel = iLevel;
+                    Assert.True(sPlayed == Tick(), iLevel.ToString());
+                }
+                (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel) = (Program.enumAlertLevel_Earthquake.Alert_Mag7Plus, Program.enumAlertLevel_Tsunami.Alert_Watch, Program.enumAlertLevel_Volcano_UnitedStates.Alert_WarningRed);
+                Assert.Equal("Earthquake,Tsunami,Volcano", Tick());
+
+                Assert.Equal("Tornado", SoundsPlayed(Fifo =>
+                {
+                    f.lblSettings_Notify_Sound_Tornado_File.Tag = Fifo("Tornado");
+                    Call(f, "linkSettings_Notify_Sounds_Test_Click", f.linkSettings_Notify_Sound_Tornado_Test, null);
+                }));
+            }
+        }
+        finally
+        {
+            USER.Locations_UnitedStates.RemoveAll();
+            (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel) = oLevels;
+            File.WriteAllText(sSettingsFile, sKept);
+            USER.LoadSettings();
         }
     }
 }
