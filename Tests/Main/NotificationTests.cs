@@ -45,6 +45,24 @@ public class NotificationTests
         return string.Join(",", oPlayed);
     }
 
+    // Answers the MessageBoxes the action opens (under Mono modal MessageBoxForms, found in
+    // Application.OpenForms by a timer that ticks in their modal loop) and returns their texts.
+    internal static string[] MessageBoxes(Action a)
+    {
+        var oTexts = new System.Collections.Generic.List<string>();
+        using (var oTimer = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            oTimer.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms.Cast<Form>().ToArray())
+                    if (o.GetType().Name == "MessageBoxForm" && o.DialogResult == DialogResult.None) { oTexts.Add((string)o.GetType().GetField("msgbox_text", Private).GetValue(o)); o.DialogResult = DialogResult.OK; }
+            };
+            oTimer.Start();
+            a();
+        }
+        return oTexts.ToArray();
+    }
+
     static Location TornadoLocation(string sName)
     {
         string LF = Program.g_LF;
@@ -348,6 +366,84 @@ public class NotificationTests
             (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel) = oLevels;
             File.WriteAllText(sSettingsFile, sKept);
             USER.LoadSettings();
+        }
+    }
+
+    // The Notify - Email & Mobile screen: leaving a box checks the entries ("Email address is
+    // required.", "Invalid email address.", "Carrier must be selected.", "Number is required."); the
+    // Test links send a test message through the SMTP settings to the address and to the number at
+    // the carrier's domain; a tornado warning's text message carries the alerts map (MMS).
+    [Fact]
+    public void TheEmailAndMobileTestLinksAndChecksAndTheMmsImage()
+    {
+        TestProfile.Ensure();
+        USER.SaveEverything();
+        string sSettingsFile = Program.g_sPath_EA_ApplicationData + "User_Settings.xml", sKept = File.ReadAllText(sSettingsFile);
+        string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        var oSmtp = SmtpStandIn.Start(0, sMail);
+        int iStartupMode = USER.Application_StartupMode;
+        USER.Application_StartupMode = (int)Program.enumAppMode.Window;
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        Location oLocation = TornadoLocation("Moore, OK");
+        oLocation.Data_Weather_AlertsMap_ImageFile = "Moore_AlertsMap.png";
+        USER.Locations_UnitedStates.Add(oLocation);
+        using (var oMap = new System.Drawing.Bitmap(8, 8)) oMap.Save(Program.g_sPath_EA_ApplicationData_Images + oLocation.Data_Weather_AlertsMap_ImageFile);
+        string Mail() => string.Join("\n", Directory.GetFiles(sMail).Select(File.ReadAllText));
+        try
+        {
+            using (var f = new frmMain())
+            try
+            {
+                IntPtr h = f.Handle;
+                f.Show();
+                EndLoad(f);
+                Call(f, "linkMain_Click", f.linkMain_Settings, null);
+                Call(f, "linkSettings_Detail_Click", f.linkSettings_Notify_EmailMobile, null);
+                void Leave(string sEmail, int iCarrier, string sNumber)
+                {
+                    f.txtSettings_Notify_Email_Address.Text = sEmail;
+                    f.cboSettings_Notify_Mobile_Carrier.SelectedIndex = iCarrier;
+                    f.txtSettings_Notify_Mobile_Number.Text = sNumber;
+                    Call(f, "txtSettings_Notify_EmailMobile_Leave", f.txtSettings_Notify_Email_Address, EventArgs.Empty);
+                }
+                string Checks() => string.Join("|", new[] { f.lblSettings_Notify_Email_Address_Validation, f.lblSettings_Notify_Mobile_Carrier_Validation, f.lblSettings_Notify_Mobile_Number_Validation }.Where(o => o.Visible).Select(o => o.Text));
+                f.chkSettings_Notify_Email.Checked = f.chkSettings_Notify_Mobile.Checked = true;
+                Leave("", -1, "");
+                Assert.Equal("Email address is required.|Carrier must be selected.", Checks());
+                Leave("me@example", 6, "");
+                Assert.Equal("Invalid email address.|Number is required.", Checks());
+                Assert.Equal("", f.txtSettings_Notify_Email_Address.Text);
+                f.txtSettings_Notify_EmailMobile_SMTP_Server.Text = "localhost";
+                f.txtSettings_Notify_EmailMobile_SMTP_Port.Text = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
+                f.txtSettings_Notify_EmailMobile_SMTP_UserName.Text = "alerts@example.com";
+                Leave("me@example.com", 6, "5551234567");
+                Assert.Equal("", Checks());
+
+                Assert.Equal(new[] { "A test message was sent to me@example.com." }, MessageBoxes(() => Call(f, "linkSettings_Notify_EmailMobile_Test_Click", f.linkSettings_Notify_Email_Test, null)));
+                Assert.Equal(new[] { "A test message was sent to 5551234567@vtext.com." }, MessageBoxes(() => Call(f, "linkSettings_Notify_EmailMobile_Test_Click", f.linkSettings_Notify_Mobile_Test, null)));
+                Assert.Equal(2, Directory.GetFiles(sMail).Length);
+                Assert.Contains("To: me@example.com", Mail());
+                Assert.Contains("To: 5551234567@vtext.com", Mail());
+                Assert.Contains("Subject: " + Program.g_oApplicationInfo.FileDescription + " - Test message", Mail());
+
+                ((CheckBox)Get(f, "chkSettings_Notify_Mobile_SupportMMS")).Checked = ((CheckBox)Get(f, "chkSettings_Notify_Mobile_LocationsUS_Tornado")).Checked = true;
+                Call(f, "Main_Settings_Save", false);
+                Call(f, "Main_Messages_Send", Enum.Parse(typeof(frmMain).GetNestedType("enumMessageType", BindingFlags.NonPublic), "Mobile"), false);
+                Assert.Equal(3, Directory.GetFiles(sMail).Length);
+                Assert.Matches("filename=\"?Tornado_[-0-9_]+_MessageAttachment1.png", Mail());
+            }
+            finally { EndLoad(f); }
+        }
+        finally
+        {
+            oSmtp.Stop();
+            USER.Locations_UnitedStates.RemoveAll();
+            Program.g_sApplicationData_Messages_SentHistory_Mobile = "";
+            File.Delete(Program.g_sPath_EA_ApplicationData_Messages + Program.g_sFile_EA_ApplicationData_Messages_SentHistory_Mobile);
+            File.WriteAllText(sSettingsFile, sKept);
+            USER.LoadSettings();
+            USER.Application_StartupMode = iStartupMode;
         }
     }
 }
