@@ -446,4 +446,86 @@ public class NotificationTests
             USER.Application_StartupMode = iStartupMode;
         }
     }
+
+    // The tray in taskbar mode: hovering over the icon shows the information window with the alert
+    // counts and the primary location's alert, and the menu's opening hides it; the menu's Auto Update
+    // turns it off (disabled icon) and on again, Update Now starts an update, Settings, About and Full
+    // Mode bring the window back on that screen.
+    [Fact]
+    public void TheTrayMenuItemsAndTheInformationWindowOnHover()
+    {
+        TestProfile.Ensure();
+        USER.Notify_Visual_Enabled = USER.Notify_Visual_DisplayInformationWindow = USER.Retrieve_Locations_UnitedStates_Weather_Alerts = true;
+        USER.Notify_Visual_DisplayNotificationWindow = USER.Notify_Visual_AutoSwitchToMostSignificantAlert = false;
+        int iStartupMode = USER.Application_StartupMode, iSummary = USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary;
+        USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary = 1;
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        USER.Locations_UnitedStates.Add(TornadoLocation("Moore, OK"));
+        var oInfo = (Func<TaskbarInfoWindow>)(() => (TaskbarInfoWindow)typeof(TaskbarInfoWindow).GetField("m_oTaskbarInfoWindow", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+        try
+        {
+            UPDATER.Get_MostSignificantAlertLevel();
+            UPDATER.Get_ActiveAlertsCount();
+            using (var f = new frmMain())
+            try
+            {
+                IntPtr h = f.Handle;
+                Call(f, "Main_TreeView_Locations_RefreshList");
+                USER.Application_StartupMode = (int)Program.enumAppMode.Taskbar;
+                f.Show();
+                EndLoad(f);
+                Call(f, "Main_PostUpdateTasks");
+                void Menu(string sItem) => Call(f, "cmenuMain_" + sItem + "_Click", null, EventArgs.Empty);
+
+                Call(f, "oTaskbarIcon_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+                Assert.True(oInfo().Visible);
+                Assert.StartsWith(USER.Application_ActiveAlerts_Count + " active alert", oInfo().lblApplication_ActiveAlerts_Count.Text);   // with overview alerts of other tests
+                Assert.Equal("Moore, OK USA", oInfo().lblPrimaryLocation_UnitedStates_Name.Text);
+                Assert.Equal("1 active alert", oInfo().lblPrimaryLocation_UnitedStates_ActiveAlertsCount.Text);
+                Assert.Equal("Tornado Warning", oInfo().lblPrimaryLocation_UnitedStates_MostSignificantAlert_Name.Text);
+                Call(f, "oContextMenu_PopUp", null, EventArgs.Empty);
+                Assert.False(oInfo().Visible);
+
+                var iAutoUpdate = UPDATER.AutoUpdate;
+                Menu("AutoUpdate");
+                Menu("AutoUpdate");
+                Assert.Equal(iAutoUpdate, UPDATER.AutoUpdate);
+                if (iAutoUpdate == Program.enumApplication_AutoUpdate.Off) Menu("AutoUpdate");
+                Assert.Equal("Turn Auto Update OFF", f.cmenuMain_AutoUpdate.Text);
+                Assert.NotSame(Get(f, "oTaskbarIcon_Status_Disabled"), f.oTaskbarIcon.Icon);
+                Menu("AutoUpdate");
+                Assert.Equal(Program.enumApplication_AutoUpdate.Off, UPDATER.AutoUpdate);
+                Assert.Equal("Turn Auto Update ON", f.cmenuMain_AutoUpdate.Text);
+                Assert.Same(Get(f, "oTaskbarIcon_Status_Disabled"), f.oTaskbarIcon.Icon);
+                if (iAutoUpdate == Program.enumApplication_AutoUpdate.On) Menu("AutoUpdate");
+
+                Menu("StartStopUpdate");
+                Assert.Equal(Program.enumStatus_CurrentMode.Updating, UPDATER.Status_CurrentMode);
+                Assert.True(UPDATER.ManualUpdate);
+                UPDATER.Status_CurrentMode = Program.enumStatus_CurrentMode.Idle;
+                UPDATER.ManualUpdate = false;
+                ((System.Timers.Timer)typeof(UPDATER).GetField("Timer_UpdateTakingTooLongCheck", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Stop();
+
+                foreach (var (sItem, sScreen) in new[] { ("Settings", "Settings"), ("About", "About"), ("FullMode", "About") })
+                {
+                    Menu(sItem);
+                    Assert.False((bool)Get(f, "m_bIsTaskbarMode"), sItem);
+                    Assert.True(f.Visible, sItem);
+                    Assert.Equal(sScreen, Get(f, "m_iCurrentPosition_Main").ToString());
+                    Call(f, "Main_SwitchApplicationMode");   // back to the tray
+                    Assert.False(f.Visible, sItem);
+                }
+            }
+            finally { EndLoad(f); }
+        }
+        finally
+        {
+            TaskbarInfoWindow.HideIt();
+            USER.Locations_UnitedStates.RemoveAll();
+            USER.Application_StartupMode = iStartupMode;
+            USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary = iSummary;
+            Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+        }
+    }
 }
