@@ -95,6 +95,7 @@ public class NotificationTests
         {
             UPDATER.Get_MostSignificantAlertLevel();
             using (var f = new frmMain())
+            try
             {
                 IntPtr h = f.Handle;
                 Set(f, "m_bIsTaskbarMode", true);
@@ -114,6 +115,7 @@ public class NotificationTests
                 Assert.Equal(0, TaskbarNotifyWindow.TotalCount);
                 Assert.Single(Directory.GetFiles(sMail));
             }
+            finally { Set(f, "m_bIsTaskbarMode", false); }
         }
         finally
         {
@@ -125,8 +127,8 @@ public class NotificationTests
     }
 
     // The popup holds no more rows than the user's maximum (and its four slots); e-mail addresses
-    // must look like name@domain.tld; the sent history drops lines over 10 days old and a kept line
-    // stops the same alert from going again.
+    // must look like name@domain.tld; the sent history drops lines over 10 days old, is saved to its
+    // file and read back, and a kept line stops the same alert from going again.
     [Fact]
     public void PopupMaximumAddressCheckAndSentHistoryRules()
     {
@@ -157,8 +159,18 @@ public class NotificationTests
             string sOld = dtNow.AddDays(-11).ToString() + "|U.S. location|Weather: old" + Program.g_CRLF;
             string sKept = dtNow.AddDays(-3).ToString() + "|U.S. location|Weather: Moore, OK, Tornado Warning|Cleveland, OK|3:43 PM CDT 05-20-2019" + Program.g_CRLF;
             Program.g_sApplicationData_Messages_SentHistory_Email = sOld + sKept;
-            Call(f, "Main_Messages_SentHistory_PurgeObsolete", Enum.Parse(typeof(frmMain).GetNestedType("enumMessageType", BindingFlags.NonPublic), "Email"), dtNow.ToUniversalTime());
+            object oEmail = Enum.Parse(typeof(frmMain).GetNestedType("enumMessageType", BindingFlags.NonPublic), "Email");
+            Call(f, "Main_Messages_SentHistory_PurgeObsolete", oEmail, dtNow.ToUniversalTime());
             Assert.Equal(sKept, Program.g_sApplicationData_Messages_SentHistory_Email);
+            // What the exit saves (over the last file) the start reads back; an empty history leaves no file.
+            string sHistoryFile = Program.g_sPath_EA_ApplicationData_Messages + Program.g_sFile_EA_ApplicationData_Messages_SentHistory_Email;
+            File.WriteAllText(sHistoryFile, sOld);
+            Call(f, "Main_Messages_SentHistory_Save", oEmail);
+            Assert.Equal(sKept, Program.FileIO_LoadText(sHistoryFile));
+            Program.g_sApplicationData_Messages_SentHistory_Email = "";
+            Call(f, "Main_Messages_SentHistory_Save", oEmail);
+            Assert.False(File.Exists(sHistoryFile));
+            Program.g_sApplicationData_Messages_SentHistory_Email = sKept;
 
             // The kept line matches the alert, so it does not go again; without it, it goes.
             string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -293,7 +305,7 @@ public class NotificationTests
                 for (int i = 0; i < 100 && TaskbarNotifyWindow.IsActive; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Assert.False(TaskbarNotifyWindow.IsActive);
             }
-            finally { EndLoad(f); }
+            finally { EndLoad(f); Set(f, "m_bIsTaskbarMode", false); }   // else the disposed window answers later popup clicks
         }
         finally
         {
@@ -517,7 +529,7 @@ public class NotificationTests
                     Assert.False(f.Visible, sItem);
                 }
             }
-            finally { EndLoad(f); }
+            finally { EndLoad(f); Set(f, "m_bIsTaskbarMode", false); }
         }
         finally
         {
