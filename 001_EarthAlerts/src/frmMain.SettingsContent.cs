@@ -233,6 +233,9 @@ namespace EarthAlerts
                 if (USER.Application_StartupMode == 0) { optSettings_Application_StartupModeFull.Checked = true; } else { optSettings_Application_StartupModeTaskbar.Checked = true; }
                 chkSettings_Application_TriggerAutoUpdateAtStartup.Checked = USER.Application_TriggerAutoUpdateAtStartup;
                 numSettings_Application_UpdateInterval.Value = USER.Application_UpdateInterval;
+                // An unchanged value raises no ValueChanged, which would leave the designer's
+                // "xx updates per hour" on the label; with the flag on the handler saves nothing.
+                numSettings_Application_UpdateInterval_ValueChanged(numSettings_Application_UpdateInterval, EventArgs.Empty);
                 cboSettings_Application_Reports_MeasurementUnits.SelectedIndex = USER.Application_Reports_MeasurementUnits;
 
                 // Settings - Retrieve

@@ -229,6 +229,7 @@ public class SettingsAndUpdateCheckTests
                 Answer(DialogResult.Yes, () => Click(f, f.linkSettings_RestoreDefaultSettings));
                 Assert.Equal(10, USER.Application_UpdateInterval);
                 Assert.Equal(10, Control<NumericUpDown>(f, "numSettings_Application_UpdateInterval").Value);
+                Assert.Equal("6 updates per hour", f.lblSettings_Application_UpdateFrequency.Text);
                 Assert.Contains("<Application_UpdateInterval>10<", File.ReadAllText(SettingsFile));
                 Assert.Equal("Paris", USER.Locations_Global[0].LocationName);
 
