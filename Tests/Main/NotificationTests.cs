@@ -1,7 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using EarthAlerts;
@@ -12,7 +14,7 @@ public class NotificationTests
     const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
     internal static object Call(frmMain f, string sName, params object[] a) => typeof(frmMain).GetMethod(sName, Private).Invoke(f, a);
     internal static object Get(frmMain f, string sName) => typeof(frmMain).GetField(sName, Private).GetValue(f);
-    static void Set(frmMain f, string sName, object o) => typeof(frmMain).GetField(sName, Private).SetValue(f, o);
+    internal static void Set(frmMain f, string sName, object o) => typeof(frmMain).GetField(sName, Private).SetValue(f, o);
 
     // Showing the window runs frmMain_Load, which starts the update timers and ends the start-up
     // phase (a new frmMain needs it): stopped and restored for the tests that follow.
@@ -21,6 +23,44 @@ public class NotificationTests
         foreach (string s in new[] { "Timer_Main", "Timer_TreeViewNodeClick", "Timer_CheckInternetConnection", "Timer_UpdateCurrentConditions_PrimaryLocation" })
             ((System.Timers.Timer)Get(f, s)).Stop();
         Program.g_bApplicationStarting = true;
+    }
+
+    [DllImport("libc")] static extern int mkfifo(string sPath, int iMode);
+    [DllImport("libc")] static extern int open(string sPath, int iFlags);
+    [DllImport("libc")] static extern int close(int iFile);
+
+    // The action gets sound files as named FIFOs (Fifo("Tornado")). Mono's SoundPlayer plays on a
+    // thread of its own and never throws (so the code's winmm fallback is not reached); a file counts
+    // as played once the player opens it to read, which lets a non-blocking writer open it
+    // (O_WRONLY | O_NONBLOCK). Returns the names played, sorted, comma-separated.
+    static string SoundsPlayed(Action<Func<string, string>> a)
+    {
+        string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(sFolder);
+        a(sName => { string sFile = Path.Combine(sFolder, sName); mkfifo(sFile, 0x180); return sFile; });
+        var oPlayed = new System.Collections.Generic.SortedSet<string>();
+        for (int i = 0; i < 8; i++, Thread.Sleep(100))   // the writer's open and close also let each reader go
+            foreach (string sFile in Directory.GetFiles(sFolder)) { int iFile = open(sFile, 0x801); if (iFile >= 0) { close(iFile); oPlayed.Add(Path.GetFileName(sFile)); } }
+        Directory.Delete(sFolder, true);
+        return string.Join(",", oPlayed);
+    }
+
+    // Answers the MessageBoxes the action opens (under Mono modal MessageBoxForms, found in
+    // Application.OpenForms by a timer that ticks in their modal loop) and returns their texts.
+    internal static string[] MessageBoxes(Action a)
+    {
+        var oTexts = new System.Collections.Generic.List<string>();
+        using (var oTimer = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            oTimer.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms.Cast<Form>().ToArray())
+                    if (o.GetType().Name == "MessageBoxForm" && o.DialogResult == DialogResult.None) { oTexts.Add((string)o.GetType().GetField("msgbox_text", Private).GetValue(o)); o.DialogResult = DialogResult.OK; }
+            };
+            oTimer.Start();
+            a();
+        }
+        return oTexts.ToArray();
     }
 
     static Location TornadoLocation(string sName)
@@ -55,6 +95,7 @@ public class NotificationTests
         {
             UPDATER.Get_MostSignificantAlertLevel();
             using (var f = new frmMain())
+            try
             {
                 IntPtr h = f.Handle;
                 Set(f, "m_bIsTaskbarMode", true);
@@ -74,6 +115,7 @@ public class NotificationTests
                 Assert.Equal(0, TaskbarNotifyWindow.TotalCount);
                 Assert.Single(Directory.GetFiles(sMail));
             }
+            finally { Set(f, "m_bIsTaskbarMode", false); }
         }
         finally
         {
@@ -85,8 +127,8 @@ public class NotificationTests
     }
 
     // The popup holds no more rows than the user's maximum (and its four slots); e-mail addresses
-    // must look like name@domain.tld; the sent history drops lines over 10 days old and a kept line
-    // stops the same alert from going again.
+    // must look like name@domain.tld; the sent history drops lines over 10 days old, is saved to its
+    // file and read back, and a kept line stops the same alert from going again.
     [Fact]
     public void PopupMaximumAddressCheckAndSentHistoryRules()
     {
@@ -117,8 +159,18 @@ public class NotificationTests
             string sOld = dtNow.AddDays(-11).ToString() + "|U.S. location|Weather: old" + Program.g_CRLF;
             string sKept = dtNow.AddDays(-3).ToString() + "|U.S. location|Weather: Moore, OK, Tornado Warning|Cleveland, OK|3:43 PM CDT 05-20-2019" + Program.g_CRLF;
             Program.g_sApplicationData_Messages_SentHistory_Email = sOld + sKept;
-            Call(f, "Main_Messages_SentHistory_PurgeObsolete", Enum.Parse(typeof(frmMain).GetNestedType("enumMessageType", BindingFlags.NonPublic), "Email"), dtNow.ToUniversalTime());
+            object oEmail = Enum.Parse(typeof(frmMain).GetNestedType("enumMessageType", BindingFlags.NonPublic), "Email");
+            Call(f, "Main_Messages_SentHistory_PurgeObsolete", oEmail, dtNow.ToUniversalTime());
             Assert.Equal(sKept, Program.g_sApplicationData_Messages_SentHistory_Email);
+            // What the exit saves (over the last file) the start reads back; an empty history leaves no file.
+            string sHistoryFile = Program.g_sPath_EA_ApplicationData_Messages + Program.g_sFile_EA_ApplicationData_Messages_SentHistory_Email;
+            File.WriteAllText(sHistoryFile, sOld);
+            Call(f, "Main_Messages_SentHistory_Save", oEmail);
+            Assert.Equal(sKept, Program.FileIO_LoadText(sHistoryFile));
+            Program.g_sApplicationData_Messages_SentHistory_Email = "";
+            Call(f, "Main_Messages_SentHistory_Save", oEmail);
+            Assert.False(File.Exists(sHistoryFile));
+            Program.g_sApplicationData_Messages_SentHistory_Email = sKept;
 
             // The kept line matches the alert, so it does not go again; without it, it goes.
             string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -253,7 +305,7 @@ public class NotificationTests
                 for (int i = 0; i < 100 && TaskbarNotifyWindow.IsActive; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Assert.False(TaskbarNotifyWindow.IsActive);
             }
-            finally { EndLoad(f); }
+            finally { EndLoad(f); Set(f, "m_bIsTaskbarMode", false); }   // else the disposed window answers later popup clicks
         }
         finally
         {
@@ -261,6 +313,230 @@ public class NotificationTests
             USER.Locations_UnitedStates.RemoveAll();
             USER.Notify_Visual_DisplayNotificationWindow_HowLongToDisplay = 20;
             USER.Application_StartupMode = iStartupMode;
+            Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
+        }
+    }
+
+    // Settings_AdjustTimers runs each hazard's sound timer, every "frequency" minutes, only while sound
+    // and the hazard are on; a tick plays the hazard's file when a level calls for it: U.S. location
+    // weather levels 14 tornado, 6/8/10/12 weather, 22 earthquake, 20 tsunami, 18 volcano; global
+    // earthquake M7+, tsunami watch/warning, U.S. volcano red. The Test link plays its label's file.
+    [Fact]
+    public void SoundTimersRunAtTheirFrequencyAndPlayTheHazardsSoundForItsLevels()
+    {
+        TestProfile.Ensure();
+        USER.SaveEverything();
+        string sSettingsFile = Program.g_sPath_EA_ApplicationData + "User_Settings.xml", sKept = File.ReadAllText(sSettingsFile);
+        string[] saHazards = { "Tsunami", "Earthquake", "Volcano", "Tornado", "Weather" };
+        var oLevels = (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel);
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        Location oLocation = TornadoLocation("Moore, OK");
+        USER.Locations_UnitedStates.Add(oLocation);
+        try
+        {
+            using (var f = new frmMain())
+            {
+                object oAll = Enum.Parse(typeof(frmMain).GetNestedType("enumAdjustTimer", BindingFlags.NonPublic), "All");
+                System.Timers.Timer Timer(string s) => (System.Timers.Timer)Get(f, "Timer_PlaySound_" + s);
+                USER.Notify_Sound_Enabled = true;
+                foreach (string s in saHazards) typeof(USER).GetProperty("Notify_Sound_" + s + "_Enabled").SetValue(null, s != "Volcano");
+                USER.Notify_Sound_Tornado_PlayFrequency = 2;
+                Call(f, "Main_Settings_Load");
+                Call(f, "Settings_AdjustTimers", oAll);
+                Assert.Equal("Tsunami,Earthquake,Tornado,Weather", string.Join(",", saHazards.Where(s => Timer(s).Enabled)));
+                Assert.Equal(2 * 60000d, Timer("Tornado").Interval);
+                Assert.Equal(USER.Notify_Sound_Weather_PlayFrequency * 60000d, Timer("Weather").Interval);
+                f.chkSettings_Notify_Sound.Checked = false;
+                Call(f, "Settings_AdjustTimers", oAll);
+                Assert.DoesNotContain(saHazards, s => Timer(s).Enabled);
+
+                string Tick() => SoundsPlayed(Fifo =>
+                {
+                    foreach (string s in saHazards) typeof(USER).GetProperty("Notify_Sound_" + s + "_File").SetValue(null, Fifo(s));
+                    foreach (string s in saHazards) Call(f, "Timer_PlaySound_" + s + "_Elapsed", null, null);
+                });
+                (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel) = (Program.enumAlertLevel_Earthquake.Alert_Mag6Plus, Program.enumAlertLevel_Tsunami.Alert_Advisory, Program.enumAlertLevel_Volcano_UnitedStates.Alert_WatchOrange);
+                foreach (var (iLevel, sPlayed) in new[] { (14, "Tornado"), (6, "Weather"), (12, "Weather"), (22, "Earthquake"), (20, "Tsunami"), (18, "Volcano"), (16, "") })
+                {
+                    oLocation.Data_Weather_AlertLevel = iLevel;
+                    Assert.True(sPlayed == Tick(), iLevel.ToString());
+                }
+                (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel) = (Program.enumAlertLevel_Earthquake.Alert_Mag7Plus, Program.enumAlertLevel_Tsunami.Alert_Watch, Program.enumAlertLevel_Volcano_UnitedStates.Alert_WarningRed);
+                Assert.Equal("Earthquake,Tsunami,Volcano", Tick());
+
+                Assert.Equal("Tornado", SoundsPlayed(Fifo =>
+                {
+                    f.lblSettings_Notify_Sound_Tornado_File.Tag = Fifo("Tornado");
+                    Call(f, "linkSettings_Notify_Sounds_Test_Click", f.linkSettings_Notify_Sound_Tornado_Test, null);
+                }));
+            }
+        }
+        finally
+        {
+            USER.Locations_UnitedStates.RemoveAll();
+            (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_UnitedStates_Volcano_AlertLevel) = oLevels;
+            File.WriteAllText(sSettingsFile, sKept);
+            USER.LoadSettings();
+        }
+    }
+
+    // The Notify - Email & Mobile screen: leaving a box checks the entries ("Email address is
+    // required.", "Invalid email address.", "Carrier must be selected.", "Number is required."); the
+    // Test links send a test message through the SMTP settings to the address and to the number at
+    // the carrier's domain; a tornado warning's text message carries the alerts map (MMS).
+    [Fact]
+    public void TheEmailAndMobileTestLinksAndChecksAndTheMmsImage()
+    {
+        TestProfile.Ensure();
+        USER.SaveEverything();
+        string sSettingsFile = Program.g_sPath_EA_ApplicationData + "User_Settings.xml", sKept = File.ReadAllText(sSettingsFile);
+        string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        var oSmtp = SmtpStandIn.Start(0, sMail);
+        int iStartupMode = USER.Application_StartupMode;
+        USER.Application_StartupMode = (int)Program.enumAppMode.Window;
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        Location oLocation = TornadoLocation("Moore, OK");
+        oLocation.Data_Weather_AlertsMap_ImageFile = "Moore_AlertsMap.png";
+        USER.Locations_UnitedStates.Add(oLocation);
+        using (var oMap = new System.Drawing.Bitmap(8, 8)) oMap.Save(Program.g_sPath_EA_ApplicationData_Images + oLocation.Data_Weather_AlertsMap_ImageFile);
+        string Mail() => string.Join("\n", Directory.GetFiles(sMail).Select(File.ReadAllText));
+        try
+        {
+            using (var f = new frmMain())
+            try
+            {
+                IntPtr h = f.Handle;
+                f.Show();
+                EndLoad(f);
+                Call(f, "linkMain_Click", f.linkMain_Settings, null);
+                Call(f, "linkSettings_Detail_Click", f.linkSettings_Notify_EmailMobile, null);
+                void Leave(string sEmail, int iCarrier, string sNumber)
+                {
+                    f.txtSettings_Notify_Email_Address.Text = sEmail;
+                    f.cboSettings_Notify_Mobile_Carrier.SelectedIndex = iCarrier;
+                    f.txtSettings_Notify_Mobile_Number.Text = sNumber;
+                    Call(f, "txtSettings_Notify_EmailMobile_Leave", f.txtSettings_Notify_Email_Address, EventArgs.Empty);
+                }
+                string Checks() => string.Join("|", new[] { f.lblSettings_Notify_Email_Address_Validation, f.lblSettings_Notify_Mobile_Carrier_Validation, f.lblSettings_Notify_Mobile_Number_Validation }.Where(o => o.Visible).Select(o => o.Text));
+                f.chkSettings_Notify_Email.Checked = f.chkSettings_Notify_Mobile.Checked = true;
+                Leave("", -1, "");
+                Assert.Equal("Email address is required.|Carrier must be selected.", Checks());
+                Leave("me@example", 6, "");
+                Assert.Equal("Invalid email address.|Number is required.", Checks());
+                Assert.Equal("", f.txtSettings_Notify_Email_Address.Text);
+                f.txtSettings_Notify_EmailMobile_SMTP_Server.Text = "localhost";
+                f.txtSettings_Notify_EmailMobile_SMTP_Port.Text = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
+                f.txtSettings_Notify_EmailMobile_SMTP_UserName.Text = "alerts@example.com";
+                Leave("me@example.com", 6, "5551234567");
+                Assert.Equal("", Checks());
+
+                Assert.Equal(new[] { "A test message was sent to me@example.com." }, MessageBoxes(() => Call(f, "linkSettings_Notify_EmailMobile_Test_Click", f.linkSettings_Notify_Email_Test, null)));
+                Assert.Equal(new[] { "A test message was sent to 5551234567@vtext.com." }, MessageBoxes(() => Call(f, "linkSettings_Notify_EmailMobile_Test_Click", f.linkSettings_Notify_Mobile_Test, null)));
+                Assert.Equal(2, Directory.GetFiles(sMail).Length);
+                Assert.Contains("To: me@example.com", Mail());
+                Assert.Contains("To: 5551234567@vtext.com", Mail());
+                Assert.Contains("Subject: " + Program.g_oApplicationInfo.FileDescription + " - Test message", Mail());
+
+                ((CheckBox)Get(f, "chkSettings_Notify_Mobile_SupportMMS")).Checked = ((CheckBox)Get(f, "chkSettings_Notify_Mobile_LocationsUS_Tornado")).Checked = true;
+                Call(f, "Main_Settings_Save", false);
+                Call(f, "Main_Messages_Send", Enum.Parse(typeof(frmMain).GetNestedType("enumMessageType", BindingFlags.NonPublic), "Mobile"), false);
+                Assert.Equal(3, Directory.GetFiles(sMail).Length);
+                Assert.Matches("filename=\"?Tornado_[-0-9_]+_MessageAttachment1.png", Mail());
+            }
+            finally { EndLoad(f); }
+        }
+        finally
+        {
+            oSmtp.Stop();
+            USER.Locations_UnitedStates.RemoveAll();
+            Program.g_sApplicationData_Messages_SentHistory_Mobile = "";
+            File.Delete(Program.g_sPath_EA_ApplicationData_Messages + Program.g_sFile_EA_ApplicationData_Messages_SentHistory_Mobile);
+            File.WriteAllText(sSettingsFile, sKept);
+            USER.LoadSettings();
+            USER.Application_StartupMode = iStartupMode;
+        }
+    }
+
+    // The tray in taskbar mode: hovering over the icon shows the information window with the alert
+    // counts and the primary location's alert, and the menu's opening hides it; the menu's Auto Update
+    // turns it off (disabled icon) and on again, Update Now starts an update, Settings, About and Full
+    // Mode bring the window back on that screen.
+    [Fact]
+    public void TheTrayMenuItemsAndTheInformationWindowOnHover()
+    {
+        TestProfile.Ensure();
+        USER.Notify_Visual_Enabled = USER.Notify_Visual_DisplayInformationWindow = USER.Retrieve_Locations_UnitedStates_Weather_Alerts = true;
+        USER.Notify_Visual_DisplayNotificationWindow = USER.Notify_Visual_AutoSwitchToMostSignificantAlert = false;
+        int iStartupMode = USER.Application_StartupMode, iSummary = USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary;
+        USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary = 1;
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        USER.Locations_UnitedStates.Add(TornadoLocation("Moore, OK"));
+        var oInfo = (Func<TaskbarInfoWindow>)(() => (TaskbarInfoWindow)typeof(TaskbarInfoWindow).GetField("m_oTaskbarInfoWindow", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
+        try
+        {
+            UPDATER.Get_MostSignificantAlertLevel();
+            UPDATER.Get_ActiveAlertsCount();
+            using (var f = new frmMain())
+            try
+            {
+                IntPtr h = f.Handle;
+                Call(f, "Main_TreeView_Locations_RefreshList");
+                USER.Application_StartupMode = (int)Program.enumAppMode.Taskbar;
+                f.Show();
+                EndLoad(f);
+                Call(f, "Main_PostUpdateTasks");
+                void Menu(string sItem) => Call(f, "cmenuMain_" + sItem + "_Click", null, EventArgs.Empty);
+
+                Call(f, "oTaskbarIcon_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+                Assert.True(oInfo().Visible);
+                Assert.StartsWith(USER.Application_ActiveAlerts_Count + " active alert", oInfo().lblApplication_ActiveAlerts_Count.Text);   // with overview alerts of other tests
+                Assert.Equal("Moore, OK USA", oInfo().lblPrimaryLocation_UnitedStates_Name.Text);
+                Assert.Equal("1 active alert", oInfo().lblPrimaryLocation_UnitedStates_ActiveAlertsCount.Text);
+                Assert.Equal("Tornado Warning", oInfo().lblPrimaryLocation_UnitedStates_MostSignificantAlert_Name.Text);
+                Call(f, "oContextMenu_PopUp", null, EventArgs.Empty);
+                Assert.False(oInfo().Visible);
+
+                var iAutoUpdate = UPDATER.AutoUpdate;
+                Menu("AutoUpdate");
+                Menu("AutoUpdate");
+                Assert.Equal(iAutoUpdate, UPDATER.AutoUpdate);
+                if (iAutoUpdate == Program.enumApplication_AutoUpdate.Off) Menu("AutoUpdate");
+                Assert.Equal("Turn Auto Update OFF", f.cmenuMain_AutoUpdate.Text);
+                Assert.NotSame(Get(f, "oTaskbarIcon_Status_Disabled"), f.oTaskbarIcon.Icon);
+                Menu("AutoUpdate");
+                Assert.Equal(Program.enumApplication_AutoUpdate.Off, UPDATER.AutoUpdate);
+                Assert.Equal("Turn Auto Update ON", f.cmenuMain_AutoUpdate.Text);
+                Assert.Same(Get(f, "oTaskbarIcon_Status_Disabled"), f.oTaskbarIcon.Icon);
+                if (iAutoUpdate == Program.enumApplication_AutoUpdate.On) Menu("AutoUpdate");
+
+                Menu("StartStopUpdate");
+                Assert.Equal(Program.enumStatus_CurrentMode.Updating, UPDATER.Status_CurrentMode);
+                Assert.True(UPDATER.ManualUpdate);
+                UPDATER.Status_CurrentMode = Program.enumStatus_CurrentMode.Idle;
+                UPDATER.ManualUpdate = false;
+                ((System.Timers.Timer)typeof(UPDATER).GetField("Timer_UpdateTakingTooLongCheck", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Stop();
+
+                foreach (var (sItem, sScreen) in new[] { ("Settings", "Settings"), ("About", "About"), ("FullMode", "About") })
+                {
+                    Menu(sItem);
+                    Assert.False((bool)Get(f, "m_bIsTaskbarMode"), sItem);
+                    Assert.True(f.Visible, sItem);
+                    Assert.Equal(sScreen, Get(f, "m_iCurrentPosition_Main").ToString());
+                    Call(f, "Main_SwitchApplicationMode");   // back to the tray
+                    Assert.False(f.Visible, sItem);
+                }
+            }
+            finally { EndLoad(f); Set(f, "m_bIsTaskbarMode", false); }
+        }
+        finally
+        {
+            TaskbarInfoWindow.HideIt();
+            USER.Locations_UnitedStates.RemoveAll();
+            USER.Application_StartupMode = iStartupMode;
+            USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary = iSummary;
             Program.g_sTaskbarNotifyWindow_Alerts_Displayed = "";
         }
     }
