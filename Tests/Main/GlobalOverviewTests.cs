@@ -93,7 +93,7 @@ public class GlobalOverviewTests
         Assert.Contains("Tropical Weather Outlook for the NORTH ATLANTIC", USER.Data_Global_Tropical_WeatherOutlook);
         Assert.StartsWith("Updated: ", USER.Application_LastUpdated_Text);
         Assert.True(USER.Application_ActiveAlerts_Count >= 4, USER.Application_ActiveAlerts_Count.ToString());
-        Assert.Equal(Program.enumStatus_CurrentMode.Idle, UPDATER.Status_CurrentMode);
+        Assert.Equal(UPDATER.AutoUpdate == Program.enumApplication_AutoUpdate.On ? Program.enumStatus_CurrentMode.Idle : Program.enumStatus_CurrentMode.Disabled, UPDATER.Status_CurrentMode);
     }
 
     // The rules the screens rest on: the magnitude minimum, M6+ only within 24 hours, the highest tsunami
