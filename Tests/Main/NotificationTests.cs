@@ -45,22 +45,12 @@ public class NotificationTests
         return string.Join(",", oPlayed);
     }
 
-    // Answers the MessageBoxes the action opens (under Mono modal MessageBoxForms, found in
-    // Application.OpenForms by a timer that ticks in their modal loop) and returns their texts.
+    // Answers the MessageBoxes the action opens and returns their texts.
     internal static string[] MessageBoxes(Action a)
     {
-        var oTexts = new System.Collections.Generic.List<string>();
-        using (var oTimer = new System.Windows.Forms.Timer { Interval = 100 })
-        {
-            oTimer.Tick += (s, e) =>
-            {
-                foreach (Form o in Application.OpenForms.Cast<Form>().ToArray())
-                    if (o.GetType().Name == "MessageBoxForm" && o.DialogResult == DialogResult.None) { oTexts.Add((string)o.GetType().GetField("msgbox_text", Private).GetValue(o)); o.DialogResult = DialogResult.OK; }
-            };
-            oTimer.Start();
-            a();
-        }
-        return oTexts.ToArray();
+        var saTexts = new System.Collections.Generic.List<string>();
+        using (TestProfile.AnswerMessageBoxes(saTexts)) a();
+        return saTexts.ToArray();
     }
 
     static Location TornadoLocation(string sName)

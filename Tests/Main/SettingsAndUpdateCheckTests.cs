@@ -19,15 +19,12 @@ public class SettingsAndUpdateCheckTests
     static void Restore(string sSettings) { File.WriteAllText(SettingsFile, sSettings); USER.LoadSettings(); }
     static void Click(frmMain f, LinkLabel o) => Call(f, o.Name.StartsWith("linkMain") ? "linkMain_Click" : "linkSettings_Detail_Click", o, new LinkLabelLinkClickedEventArgs(o.Links[0]));
 
-    // Runs a with a timer that answers each MessageBox (a modal form under Mono) with r; returns their captions.
+    // Runs a, answering each question it asks with r; returns the boxes' texts.
     static List<string> Answer(DialogResult r, Action a)
     {
-        var saCaptions = new List<string>();
-        var oTimer = new Timer { Interval = 100 };
-        oTimer.Tick += (s, e) => { foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "MessageBoxForm" && o.DialogResult == DialogResult.None).ToArray()) { saCaptions.Add(o.Text); o.DialogResult = r; } };
-        oTimer.Start();
-        try { a(); } finally { oTimer.Dispose(); }
-        return saCaptions;
+        var saTexts = new List<string>();
+        using (TestProfile.AnswerMessageBoxes(saTexts, r)) a();
+        return saTexts;
     }
 
     [System.Runtime.InteropServices.DllImport("libX11.so.6")] static extern IntPtr XOpenDisplay(IntPtr s);
@@ -270,7 +267,7 @@ public class SettingsAndUpdateCheckTests
             {
                 USER.Application_FeatureEnabled_Locations_UnitedStates = USER.Retrieve_Locations_UnitedStates_Weather_Alerts = true;
                 IntPtr h = f.Handle;
-                Assert.Equal(new[] { "Welcome to " + Program.g_oApplicationInfo.FileDescription + "!" }, Answer(r, f.Show));
+                Assert.StartsWith("You do not have any United States locations setup!", Assert.Single(Answer(r, f.Show)));
                 if (r == DialogResult.No)
                 {
                     Assert.False(USER.Application_FeatureEnabled_Locations_UnitedStates);

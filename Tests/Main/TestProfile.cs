@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using EarthAlerts;
 using Xunit;
 
@@ -41,5 +44,25 @@ internal static class TestProfile
         if (sFile.EndsWith("/")) sFile += "index.html"; // a folder URL (the stand-in serves its index.html)
         Directory.CreateDirectory(Path.GetDirectoryName(sFile));
         File.WriteAllText(sFile, sContent);
+    }
+
+    /// <summary>
+    /// Answers each MessageBox opened while the returned timer runs and keeps its text: under Mono a MessageBox is a
+    /// modal form, and a WinForms timer still ticks inside its modal loop. A question gets rQuestion, the others OK.
+    /// </summary>
+    public static Timer AnswerMessageBoxes(List<string> saTexts, DialogResult rQuestion = DialogResult.Yes)
+    {
+        var oTimer = new Timer { Interval = 100 };
+        oTimer.Tick += (o, e) =>
+        {
+            foreach (Form oBox in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" && x.DialogResult == DialogResult.None).ToList())
+            {
+                Func<string, object> Field = s => oBox.GetType().GetField(s, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(oBox);
+                saTexts.Add((string)Field("msgbox_text"));
+                oBox.DialogResult = (MessageBoxButtons)Field("msgbox_buttons") == MessageBoxButtons.OK ? DialogResult.OK : rQuestion;
+            }
+        };
+        oTimer.Start();
+        return oTimer;
     }
 }
