@@ -66,7 +66,7 @@ static class WebStandIn
         byte[] body = found ? File.ReadAllBytes(file) : Encoding.ASCII.GetBytes("Not found\n");
         Console.WriteLine(request[0] + " " + uri + " -> " + (found ? file : "404"));
         Write(s, (found ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Type: " + (request[0] == "POST" ? "text/xml; charset=utf-8" : "application/octet-stream") + "\r\nContent-Length: "
-            + body.Length + "\r\nConnection: close\r\n\r\n");
+            + body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
         if (request[0] != "HEAD") s.Write(body, 0, body.Length);
         s.Flush();
     }
