@@ -31,7 +31,7 @@ public class UpdateHelperTests
         {
             Button ok = Field<Button>(form, "btnOK");
             Assert.False(ok.Enabled);
-            WaitFor(() => ok.Enabled, 10);
+            WaitFor(() => ok.Enabled && Field<Label>(form, "lblCurrentStatus").Text == Program.g_sCurrentStatusText, 10);   // the timer's thread sets the text just after
             Assert.True(ok.Enabled);
             Assert.StartsWith("Update Helper test completed!", Field<Label>(form, "lblCurrentStatus").Text);
             Assert.Equal(Program.enumCurrent_Status.Begin, Program.g_iCurrentStatus);

@@ -24,7 +24,7 @@ public class UpdateHelperUpdateTests
         using (UpdateHelperTests.Field<System.Timers.Timer>(form, "Timer_Updating"))   // a disposed form's timer would go on driving the shared state
         {
             Button ok = UpdateHelperTests.Field<Button>(form, "btnOK");
-            UpdateHelperTests.WaitFor(() => ok.Enabled, 30);
+            UpdateHelperTests.WaitFor(() => ok.Enabled && UpdateHelperTests.Field<Label>(form, "lblCurrentStatus").Text == Program.g_sCurrentStatusText, 30);
             Assert.True(ok.Enabled);
             return UpdateHelperTests.Field<Label>(form, "lblCurrentStatus").Text;
         }
