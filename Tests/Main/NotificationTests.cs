@@ -28,22 +28,19 @@ public class NotificationTests
     [DllImport("libc")] static extern int mkfifo(string sPath, int iMode);
     [DllImport("libc")] static extern int open(string sPath, int iFlags);
     [DllImport("libc")] static extern int close(int iFile);
-    [DllImport("libc")] static extern int write(int iFile, byte[] a, int iCount);
 
     // The action gets sound files as named FIFOs (Fifo("Tornado")). Mono's SoundPlayer plays on a
     // thread of its own and never throws (so the code's winmm fallback is not reached); a file counts
     // as played once the player opens it to read, which lets a non-blocking writer open it
-    // (O_WRONLY | O_NONBLOCK) and hand it a silent WAV (an empty read would throw on the player's
-    // thread and end the run). Returns the names played, sorted, comma-separated.
+    // (O_WRONLY | O_NONBLOCK). Returns the names played, sorted, comma-separated.
     static string SoundsPlayed(Action<Func<string, string>> a)
     {
         string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(sFolder);
         a(sName => { string sFile = Path.Combine(sFolder, sName); mkfifo(sFile, 0x180); return sFile; });
         var oPlayed = new System.Collections.Generic.SortedSet<string>();
-        byte[] aSilence = File.ReadAllBytes(Program.g_sPath_EA_ProgramFiles_Sounds + "Tornado.wav");
-        for (int i = 0; i < 20; i++, Thread.Sleep(100))   // the writer's open and close also let each reader go
-            foreach (string sFile in Directory.GetFiles(sFolder)) { int iFile = open(sFile, 0x801); if (iFile >= 0) { write(iFile, aSilence, aSilence.Length); close(iFile); oPlayed.Add(Path.GetFileName(sFile)); } }
+        for (int i = 0; i < 8; i++, Thread.Sleep(100))   // the writer's open and close also let each reader go
+            foreach (string sFile in Directory.GetFiles(sFolder)) { int iFile = open(sFile, 0x801); if (iFile >= 0) { close(iFile); oPlayed.Add(Path.GetFileName(sFile)); } }
         Directory.Delete(sFolder, true);
         return string.Join(",", oPlayed);
     }
