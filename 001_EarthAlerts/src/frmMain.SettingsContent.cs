@@ -718,7 +718,7 @@ namespace EarthAlerts
         /// <summary>
         /// Sends the messages of one type. A test message goes straight to the configured address
         /// and its outcome is shown. Otherwise the sent history is purged of old entries, the
-        /// earthquake reports selected in the settings are sent (the Main_Messages_Send_*
+        /// reports of the hazards selected in the settings are sent (the Main_Messages_Send_*
         /// methods skip those already in the history), and the history is saved.
         /// </summary>
         private void Main_Messages_Send(enumMessageType iMessageType, bool bIsTestMessage)
@@ -767,6 +767,19 @@ namespace EarthAlerts
                                 Main_Messages_Send_Email_Weather(sRecipient, sSender, sTitle + ": " + USER.Locations_UnitedStates[i].LocationName + " - ", i);
                             }
                         }
+                        if (USER.Notify_Email_Global_Tsunami) { Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle + ": ", "Global overview", "Tsunami", USER.Data_Global_Tsunami, USER.Notify_Email_Global_Tsunami_Minimum); }
+                        if (USER.Notify_Email_Global_Volcano) { Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle + ": ", "Global overview", "Volcano", USER.Data_Global_Volcano, 1); }
+                        if (USER.Notify_Email_Global_TropicalCyclone) { Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle + ": ", "Global overview", "Tropical Cyclone", USER.Data_Global_Tropical_Cyclone, USER.Notify_Email_Global_TropicalCyclone_Minimum); }
+                        if (USER.Notify_Email_UnitedStates_SevereWeather) { Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle + ": ", "U.S. overview", "Severe Weather", USER.Data_UnitedStates_SevereWeather_Watch, USER.Notify_Email_UnitedStates_SevereWeather_Minimum); }
+                        if (USER.Notify_Email_UnitedStates_Volcano) { Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle + ": ", "U.S. overview", "Volcano", USER.Data_UnitedStates_Volcano, USER.Notify_Email_UnitedStates_Volcano_Minimum + 1); }
+                        if (USER.Notify_Email_UnitedStates_Landslide) { Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle + ": ", "U.S. overview", "Landslide", USER.Data_UnitedStates_Landslide, 0); }
+                        if (USER.Notify_Email_LocationsUS_FireOther)
+                        {
+                            for (int i = 0; i < USER.Locations_UnitedStates.Count; i++)
+                            {
+                                Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle + ": " + USER.Locations_UnitedStates[i].LocationName + " - ", "U.S. location", "Fire", USER.Locations_UnitedStates[i].Data_FireOther, USER.Notify_Email_LocationsUS_FireOther_Minimum);
+                            }
+                        }
                         break;
 
                     case enumMessageType.Mobile:
@@ -788,6 +801,9 @@ namespace EarthAlerts
                                 Main_Messages_Send_Mobile_Tornado(sRecipient, sSender, sTitle, i);
                             }
                         }
+                        // The settings' labels: tsunami watches and warnings, U.S. volcano warnings / color code red.
+                        if (USER.Notify_Mobile_Global_Tsunami) { Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle, "Global overview", "Tsunami", USER.Data_Global_Tsunami, 2); }
+                        if (USER.Notify_Mobile_UnitedStates_Volcano) { Main_Messages_Send_Reports(iMessageType, sRecipient, sSender, sTitle, "U.S. overview", "Volcano", USER.Data_UnitedStates_Volcano, 3); }
                         break;
                 }
 
@@ -803,7 +819,7 @@ namespace EarthAlerts
 
         /// <summary>
         /// The NWS alert of a U.S. location that UPDATER.Get_AlertInfo_NWS names ("name|area"),
-        /// with the "Updated:" line of its report, as "name|area|updated"; "" when it has none.
+        /// with the "Issued:" line of its report, as "name|area|issued"; "" when it has none.
         /// </summary>
         private string Main_Messages_Get_WeatherAlert(int iLocation, out string sReport)
         {
@@ -812,12 +828,12 @@ namespace EarthAlerts
             if (sInfo.Length == 0) { return ""; }
             string sAlertName = Program.SubString_Left(sInfo, sInfo.IndexOf("|"));
             sReport = Program.SubString_ExtractPiece(USER.Locations_UnitedStates[iLocation].Data_Weather_Alert, Program.g_LF + sAlertName + Program.g_LF + Program.g_LF, "___", true);
-            return sInfo + "|" + Program.SubString_ExtractPiece(sReport, "Updated: ", Program.g_LF, true);
+            return sInfo + "|" + Program.SubString_ExtractPiece(sReport, "Issued: ", Program.g_LF, true);
         }
 
         /// <summary>
         /// E-mails a U.S. location's most significant NWS alert once (the sent history holds its
-        /// name, area and update time) when it meets the minimum setting: 0 all alerts, 1 all but
+        /// name, area and issue time) when it meets the minimum setting: 0 all alerts, 1 all but
         /// short-term forecasts, 2 watches, warnings and emergencies, 3 warnings and emergencies.
         /// </summary>
         private void Main_Messages_Send_Email_Weather(string sRecipient, string sSender, string sMessageTitle, int iLocation)
@@ -872,7 +888,7 @@ namespace EarthAlerts
                 if (Program.g_sApplicationData_Messages_SentHistory_Mobile.Contains(sKeyValue)) { return; }
 
                 string[] saAlert = sAlert.Split('|');
-                string sMessageBody = saAlert[0] + " - " + saAlert[1] + Program.g_LF + Program.g_LF + "Updated: " + saAlert[2] + Program.g_LF;
+                string sMessageBody = saAlert[0] + " - " + saAlert[1] + Program.g_LF + Program.g_LF + "Issued: " + saAlert[2] + Program.g_LF;
                 string sAttachments = Main_Messages_Send_Mobile_GetImages("Tornado", oLocation.Data_Weather_AlertsMap_ImageFile, iLocation);
                 if (Program.SendEmail(sRecipient, sSender, sMessageSubject, sMessageBody, sAttachments, false).Length == 0)
                 {
@@ -882,6 +898,87 @@ namespace EarthAlerts
             catch (Exception ex)
             {
                 Program.HandleTheError("frmMain - Main_Messages_Send_Mobile_Tornado", ex, !m_bIsTaskbarMode);
+            }
+        }
+
+        /// <summary>
+        /// Reads one stored report of a hazard: its title (the first line, or the storm's name), its
+        /// stamp (the ISSUED or UPDATED time without an age, or the storm's strength) and its level,
+        /// by the rules the screens and alert levels use: Tsunami 0 information statement, 1
+        /// advisory, 2 watch, 3 warning; Volcano 1 new activity or advisory / yellow, 2 watch /
+        /// orange, 3 warning / red; Tropical Cyclone 0 tropical depression ... 6 category 5 (-1
+        /// unrated); Severe Weather 1 a tornado watch; Fire 2 a NEW incident, 1 updated within 24
+        /// hours (no "ago" on its time); else 0.
+        /// </summary>
+        private int Main_Messages_Get_Report(string sHazard, string sReport, out string sReportTitle, out string sStamp)
+        {
+            string sUpper = sReport.ToUpper();
+            string sStrength = Program.SubString_ExtractPiece(sReport, "*** Storm Strength ***" + Program.g_LF, Program.g_LF, true);
+            sReportTitle = sReport.Contains("*** Storm Name ***") ? Program.SubString_ExtractPiece(sReport, "*** Storm Name ***" + Program.g_LF, Program.g_LF, true) : sReport.Split('\n')[0].Trim();
+            sStamp = Program.SubString_ExtractPiece(sReport, "ISSUED:" + Program.g_TAB, Program.g_LF, true);
+            if (sStamp.Length == 0) { sStamp = Program.SubString_ExtractPiece(sReport, "UPDATED:" + Program.g_TAB, Program.g_LF, true); }
+            if (sStamp.Contains(" (")) { sStamp = Program.SubString_Left(sStamp, sStamp.IndexOf(" (")); }
+            sStamp = (sStamp + " " + sStrength).Trim();
+            switch (sHazard)
+            {
+                case "Tsunami":
+                    return sReportTitle.ToUpper().Contains("WARNING") ? 3 : sReportTitle.ToUpper().Contains("WATCH") ? 2 : sReportTitle.ToUpper().Contains("ADVISORY") ? 1 : 0;
+                case "Volcano":
+                    if (sUpper.Contains("ALERT LEVEL = WARNING") | sUpper.Contains("COLOR CODE = RED")) { return 3; }
+                    if (sUpper.Contains("ALERT LEVEL = WATCH") | sUpper.Contains("COLOR CODE = ORANGE")) { return 2; }
+                    return (sUpper.Contains("ALERT LEVEL = ADVISORY") | sUpper.Contains("COLOR CODE = YELLOW") | sReport.Contains(Program.g_TAB + Program.g_TAB + "New Activity")) ? 1 : 0;
+                case "Tropical Cyclone":
+                    return cboSettings_Notify_Email_Global_TropicalCyclone_Minimum.Items.IndexOf(sStrength);
+                case "Severe Weather":
+                    return sReportTitle.ToUpper().Contains("TORNADO") ? 1 : 0;
+                case "Fire":
+                    if (Program.SubString_ExtractPiece(sReport, "STATUS:" + Program.g_TAB, Program.g_LF, true).Contains("NEW")) { return 2; }
+                    return Program.SubString_ExtractPiece(sReport, "UPDATED:" + Program.g_TAB, Program.g_LF, true).Contains(" ago)") ? 0 : 1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Sends each stored report of a hazard (sData, each report ending with "___") at or above
+        /// the minimum level once: the sent history holds the hazard, the report's title and stamp.
+        /// An e-mail carries the whole report as HTML; a text message its title and stamp, with the
+        /// report's images attached when MMS is on (Main_Messages_Send_Mobile_GetImages).
+        /// </summary>
+        private void Main_Messages_Send_Reports(enumMessageType iMessageType, string sRecipient, string sSender, string sMessageTitle, string sSentMessageKey_Prefix, string sHazard, string sData, int iMinimum)
+        {
+            try
+            {
+                foreach (string sPiece in sData.Split(new[] { "___" }, StringSplitOptions.None))
+                {
+                    string sReport = sPiece.Trim();
+                    string sReportTitle, sStamp;
+                    if (sReport.Length == 0 || Main_Messages_Get_Report(sHazard, sReport, out sReportTitle, out sStamp) < iMinimum) { continue; }
+
+                    string sKeyValue = sHazard + ": " + sReportTitle + ", " + sStamp;
+                    string sSentHistory = (iMessageType == enumMessageType.Email) ? Program.g_sApplicationData_Messages_SentHistory_Email : Program.g_sApplicationData_Messages_SentHistory_Mobile;
+                    if (sSentHistory.Contains(sKeyValue)) { continue; }
+
+                    string sResult;
+                    if (iMessageType == enumMessageType.Email)
+                    {
+                        string sMessageBody = Main_Messages_Send_Email_SetFormattingHTML("", sReport + Program.g_LF + "<br />", "");
+                        sResult = Program.SendEmail(sRecipient, sSender, sMessageTitle + sHazard + " - " + sReportTitle, sMessageBody, "", true);
+                    }
+                    else
+                    {
+                        string sMessageBody = sHazard + " - " + sReportTitle + Program.g_LF + Program.g_LF + sStamp + Program.g_LF;
+                        sResult = Program.SendEmail(sRecipient, sSender, sMessageTitle, sMessageBody, Main_Messages_Send_Mobile_GetImages(sHazard, sReport + Program.g_LF + Program.g_LF, -1), false);
+                    }
+                    if (sResult.Length > 0) { continue; }
+
+                    sSentHistory += DateTime.Now.ToString() + "|" + sSentMessageKey_Prefix + "|" + sKeyValue + Program.g_CRLF;
+                    if (iMessageType == enumMessageType.Email) { Program.g_sApplicationData_Messages_SentHistory_Email = sSentHistory; }
+                    else { Program.g_sApplicationData_Messages_SentHistory_Mobile = sSentHistory; }
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.HandleTheError("frmMain - Main_Messages_Send_Reports", ex, !m_bIsTaskbarMode);
             }
         }
 

@@ -50,7 +50,7 @@ public class GlobalOverviewTests
         TestProfile.Serve("http://www.nhc.noaa.gov/text/MIATCPAT1.shtml", "<html><pre>\nBULLETIN\nHURRICANE ZETA ADVISORY NUMBER 5\nMAXIMUM SUSTAINED WINDS 100 MPH\n$$\n</pre></html>");
     }
 
-    static void Update()
+    internal static void Update()
     {
         TestProfile.Ensure();
         USER.Retrieve_UnitedStates_SevereWeather = USER.Retrieve_UnitedStates_Volcano = USER.Retrieve_UnitedStates_Fire = USER.Retrieve_UnitedStates_Landslide = false;

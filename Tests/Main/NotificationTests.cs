@@ -59,7 +59,7 @@ public class NotificationTests
         var o = new Location(1, sName, "Moore", "40027", "Cleveland", "OK", "Oklahoma", "United States", "CST", "35.3", "-97.5", "1240", "OUN", "Norman, OK", "OKZ025", "Cleveland", "KTLX", "Oklahoma City, OK", "1");
         o.Data_Weather_Count = 1;
         o.Data_Weather_AlertLevel = 14;
-        o.Data_Weather_Alert = LF + "Tornado Warning" + LF + LF + "Updated: 3:43 PM CDT 05-20-2019" + LF + "Location: Cleveland" + LF + "Take cover now." + LF + "___" + LF + "--->Tornado Warning" + LF;
+        o.Data_Weather_Alert = LF + "Tornado Warning" + LF + LF + "Issued: 3:43 PM CDT 05-20-2019" + LF + "Location: Cleveland" + LF + "Take cover now." + LF + "___" + LF + "--->Tornado Warning" + LF;
         return o;
     }
 
@@ -434,6 +434,7 @@ public class NotificationTests
                 Call(f, "Main_Messages_Send", Enum.Parse(typeof(frmMain).GetNestedType("enumMessageType", BindingFlags.NonPublic), "Mobile"), false);
                 Assert.Equal(3, Directory.GetFiles(sMail).Length);
                 Assert.Matches("filename=\"?Tornado_[-0-9_]+_MessageAttachment1.png", Mail());
+                Assert.Contains("Issued: 3:43 PM CDT 05-20-2019", Mail());
             }
             finally { EndLoad(f); }
         }
@@ -447,6 +448,120 @@ public class NotificationTests
             USER.LoadSettings();
             USER.Application_StartupMode = iStartupMode;
         }
+    }
+
+    // Main_PostUpdateTasks after an update, with only the given e-mail or text message setting on (at the
+    // minimum given) and the SMTP stand-in as the server: the messages sent; a second pass sends none again.
+    static string[] MessagesSent(string sSetting, int iMinimum = 0)
+    {
+        TestProfile.Ensure();
+        string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        var oSmtp = SmtpStandIn.Start(0, sMail);
+        USER.Notify_EmailMobile_SMTP_Server = "localhost";
+        USER.Notify_EmailMobile_SMTP_Port = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
+        USER.Notify_EmailMobile_SMTP_UserName = "alerts@example.com";
+        USER.Notify_Email_Address = "me@example.com";
+        USER.Notify_Mobile_NumberAddress = "5551234567@vtext.com";
+        foreach (PropertyInfo oProperty in typeof(USER).GetProperties().Where(o => o.PropertyType == typeof(bool) && (o.Name.StartsWith("Notify_Email_") || o.Name.StartsWith("Notify_Mobile_"))))
+            oProperty.SetValue(null, oProperty.Name == sSetting);
+        typeof(USER).GetProperty(sSetting + "_Minimum")?.SetValue(null, iMinimum);
+        try
+        {
+            using (var f = new frmMain())
+            {
+                IntPtr h = f.Handle;
+                Set(f, sSetting.StartsWith("Notify_Email_") ? "m_bSendMessages_Email" : "m_bSendMessages_Mobile", true);
+                Call(f, "Main_PostUpdateTasks");
+                string[] saSent = Directory.GetFiles(sMail).Select(File.ReadAllText).ToArray();
+                Call(f, "Main_PostUpdateTasks");
+                Assert.Equal(saSent.Length, Directory.GetFiles(sMail).Length);
+                return saSent;
+            }
+        }
+        finally
+        {
+            typeof(USER).GetProperty(sSetting).SetValue(null, false);
+            Program.g_sApplicationData_Messages_SentHistory_Email = Program.g_sApplicationData_Messages_SentHistory_Mobile = "";
+            oSmtp.Stop();
+        }
+    }
+
+    // The global overview after an update of served feeds (a PTWC advisory and warning, Etna's new
+    // activity beside Fuego's ongoing one, hurricane Zeta at category 2): e-mail sends the warning at
+    // a Watch minimum, Etna alone, Zeta at a Category 2 minimum and not at Category 3; a text message
+    // goes for the warning alone.
+    [Fact]
+    public void AnUpdateMailsAndTextsTheGlobalTsunamiVolcanoAndTropicalReportsAtTheirMinimums()
+    {
+        GlobalOverviewTests.ServeAll();
+        TestProfile.Serve("http://ptwc.weather.gov/feeds/ptwc_rss_pacific.xml", GlobalOverviewTests.Rss("", GlobalOverviewTests.PtwcItem("Tsunami Advisory Number 2", 0.2) + GlobalOverviewTests.PtwcItem("Tsunami Warning Number 1", 0.5)));
+        USER.Data_Global_Volcano = "";
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        var oLevels = (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_Global_Volcano_AlertLevel, USER.Data_Global_Tropical_Cyclone_AlertLevel);
+        GlobalOverviewTests.Update();
+        try
+        {
+            string sTitle = "Subject: " + Program.g_oApplicationInfo.FileDescription + ": ";
+            Assert.Contains(sTitle + "Tsunami - Tsunami WARNING", Assert.Single(MessagesSent("Notify_Email_Global_Tsunami", 2)));
+            Assert.Contains(sTitle + "Volcano - Etna", Assert.Single(MessagesSent("Notify_Email_Global_Volcano")));
+            Assert.Empty(MessagesSent("Notify_Email_Global_TropicalCyclone", 4));
+            Assert.Contains(sTitle + "Tropical Cyclone - Hurricane ZETA", Assert.Single(MessagesSent("Notify_Email_Global_TropicalCyclone", 3)));
+            Assert.Contains("Tsunami - Tsunami WARNING", Assert.Single(MessagesSent("Notify_Mobile_Global_Tsunami")));
+        }
+        finally { (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_Global_Volcano_AlertLevel, USER.Data_Global_Tropical_Cyclone_AlertLevel) = oLevels; }   // else their alerts fill later popups
+    }
+
+    // The U.S. overview's reports as the update stores them (SPC severe thunderstorm and tornado watches,
+    // volcanoes at advisory / yellow, watch / orange and warning / red, a landslide hazard): e-mail sends
+    // the tornado watch at that minimum, the watch and the warning at a Watch / Orange minimum, the
+    // landslide hazard; a text message goes for the warning / red alone.
+    [Fact]
+    public void TheUnitedStatesWatchesVolcanoesAndLandslidesAreMailedAndTextedAtTheirMinimums()
+    {
+        TestProfile.Ensure();
+        string LF = Program.g_LF, TAB = Program.g_TAB;
+        string Report(string sTitle, string sBody) => LF + sTitle + LF + LF + sBody + LF + LF + "___" + LF;
+        string Watch(string sTitle) => Report(sTitle, "SUMMARY:" + TAB + "National Weather Service - Storm Prediction Center" + LF + TAB + TAB + "Severe Weather Watch" + LF + LF + "ISSUED:" + TAB + "Sunday, December 13 2026 - 1:00 PM CST");
+        string Volcano(string sTitle, string sLevel, string sColor) => Report(sTitle, "SUMMARY:" + TAB + "U.S. Geological Survey" + LF + TAB + TAB + "Current Status Report for " + sTitle.ToUpper() + LF + LF +
+            "STATUS:" + TAB + "Volcano Alert Level = " + sLevel + LF + TAB + TAB + "Aviation Color Code = " + sColor + LF + LF + "ISSUED:" + TAB + "Sunday, December 13 2026 - 8:00 AM AKST");
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        USER.Data_UnitedStates_SevereWeather_Watch = Watch("SPC Severe Thunderstorm Watch 141") + Watch("SPC Tornado Watch 142");
+        USER.Data_UnitedStates_Volcano = Volcano("Okmok", "ADVISORY", "YELLOW") + Volcano("Mount Rainier", "WATCH", "ORANGE") + Volcano("Kilauea", "WARNING", "RED");
+        USER.Data_UnitedStates_Landslide = Report("Landslide Hazard", "SUMMARY:" + TAB + "U.S. Geological Survey" + LF + TAB + TAB + "Landslide Hazard Alert for Oregon" + LF + LF + "ISSUED:" + TAB + "Sunday, December 13 2026 - 6:00 AM PST - 44.1, -123.1 (UTC)");
+        string sTitle = "Subject: " + Program.g_oApplicationInfo.FileDescription + ": ";
+        Assert.Equal(2, MessagesSent("Notify_Email_UnitedStates_SevereWeather", 0).Length);
+        Assert.Contains(sTitle + "Severe Weather - SPC Tornado Watch 142", Assert.Single(MessagesSent("Notify_Email_UnitedStates_SevereWeather", 1)));
+        Assert.Equal(new[] { "Kilauea", "Mount Rainier" }, MessagesSent("Notify_Email_UnitedStates_Volcano", 1).Select(s => s.Contains("Volcano - Kilauea") ? "Kilauea" : s.Contains("Volcano - Mount Rainier") ? "Mount Rainier" : s).OrderBy(s => s));
+        Assert.Contains(sTitle + "Landslide - Landslide Hazard", Assert.Single(MessagesSent("Notify_Email_UnitedStates_Landslide")));
+        Assert.Contains("Volcano - Kilauea", Assert.Single(MessagesSent("Notify_Mobile_UnitedStates_Volcano")));
+    }
+
+    // A U.S. location's fire and other incident reports: a NEW incident, one updated today and one updated
+    // 2 days ago; "NEW incident reports only" sends the first, "Status updated < 24 hours" the first two,
+    // "All incident reports" all three.
+    [Fact]
+    public void ALocationsFireReportsAreMailedByStatusAndAge()
+    {
+        TestProfile.Ensure();
+        string LF = Program.g_LF, TAB = Program.g_TAB;
+        string Incident(string sName, string sStatus, string sUpdated) => LF + sName + LF + LF + "SUMMARY:" + TAB + "InciWeb | Cleveland, OK" + LF + TAB + TAB + "Status Report for " + sName.ToUpper() + LF + LF +
+            "STATUS:" + TAB + sStatus + LF + LF + "UPDATED:" + TAB + sUpdated + LF + LF + "DETAILS:" + TAB + LF + LF + "Summary" + LF + LF + "___";
+        USER.Locations_UnitedStates.RemoveAll();
+        USER.Locations_Global.RemoveAll();
+        Location oLocation = TornadoLocation("Moore, OK");
+        oLocation.Data_FireOther_AlertLevel = 3;
+        oLocation.Data_FireOther = Incident("Oak Fire", "NEW", "Sunday, December 13 2026 - 9:00 AM CST") + Incident("Elm Fire", "Ongoing", "Sunday, December 13 2026 - 7:00 AM CST")
+            + Incident("Ash Fire", "Ongoing", "Friday, December 11 2026 - 7:00 AM CST (2 days ago)");
+        USER.Locations_UnitedStates.Add(oLocation);
+        try
+        {
+            Assert.Contains("Subject: " + Program.g_oApplicationInfo.FileDescription + ": Moore, OK - Fire - Oak Fire", Assert.Single(MessagesSent("Notify_Email_LocationsUS_FireOther", 2)));
+            Assert.Equal(2, MessagesSent("Notify_Email_LocationsUS_FireOther", 1).Length);
+            Assert.Equal(3, MessagesSent("Notify_Email_LocationsUS_FireOther", 0).Length);
+        }
+        finally { USER.Locations_UnitedStates.RemoveAll(); }
     }
 
     // The tray in taskbar mode: hovering over the icon shows the information window with the alert
