@@ -63,6 +63,17 @@ public class NotificationTests
         return o;
     }
 
+    // The SMTP stand-in on a free port as the settings' mail server; it writes each message to a file in sMail.
+    static System.Net.Sockets.TcpListener Smtp(out string sMail)
+    {
+        sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        var oSmtp = SmtpStandIn.Start(0, sMail);
+        USER.Notify_EmailMobile_SMTP_Server = "localhost";
+        USER.Notify_EmailMobile_SMTP_Port = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
+        USER.Notify_EmailMobile_SMTP_UserName = "alerts@example.com";
+        return oSmtp;
+    }
+
     // Main_PostUpdateTasks, as the main timer runs it after an update in taskbar mode, with a tornado
     // warning at a U.S. location and e-mail on: the popup lists it, the tray icon changes to the alert's,
     // and one message reaches the SMTP stand-in; a second update shows and sends nothing new.
@@ -70,11 +81,7 @@ public class NotificationTests
     public void AnUpdateInTaskbarModeShowsThePopupAndTheAlertIconAndMailsTheTornadoWarningOnce()
     {
         TestProfile.Ensure();
-        string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        var oSmtp = SmtpStandIn.Start(0, sMail);
-        USER.Notify_EmailMobile_SMTP_Server = "localhost";
-        USER.Notify_EmailMobile_SMTP_Port = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
-        USER.Notify_EmailMobile_SMTP_UserName = "alerts@example.com";
+        var oSmtp = Smtp(out string sMail);
         USER.Notify_Email_Enabled = USER.Notify_Email_LocationsUS_Weather = true;
         USER.Notify_Email_Address = "me@example.com";
         USER.Notify_Visual_Enabled = USER.Notify_Visual_ChangeTaskbarIconForAlerts = USER.Notify_Visual_DisplayNotificationWindow = true;
@@ -163,10 +170,7 @@ public class NotificationTests
             Program.g_sApplicationData_Messages_SentHistory_Email = sKept;
 
             // The kept line matches the alert, so it does not go again; without it, it goes.
-            string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            var oSmtp = SmtpStandIn.Start(0, sMail);
-            USER.Notify_EmailMobile_SMTP_Server = "localhost";
-            USER.Notify_EmailMobile_SMTP_Port = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
+            var oSmtp = Smtp(out string sMail);
             USER.Locations_UnitedStates.RemoveAll();
             USER.Locations_UnitedStates.Add(TornadoLocation("Moore, OK"));
             try
@@ -455,11 +459,7 @@ public class NotificationTests
     static string[] MessagesSent(string sSetting, int iMinimum = 0)
     {
         TestProfile.Ensure();
-        string sMail = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        var oSmtp = SmtpStandIn.Start(0, sMail);
-        USER.Notify_EmailMobile_SMTP_Server = "localhost";
-        USER.Notify_EmailMobile_SMTP_Port = ((IPEndPoint)oSmtp.LocalEndpoint).Port.ToString();
-        USER.Notify_EmailMobile_SMTP_UserName = "alerts@example.com";
+        var oSmtp = Smtp(out string sMail);
         USER.Notify_Email_Address = "me@example.com";
         USER.Notify_Mobile_NumberAddress = "5551234567@vtext.com";
         foreach (PropertyInfo oProperty in typeof(USER).GetProperties().Where(o => o.PropertyType == typeof(bool) && (o.Name.StartsWith("Notify_Email_") || o.Name.StartsWith("Notify_Mobile_"))))
