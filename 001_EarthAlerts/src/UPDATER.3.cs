@@ -118,8 +118,8 @@ namespace EarthAlerts
                     }
 
                     // When the new download has no items, the previous feed is reused. If there is
-                    // no previous feed either, Items stays null and the problem flag below is set.
-                    if (m_oFeed_All_Earthquake_USGS.Items == null)
+                    // no previous feed either, the feed stays empty and the problem flag below is set.
+                    if (m_oFeed_All_Earthquake_USGS.Items.Any() == false)
                     {
                         m_oFeed_All_Earthquake_USGS = m_oFeed_All_Earthquake_USGS_Previous;
                     }
@@ -130,7 +130,7 @@ namespace EarthAlerts
                     // Checked after the fallback. The flag is true only when neither the new nor
                     // the previous feed has items, and the location loops then reuse their stored
                     // earthquake values.
-                    if (m_oFeed_All_Earthquake_USGS.Items == null)
+                    if (m_oFeed_All_Earthquake_USGS.Items.Any() == false)
                     {
                         m_bFeedProblem_Earthquake_USGS = true;
                     }
@@ -632,7 +632,7 @@ namespace EarthAlerts
                         m_sUpdateStatusMessage = "Fetching volcano information from the U.S. Geological Survey...";
 
                         // The USGS volcano source is read as an ATOM feed and falls back only on
-                        // null Items, unlike the RSS sources that also check ErrorMessage.
+                        // a feed with no items, unlike the RSS sources that also check ErrorMessage.
                         m_oFeed_UnitedStates_Volcano_USGS = Utility_Download_FeedATOM(m_sURL_Volcano_USGS_Active_RSS);
                         if (m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_Stopped
                             | m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_ConnectionProblem)
@@ -640,7 +640,7 @@ namespace EarthAlerts
                             goto EXITTHISSUB;
                         }
 
-                        if (m_oFeed_UnitedStates_Volcano_USGS.Items == null)
+                        if (m_oFeed_UnitedStates_Volcano_USGS.Items.Any() == false)
                         {
                             m_oFeed_UnitedStates_Volcano_USGS = m_oFeed_UnitedStates_Volcano_USGS_Previous;
                         }

@@ -913,7 +913,7 @@ namespace EarthAlerts
 
                 // The interval is set between the two auto-update checks, so that when the link
                 // shows ON the updater is switched On again after the new interval is stored.
-                if (linkMain_AutoUpdate.Text.Contains("ON") && UPDATER.AutoUpdate == enumApplication_AutoUpdate.Off)
+                if (linkMain_AutoUpdate.Text.Contains("ON") && UPDATER.AutoUpdate == enumApplication_AutoUpdate.On)
                 {
                     UPDATER.AutoUpdate = enumApplication_AutoUpdate.Off;
                 }

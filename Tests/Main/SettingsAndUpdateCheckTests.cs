@@ -109,6 +109,39 @@ public class SettingsAndUpdateCheckTests
         finally { Restore(sKept); }
     }
 
+    // Settings > Application > update interval changed to 5 with auto update on: the next update is moved to the
+    // next multiple of 5 minutes past the hour, and the countdown counts down to it.
+    [Fact]
+    public void UpdateIntervalChangedWithAutoUpdateOnMovesTheNextUpdate()
+    {
+        TestProfile.Ensure();
+        var iAutoUpdate = UPDATER.AutoUpdate;
+        USER.SaveEverything();
+        string sKept = File.ReadAllText(SettingsFile);
+        USER.Application_FeatureEnabled_Locations_UnitedStates = USER.Application_TriggerAutoUpdateAtStartup = false;
+        USER.Application_UpdateInterval = 10;
+        try
+        {
+            using (var f = new frmMain())
+            try
+            {
+                IntPtr h = f.Handle;
+                f.Show();
+                Click(f, f.linkMain_AutoUpdate);   // on, at 10 minutes
+                f.numSettings_Application_UpdateInterval.Value = 5;
+                var dtLast = (DateTime)typeof(UPDATER).GetField("m_dtLastUpdateStarted", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                var oNext = (System.Timers.Timer)typeof(UPDATER).GetField("Timer_UpdateInitializer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.True(oNext.Enabled);
+                Assert.InRange((DateTime.Now - dtLast).TotalSeconds + oNext.Interval / 1000, 298, 301);
+                typeof(UPDATER).GetMethod("Timer_UpdateCountdown_Elapsed", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { null, null });   // a tick of the countdown
+                Assert.Matches("Next update: (about [1-6] minutes?|[1-9][0-9]? seconds?)$", UPDATER.StatusMessage_CurrentMode);   // 300 seconds show as about 6 minutes
+                Click(f, f.linkMain_AutoUpdate);   // off: the update timers stop
+            }
+            finally { AfterExit(f, iAutoUpdate); }
+        }
+        finally { Restore(sKept); }
+    }
+
     // "Launch at start-up" writes the program into the Run key of the user's registry, which a
     // fresh Mono registry does not have yet, and takes it out again.
     [Fact]
