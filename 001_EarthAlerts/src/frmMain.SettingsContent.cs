@@ -915,6 +915,7 @@ namespace EarthAlerts
             string sUpper = sReport.ToUpper();
             string sStrength = Program.SubString_ExtractPiece(sReport, "*** Storm Strength ***" + Program.g_LF, Program.g_LF, true);
             sReportTitle = sReport.Contains("*** Storm Name ***") ? Program.SubString_ExtractPiece(sReport, "*** Storm Name ***" + Program.g_LF, Program.g_LF, true) : sReport.Split('\n')[0].Trim();
+            string sTitleUpper = sReportTitle.ToUpper();
             sStamp = Program.SubString_ExtractPiece(sReport, "ISSUED:" + Program.g_TAB, Program.g_LF, true);
             if (sStamp.Length == 0) { sStamp = Program.SubString_ExtractPiece(sReport, "UPDATED:" + Program.g_TAB, Program.g_LF, true); }
             if (sStamp.Contains(" (")) { sStamp = Program.SubString_Left(sStamp, sStamp.IndexOf(" (")); }
@@ -922,7 +923,7 @@ namespace EarthAlerts
             switch (sHazard)
             {
                 case "Tsunami":
-                    return sReportTitle.ToUpper().Contains("WARNING") ? 3 : sReportTitle.ToUpper().Contains("WATCH") ? 2 : sReportTitle.ToUpper().Contains("ADVISORY") ? 1 : 0;
+                    return sTitleUpper.Contains("WARNING") ? 3 : sTitleUpper.Contains("WATCH") ? 2 : sTitleUpper.Contains("ADVISORY") ? 1 : 0;
                 case "Volcano":
                     if (sUpper.Contains("ALERT LEVEL = WARNING") | sUpper.Contains("COLOR CODE = RED")) { return 3; }
                     if (sUpper.Contains("ALERT LEVEL = WATCH") | sUpper.Contains("COLOR CODE = ORANGE")) { return 2; }
@@ -930,7 +931,7 @@ namespace EarthAlerts
                 case "Tropical Cyclone":
                     return cboSettings_Notify_Email_Global_TropicalCyclone_Minimum.Items.IndexOf(sStrength);
                 case "Severe Weather":
-                    return sReportTitle.ToUpper().Contains("TORNADO") ? 1 : 0;
+                    return sTitleUpper.Contains("TORNADO") ? 1 : 0;
                 case "Fire":
                     if (Program.SubString_ExtractPiece(sReport, "STATUS:" + Program.g_TAB, Program.g_LF, true).Contains("NEW")) { return 2; }
                     return Program.SubString_ExtractPiece(sReport, "UPDATED:" + Program.g_TAB, Program.g_LF, true).Contains(" ago)") ? 0 : 1;
