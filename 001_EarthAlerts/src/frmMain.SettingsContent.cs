@@ -941,7 +941,8 @@ namespace EarthAlerts
 
         /// <summary>
         /// Sends each stored report of a hazard (sData, each report ending with "___") at or above
-        /// the minimum level once: the sent history holds the hazard, the report's title and stamp.
+        /// the minimum level once: the sent history holds the hazard, the report's title and stamp,
+        /// and its event ID where it has one (two messages issued the same minute for two regions).
         /// An e-mail carries the whole report as HTML; a text message its title and stamp, with the
         /// report's images attached when MMS is on (Main_Messages_Send_Mobile_GetImages).
         /// </summary>
@@ -955,7 +956,8 @@ namespace EarthAlerts
                     string sReportTitle, sStamp;
                     if (sReport.Length == 0 || Main_Messages_Get_Report(sHazard, sReport, out sReportTitle, out sStamp) < iMinimum) { continue; }
 
-                    string sKeyValue = sHazard + ": " + sReportTitle + ", " + sStamp;
+                    string sEventID = Program.SubString_ExtractPiece(sReport, "EVENT ID:" + Program.g_TAB, Program.g_LF, true);
+                    string sKeyValue = sHazard + ": " + sReportTitle + ", " + sStamp + (sEventID.Length > 0 ? ", " + sEventID : "");
                     string sSentHistory = (iMessageType == enumMessageType.Email) ? Program.g_sApplicationData_Messages_SentHistory_Email : Program.g_sApplicationData_Messages_SentHistory_Mobile;
                     if (sSentHistory.Contains(sKeyValue)) { continue; }
 

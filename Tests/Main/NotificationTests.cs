@@ -486,15 +486,16 @@ public class NotificationTests
         }
     }
 
-    // The global overview after an update of served feeds (a PTWC advisory and warning, Etna's new
-    // activity beside Fuego's ongoing one, hurricane Zeta at category 2): e-mail sends the warning at
-    // a Watch minimum, Etna alone, Zeta at a Category 2 minimum and not at Category 3; a text message
-    // goes for the warning alone.
+    // The global overview after an update of served feeds (a PTWC advisory and two warnings issued the
+    // same minute for two regions, Etna's new activity beside Fuego's ongoing one, hurricane Zeta at
+    // category 2): e-mail sends both warnings at a Watch minimum, Etna alone, Zeta at a Category 2
+    // minimum and not at Category 3; text messages go for the two warnings alone.
     [Fact]
     public void AnUpdateMailsAndTextsTheGlobalTsunamiVolcanoAndTropicalReportsAtTheirMinimums()
     {
         GlobalOverviewTests.ServeAll();
-        TestProfile.Serve("http://ptwc.weather.gov/feeds/ptwc_rss_pacific.xml", GlobalOverviewTests.Rss("", GlobalOverviewTests.PtwcItem("Tsunami Advisory Number 2", 0.2) + GlobalOverviewTests.PtwcItem("Tsunami Warning Number 1", 0.5)));
+        string sWarning = GlobalOverviewTests.PtwcItem("Tsunami Warning Number 1", 0.5);
+        TestProfile.Serve("http://ptwc.weather.gov/feeds/ptwc_rss_pacific.xml", GlobalOverviewTests.Rss("", GlobalOverviewTests.PtwcItem("Tsunami Advisory Number 2", 0.2) + sWarning + sWarning.Replace("pacific.TSUPAC", "hawaii.TSUHWX")));
         USER.Data_Global_Volcano = "";
         USER.Locations_UnitedStates.RemoveAll();
         USER.Locations_Global.RemoveAll();
@@ -503,11 +504,16 @@ public class NotificationTests
         try
         {
             string sTitle = "Subject: " + Program.g_oApplicationInfo.FileDescription + ": ";
-            Assert.Contains(sTitle + "Tsunami - Tsunami WARNING", Assert.Single(MessagesSent("Notify_Email_Global_Tsunami", 2)));
+            string[] saWarnings = MessagesSent("Notify_Email_Global_Tsunami", 2);
+            Assert.Equal(2, saWarnings.Length);
+            Assert.All(saWarnings, s => Assert.Contains(sTitle + "Tsunami - Tsunami WARNING", s));
+            Assert.Contains(saWarnings, s => s.Contains("hawaii.TSUHWX"));
             Assert.Contains(sTitle + "Volcano - Etna", Assert.Single(MessagesSent("Notify_Email_Global_Volcano")));
             Assert.Empty(MessagesSent("Notify_Email_Global_TropicalCyclone", 4));
             Assert.Contains(sTitle + "Tropical Cyclone - Hurricane ZETA", Assert.Single(MessagesSent("Notify_Email_Global_TropicalCyclone", 3)));
-            Assert.Contains("Tsunami - Tsunami WARNING", Assert.Single(MessagesSent("Notify_Mobile_Global_Tsunami")));
+            saWarnings = MessagesSent("Notify_Mobile_Global_Tsunami");
+            Assert.Equal(2, saWarnings.Length);
+            Assert.All(saWarnings, s => Assert.Contains("Tsunami - Tsunami WARNING", s));
         }
         finally { (USER.Data_Global_Earthquake_AlertLevel, USER.Data_Global_Tsunami_AlertLevel, USER.Data_Global_Volcano_AlertLevel, USER.Data_Global_Tropical_Cyclone_AlertLevel) = oLevels; }   // else their alerts fill later popups
     }
