@@ -291,10 +291,9 @@ namespace EarthAlerts
 
 				if (sAPI_CurrentConditions_Elevation_Client_Global.Length > 0)
 				{
-					// int.Parse needs a whole number; a decimal value throws and is caught below,
-					// leaving the result partly built. The format adds thousands separators and
-					// shows zero as "0", for example 1234 becomes "1,234".
-					sAPI_CurrentConditions_Elevation_Client_Global = string.Format("{0:#,###;;0}", int.Parse(sAPI_CurrentConditions_Elevation_Client_Global));
+					// A decimal value is rounded to a whole number. The format adds thousands
+					// separators and shows zero as "0", for example 1234 becomes "1,234".
+					sAPI_CurrentConditions_Elevation_Client_Global = string.Format("{0:#,###;;0}", double.Parse(sAPI_CurrentConditions_Elevation_Client_Global));
 
 					switch (USER.Application_Reports_MeasurementUnits)
 					{
