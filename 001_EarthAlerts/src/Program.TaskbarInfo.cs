@@ -14,7 +14,12 @@ namespace EarthAlerts
         public TaskbarInfoWindow()
         {
             InitializeComponent();
+            m_iPrimaryLocation_Global_ActiveAlerts_Height = pnlPrimaryLocation_Global_ActiveAlerts.Height;
+            m_iPrimaryLocation_UnitedStates_ActiveAlerts_Height = pnlPrimaryLocation_UnitedStates_ActiveAlerts.Height;
         }
+
+        private int m_iPrimaryLocation_Global_ActiveAlerts_Height = 0;
+        private int m_iPrimaryLocation_UnitedStates_ActiveAlerts_Height = 0;
 
         protected static TaskbarInfoWindow m_oTaskbarInfoWindow = null;
         protected static bool m_bIsActivated = false;
@@ -188,6 +193,7 @@ namespace EarthAlerts
                             // subtract 25 for the alert row and 50 for the conditions row. Without
                             // the reset, repeated activations would keep shrinking this panel.
                             _with3.Height = 122;
+                            m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_ActiveAlerts.Height = m_oTaskbarInfoWindow.m_iPrimaryLocation_Global_ActiveAlerts_Height;
 
                             // Only the first saved global location is summarized.
                             objLocationInfo = USER.Locations_Global[0];
@@ -377,6 +383,7 @@ namespace EarthAlerts
                     case 1:
                         {
                             _with12.Height = 122;
+                            m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_ActiveAlerts.Height = m_oTaskbarInfoWindow.m_iPrimaryLocation_UnitedStates_ActiveAlerts_Height;
 
                             // The top is either just below the global panel or the global panel's
                             // own slot when that panel is hidden.
