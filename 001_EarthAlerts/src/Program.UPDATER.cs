@@ -483,9 +483,12 @@ namespace EarthAlerts
 
             if (str != null)
             {
-               // The image is decoded before its stream is closed, because reading an image from a
-               // stream needs the stream while loading.
-               oImage = Image.FromStream(str);
+               // The image is decoded from an in-memory copy that stays open, because an image read
+               // from a stream needs that stream for its whole lifetime.
+               System.IO.MemoryStream msImage = new System.IO.MemoryStream();
+               str.CopyTo(msImage);
+               msImage.Position = 0;
+               oImage = Image.FromStream(msImage);
                str.Close();
                str = null;
             }
@@ -1021,22 +1024,22 @@ namespace EarthAlerts
                // not moved to the day before.
                if (sPart2 == "00:00:00")
                {
-                  sContents = DateTime.Parse(sPart1).ToString("dddd, MMMM d yyyy") + " - 12:00 AM " + sTimeZoneTag;
+                  sContents = DateTime.Parse(sPart1, g_oCulture_EnglishUS).ToString("dddd, MMMM d yyyy") + " - 12:00 AM " + sTimeZoneTag;
                }
                else
                {
                   if (!bHadTheExtension)
                   {
-                     // Converts the parsed local value to UTC first, then adds the target zone's
+                     // Reads the value as UTC first, then adds the target zone's
                      // offset in hours. Example: a time parsed as UTC with offset -5 shows five
                      // hours earlier.
-                     DateTime dt = DateTime.Parse(sPart1 + " " + sPart2).ToUniversalTime();
+                     DateTime dt = DateTime.Parse(sPart1 + " " + sPart2, g_oCulture_EnglishUS, System.Globalization.DateTimeStyles.AssumeUniversal | System.Globalization.DateTimeStyles.AdjustToUniversal);
                      dt = dt.AddHours(dAdd_Hours);
                      sUnformattedDateTime = dt.ToString();
                   }
                   else
                   {
-                     sUnformattedDateTime = DateTime.Parse(sPart1 + " " + sPart2).ToString();
+                     sUnformattedDateTime = DateTime.Parse(sPart1 + " " + sPart2, g_oCulture_EnglishUS).ToString();
                   }
 
                   switch (oAlertGrouping)
@@ -1132,18 +1135,10 @@ namespace EarthAlerts
 
                   dReturn = oLookupTZ.BaseUtcOffset.TotalHours;
 
-                  // In daylight time the base offset is moved one hour further from zero. A base
-                  // offset of exactly 0 is left unchanged.
+                  // In daylight time the base offset is moved one hour forward.
                   if (oLookupTZ.SupportsDaylightSavingTime && oLookupTZ.IsDaylightSavingTime(DateTime.Now))
                   {
-                     if (dReturn > 0)
-                     {
-                        dReturn = dReturn + 1;
-                     }
-                     else if (dReturn < 0)
-                     {
-                        dReturn = dReturn - 1;
-                     }
+                     dReturn = dReturn + 1;
                   }
 
                   break;
@@ -1278,7 +1273,7 @@ namespace EarthAlerts
                break;
 
             case "HAST":
-               if (bSupportsDaylightSavingTime && System.TimeZoneInfo.FindSystemTimeZoneById("Hawaii-Aleutian Standard Time").IsDaylightSavingTime(dtNow))
+               if (bSupportsDaylightSavingTime && System.TimeZoneInfo.FindSystemTimeZoneById("Aleutian Standard Time").IsDaylightSavingTime(dtNow))
                {
                   dReturn = -9;
                }
