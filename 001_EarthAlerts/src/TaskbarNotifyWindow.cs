@@ -1025,6 +1025,10 @@ namespace EarthAlerts
                     // expand rectangle on all sides
                     m_rectangleReal_UpdateAvailableLink.Inflate(300, 5);
                 }
+                else
+                {
+                    m_rectangleReal_UpdateAvailableLink = Rectangle.Empty;
+                }
                 if (m_sLocationName1 != "")
                 {
                     if (size2.Height > m_rectangle_ReferenceNameLink1.Height)
@@ -1551,6 +1555,8 @@ namespace EarthAlerts
             DrawText(grfxOffscreen);
             // Draw the offscreen bitmap to the form.
             grfx.DrawImage(bmpOffscreen, 0, 0);
+            grfxOffscreen.Dispose();
+            bmpOffscreen.Dispose();
         }
         #endregion
 
