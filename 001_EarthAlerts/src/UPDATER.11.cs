@@ -93,8 +93,7 @@ namespace EarthAlerts { internal static partial class UPDATER {
                                 // longer names the storm being accumulated means that storm is
                                 // complete; flush it before this item starts the next one. "LOCAL
                                 // STATEMENT" titles never trigger a flush.
-                                if (!m_sGlobal_Tropical_StormNames_Current.Contains(sCycloneName_Adjusted.ToUpper())
-                                  & sCycloneName_Adjusted.Length > 0 & sBasin_Name.Length > 0
+                                if (sCycloneName_Adjusted.Length > 0 & sBasin_Name.Length > 0
                                   & !sMessage_Title.Contains(sCycloneName_Adjusted.ToUpper()) & !sMessage_Title.Contains("LOCAL STATEMENT")) {
 
                                         // An update advisory was held back in
@@ -109,7 +108,9 @@ namespace EarthAlerts { internal static partial class UPDATER {
                                             sMessageBody += sMessage_UpdateDetail;
                                         }
 
-                                        Global_Tropical_Storm_Process(sCycloneName_Adjusted, "", sBasin_Name, sMessageBody);
+                                        if (!m_sGlobal_Tropical_StormNames_Current.Contains(sCycloneName_Adjusted.ToUpper())) {
+                                            Global_Tropical_Storm_Process(sCycloneName_Adjusted, "", sBasin_Name, sMessageBody);
+                                        }
 
                                         // Reset all per-storm state so the next storm starts
                                         // empty; anything left over would leak into its message.
@@ -222,6 +223,7 @@ namespace EarthAlerts { internal static partial class UPDATER {
                                         sUpdateHTML = Program.SubString_ExtractPiece(oItem.Description.ToUpper().Trim(), "ISSUED AT ", "", true);
                                     }
                                     sUpdateHTML = Utility_RemoveHTML(sUpdateHTML, false);
+                                    sUpdateHTML = sUpdateHTML.Replace(" SAT ", " ");
                                     sUpdateHTML = sUpdateHTML.Replace("AT ", "");
                                     sUpdateHTML = sUpdateHTML.Replace("...", " ");
 
@@ -448,6 +450,8 @@ namespace EarthAlerts { internal static partial class UPDATER {
             // The loop flushes a storm only when a later title starts another, so the last storm
             // still pending after all feeds must be sent here.
             if (!m_sGlobal_Tropical_StormNames_Current.Contains(sCycloneName_Adjusted.ToUpper()) & sCycloneName_Adjusted.Length > 0 & sBasin_Name.Length > 0) {
+                if (sMessageBody_Adjusted.Length > 0) { sMessageBody = sMessageBody_Adjusted + sMessageBody; }
+                if (sMessage_UpdateDetail.Length > 0) { sMessageBody += sMessage_UpdateDetail; }
                 Global_Tropical_Storm_Process(sCycloneName_Adjusted, "", sBasin_Name, sMessageBody);
             }
 
