@@ -354,10 +354,11 @@ namespace EarthAlerts
 			                sSearchTerm = sParts[0];
 			                sSearchTerm2 = sParts[1];
 			            }
-			            else if (!Program.IsNumeric(Program.SubString_Right(sSearchTerm, 1)))
+			            else if (!Program.IsNumeric(Program.SubString_Right(sSearchTerm, 1))
+			                && Program.IsNumeric(Program.SubString_Left(sSearchTerm, sSearchTerm.Length - 1)))
 			            {
-			                sSearchTerm = Program.SubString_Left(sSearchTerm, sSearchTerm.Length - 1);
 			                sSearchTerm2 = Program.SubString_Right(sSearchTerm, 1);
+			                sSearchTerm = Program.SubString_Left(sSearchTerm, sSearchTerm.Length - 1);
 			            }
 
 			            string[] sStormWords = new string[]{"ZERO", "ONE", "TWO", "THREE", "FOUR", "FIVE", "SIX", "SEVEN",
@@ -825,12 +826,12 @@ namespace EarthAlerts
 			                m_iData_Global_Tropical_Cyclone_AlertLevel = Program.enumAlertLevel_TropicalCyclone.Alert_TropicalStorm;
 			            }
 			        }
-			        else if (iStormWindSpeed >= 156)
+			        else if (iStormWindSpeed >= 157)
 			        {
 				        sStormAlertLevel_ForStorm_Text = "Category 5";
 				        m_iData_Global_Tropical_Cyclone_AlertLevel = Program.enumAlertLevel_TropicalCyclone.Alert_CycloneCategory5;
 			        }
-			        else if (iStormWindSpeed >= 131)
+			        else if (iStormWindSpeed >= 130)
 			        {
 				        sStormAlertLevel_ForStorm_Text = "Category 4";
 				        if (m_iData_Global_Tropical_Cyclone_AlertLevel != Program.enumAlertLevel_TropicalCyclone.Alert_CycloneCategory5)
