@@ -477,7 +477,7 @@ namespace EarthAlerts
 							}
 						}
 					}
-				} catch (Exception e) { Program.HandleTheError("UPDATER - Locations_UnitedStates_FireOther_All_MaintenanceTasks", e, false); }
+				} catch (Exception e) { Program.HandleTheError("UPDATER - Locations_UnitedStates_FireOther_All_MaintenanceTasks", e, false); bSortReports = false; }
 			}
 
 			try {
