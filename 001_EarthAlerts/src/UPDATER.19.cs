@@ -173,7 +173,7 @@ namespace EarthAlerts
                     {
                         // Unlike the other zones, both branches here set the short code
                         // explicitly.
-                        if (bUseDaylightSavings == true && TimeZoneInfo.FindSystemTimeZoneById("Hawaii-Aleutian Standard Time").IsDaylightSavingTime(DateTime.Now))
+                        if (bUseDaylightSavings == true && TimeZoneInfo.FindSystemTimeZoneById("Aleutian Standard Time").IsDaylightSavingTime(DateTime.Now))
                         {
                             if (bUseLongName == false)
                             {
@@ -302,7 +302,7 @@ namespace EarthAlerts
                 dLocation2_Latitude = Utility_Calculate_Rad(dLocation2_Latitude);
 
                 // For identical points the argument is 1, and ArcCos returns 0.
-                double dARCCOSX = Utility_Calculate_ArcCos(Math.Sin(dLocation1_Latitude) * Math.Sin(dLocation2_Latitude) + Math.Cos(dLocation1_Latitude) * (Math.Cos(dLocation2_Latitude) * Math.Cos(Utility_Calculate_Rad(dLocation2_Longitude - dLocation1_Longitude))));
+                double dARCCOSX = Utility_Calculate_ArcCos(Math.Min(1.0, Math.Sin(dLocation1_Latitude) * Math.Sin(dLocation2_Latitude) + Math.Cos(dLocation1_Latitude) * (Math.Cos(dLocation2_Latitude) * Math.Cos(Utility_Calculate_Rad(dLocation2_Longitude - dLocation1_Longitude)))));
 
                 if (iDistanceType == enumDistanceMeasurement.Miles)
                 {
