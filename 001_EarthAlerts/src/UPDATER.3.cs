@@ -13,8 +13,7 @@ namespace EarthAlerts
         /// <summary>
         /// Runs one full update pass over every enabled source in a fixed order, writing the
         /// results into USER and the location objects. Every stop check jumps to EXITTHISSUB, which
-        /// records the outcome and saves. A few stop checks use return instead and so skip that
-        /// tail: the stamp, the result, the save and the reset of the progress level to 0.
+        /// records the outcome and saves.
         /// </summary>
         public static void PerformUpdate()
         {
@@ -336,8 +335,8 @@ namespace EarthAlerts
                         if (m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_Stopped
                             | m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_ConnectionProblem)
                         {
-                            // Returns directly instead of jumping to EXITTHISSUB.
-                            return;
+                            // Jumps to EXITTHISSUB like the other stop checks.
+                            goto EXITTHISSUB;
                         }
 
                         // When the download has an error or no items, the previous feed is used,
@@ -1177,8 +1176,8 @@ namespace EarthAlerts
                         if (m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_Stopped
                             | m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_ConnectionProblem)
                         {
-                            // These fire feed stops use return, so they skip EXITTHISSUB.
-                            return;
+                            // These fire feed stops jump to EXITTHISSUB as well.
+                            goto EXITTHISSUB;
                         }
 
                         if (m_oFeed_Locations_UnitedStates_FireOther_CalFire.ErrorMessage != null || m_oFeed_Locations_UnitedStates_FireOther_CalFire.Items == null)
@@ -1199,7 +1198,7 @@ namespace EarthAlerts
                         if (m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_Stopped
                             | m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_ConnectionProblem)
                         {
-                            return;
+                            goto EXITTHISSUB;
                         }
 
                         if (File.Exists(Program.g_sPath_EA_ApplicationData_GoogleEarth + _sFilename) == true)
@@ -1226,7 +1225,7 @@ namespace EarthAlerts
                         if (m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_Stopped
                             | m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_ConnectionProblem)
                         {
-                            return;
+                            goto EXITTHISSUB;
                         }
 
                         if (m_oFeed_Locations_UnitedStates_FireOther_InciWeb.ErrorMessage != null || m_oFeed_Locations_UnitedStates_FireOther_InciWeb.Items == null)
@@ -1248,7 +1247,7 @@ namespace EarthAlerts
                         if (m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_Stopped
                                 | m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_ConnectionProblem)
                         {
-                            return;
+                            goto EXITTHISSUB;
                         }
 
                         if (m_oFeed_Locations_UnitedStates_FireOther_GeoMAC.ErrorMessage != null || m_oFeed_Locations_UnitedStates_FireOther_GeoMAC.Items == null)
@@ -1262,7 +1261,7 @@ namespace EarthAlerts
                             if (m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_Stopped
                                 | m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_ConnectionProblem)
                             {
-                                return;
+                                goto EXITTHISSUB;
                             }
                         if (m_sLocations_UnitedStates_FireOther_GeoMAC_Maps_Images_RawHTML.Length == 0)
                         {
@@ -1275,7 +1274,7 @@ namespace EarthAlerts
                             if (m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_Stopped
                                 | m_iStatus_CurrentMode == Program.enumStatus_CurrentMode.Update_ConnectionProblem)
                             {
-                                return;
+                                goto EXITTHISSUB;
                             }
                         if (m_sLocations_UnitedStates_FireOther_GeoMAC_GoogleEarth_RawHTML.Length == 0)
                         {
@@ -1507,8 +1506,7 @@ namespace EarthAlerts
 
 
     // Reached after a stop, a connection problem, an exception or normal completion. The work
-    // below therefore runs on every path, except the few early returns in the volcano and fire
-    // feed sections.
+    // below therefore runs on every path.
     EXITTHISSUB:
             m_iUpdateProgressLevel = 990;
 
