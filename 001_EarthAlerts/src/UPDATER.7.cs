@@ -548,15 +548,15 @@ namespace EarthAlerts
 					// the indexing throws, and the catch logs it as an error.
 					string[] aNewVersionParts = sNewVersion.Split('.');
 					string[] aCurrentVersionParts = sCurrentVersion.Split('.');
-					// Major and minor are joined and compared as one decimal number, with a newer
+					// Major and minor are compared as whole numbers, major first, with a newer
 					// value flagged as a full installation. Example: "2.3.0" against "2.1.5"
-					// compares 2.3 > 2.1. Parsing uses the current culture's decimal separator.
-					if (double.Parse(aNewVersionParts[0] + "." + aNewVersionParts[1]) > double.Parse(aCurrentVersionParts[0] + "." + aCurrentVersionParts[1]))
+					// has equal majors and compares minor 3 > 1.
+					if (int.Parse(aNewVersionParts[0]) > int.Parse(aCurrentVersionParts[0]) || (int.Parse(aNewVersionParts[0]) == int.Parse(aCurrentVersionParts[0]) && int.Parse(aNewVersionParts[1]) > int.Parse(aCurrentVersionParts[1])))
 					{
 						Program.ApplicationUpdateAvailable = true;
 						Program.g_iApplication_UpdateType = Program.enumApplication_UpdateType.FullInstallation;
 					}
-					else if (double.Parse(aNewVersionParts[0] + "." + aNewVersionParts[1]) == double.Parse(aCurrentVersionParts[0] + "." + aCurrentVersionParts[1]) && int.Parse(aNewVersionParts[2]) > int.Parse(aCurrentVersionParts[2]))
+					else if (int.Parse(aNewVersionParts[0]) == int.Parse(aCurrentVersionParts[0]) && int.Parse(aNewVersionParts[1]) == int.Parse(aCurrentVersionParts[1]) && int.Parse(aNewVersionParts[2]) > int.Parse(aCurrentVersionParts[2]))
 					{
 						Program.ApplicationUpdateAvailable = true;
 						Program.g_iApplication_UpdateType = Program.enumApplication_UpdateType.ApplicationFilesOnly;
