@@ -409,8 +409,14 @@ namespace EarthAlerts
                             // that segment.
                             int iWindSpeed = (NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow].Knots + NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow + 1].Knots + NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow + 2].Knots + NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow + 3].Knots);
                             iWindSpeed = (int)Math.Round(iWindSpeed / (double)4);
-                            int iWindDirection = (NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow].Direction + NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow + 1].Direction + NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow + 2].Direction + NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow + 3].Direction);
-                            iWindDirection = (int)Math.Round(iWindDirection / (double)4);
+                            double dWindSin = 0, dWindCos = 0;
+                            for (int w = 0; w < 4; w++)
+                            {
+                                double dWindRad = NWS_NDFD_Weather_Collection.Wind[iNextHourlyRow + w].Direction * Math.PI / 180.0;
+                                dWindSin += Math.Sin(dWindRad);
+                                dWindCos += Math.Cos(dWindRad);
+                            }
+                            int iWindDirection = ((int)Math.Round(Math.Atan2(dWindSin, dWindCos) * 180.0 / Math.PI) + 360) % 360;
                             endingCondition = oDigitalForecast.GetDescription_Winds(iWindSpeed, iWindDirection);
                         }
                         catch
