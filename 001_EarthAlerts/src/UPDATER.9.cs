@@ -670,17 +670,21 @@ namespace EarthAlerts
 					sLine = "";
 					iPos = 0;
 					// This scans line by line for the first line containing " AM " or " PM ",
-					// which is taken as the issued time. If no line matches, the loop runs until a
-					// call on an out-of-range index throws into the catch block.
+					// which is taken as the issued time. If no line matches, the loop ends after
+					// the last line with bFound left false.
 					do {
-						sLine = Program.SubString_Mid(sReport, iPos, sReport.IndexOf(Program.g_LF, iPos + 1) - iPos);
+						int iLineEnd = iPos < sReport.Length ? sReport.IndexOf(Program.g_LF, iPos + 1) : -1;
+						if (iLineEnd == -1) {
+							iLineEnd = sReport.Length;
+						}
+						sLine = Program.SubString_Mid(sReport, iPos, iLineEnd - iPos);
 						if (sLine.IndexOf(" AM ") >= 0 || sLine.IndexOf(" PM ") >= 0) {
 							sIssuedTimeDate = sLine;
 							bFound = true;
 							break;
 						}
 						iPos = sReport.IndexOf(Program.g_LF, iPos) + 1;
-					} while (!bFound);
+					} while (!bFound && iPos > 0 && iPos < sReport.Length);
 					if (bFound) {
 						iPos = sReport.LastIndexOf(Program.g_LF, iPos);
 						if (iPos >= 0) {
