@@ -1122,7 +1122,7 @@ namespace EarthAlerts
                         // the location has already been added by then.
                         if (lo.Data_Weather_AlertsMap_ImageAvailable)
                         {
-                            lo.Data_Weather_AlertsMap_Image = System.Drawing.Image.FromFile(Program.g_sPath_EA_ApplicationData_Images + lo.Data_Weather_AlertsMap_ImageFile);
+                            lo.Data_Weather_AlertsMap_Image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(Program.g_sPath_EA_ApplicationData_Images + lo.Data_Weather_AlertsMap_ImageFile)));
                             if (lo.Data_Weather_AlertsMap_Image == null)
                             {
                                 lo.Data_Weather_AlertsMap_ImageAvailable = false;
@@ -1498,10 +1498,6 @@ namespace EarthAlerts
                 Program.FileIO_DeleteFilesInFolder(Program.g_sPath_EA_ApplicationData_Images, "");
                 if (!Program.g_bApplicationExit_RestoredBackupSettingsAndData)
                 {
-                    // The old file is deleted first. If WriteXml then fails, its error is
-                    // swallowed and no data file is left.
-                    Program.FileIO_DeleteFileIfExists(Program.g_sPath_EA_ApplicationData + "User_Data.xml");
-
                     try
                     {
                         // Each table is cleared and refilled with exactly one row, which is the
@@ -1707,12 +1703,17 @@ namespace EarthAlerts
                         }
                     }
 
+                    // The old file is deleted only after all tables are built, so an earlier
+                    // failure leaves it in place. A failed WriteXml is reported.
+                    Program.FileIO_DeleteFileIfExists(Program.g_sPath_EA_ApplicationData + "User_Data.xml");
+
                     try
                     {
                         m_dsUSER_DATA.WriteXml(Program.g_sPath_EA_ApplicationData + "User_Data.xml");
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        Program.HandleTheError("USER - SaveEverything: User_Data", ex, false);
                     }
                 }
             }
