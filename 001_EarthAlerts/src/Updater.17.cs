@@ -379,6 +379,7 @@ namespace EarthAlerts
 							{	sDateTime_Updated = sDateTime_Updated.Replace(" 0", " ");
 								sDateTime_Updated = sDateTime_Updated.Replace(",", "");
 								sDateTime_Updated = sDateTime_Updated.Replace("st ", " ");
+								sDateTime_Updated = sDateTime_Updated.Replace("Augu ", "August ");
 								sDateTime_Updated = sDateTime_Updated.Replace("nd ", " ");
 								sDateTime_Updated = sDateTime_Updated.Replace("rd ", " ");
 								sDateTime_Updated = sDateTime_Updated.Replace("th ", " ");
