@@ -297,9 +297,10 @@ namespace EarthAlerts
                                 rtbContent.SelectionStart = iStop2;
                                 sCompare = Program.g_LF + Program.g_LF;
                                 // The +1 keeps the first line feed of the pair in the bold range.
-                                // If no blank line follows, IndexOf returns -1, the +1 makes 0,
-                                // and the length goes negative.
-                                iStop2 = rtbContent.Text.IndexOf(sCompare, iStop2) + 1;
+                                // If no blank line follows, the bold range runs to the end of the
+                                // text.
+                                iStop2 = rtbContent.Text.IndexOf(sCompare, iStop2);
+                                iStop2 = iStop2 >= 0 ? iStop2 + 1 : rtbContent.Text.Length;
                                 rtbContent.SelectionLength = iStop2 - rtbContent.SelectionStart;
                                 rtbContent.SelectionColor = SystemColors.WindowText;
                                 rtbContent.SelectionFont = new Font("Verdana", 10f, FontStyle.Bold);
@@ -799,11 +800,12 @@ namespace EarthAlerts
 
                                 // The end search starts at the colon just found, and the +1 brings
                                 // the first end character into the colour. If the marker is
-                                // missing, the sum is 0 and the length goes negative.
-                                iStop2 = rtbContent.Text.IndexOf(sCompare, iStop2) + 1;
+                                // missing, the colour runs to the end of the text.
+                                iStop2 = rtbContent.Text.IndexOf(sCompare, iStop2);
+                                iStop2 = iStop2 >= 0 ? iStop2 + 1 : rtbContent.Text.Length;
                                 // "$$" is two characters. This adds one more so both dollar signs
                                 // are coloured.
-                                if (sCompare == "$$") iStop2 += 1; // special case - will show the last '$' character.
+                                if (sCompare == "$$" & iStop2 < rtbContent.Text.Length) iStop2 += 1; // special case - will show the last '$' character.
 
                                 rtbContent.SelectionLength = iStop2 - rtbContent.SelectionStart;
                                 rtbContent.SelectionColor = bIsDarkRed ? m_oColor_Red : Color.Navy;
@@ -848,9 +850,11 @@ namespace EarthAlerts
                                                                 sCompare = "$$"; // is Tsunami TWS
                                                             // The +2 takes in both characters of the marker. For
                                                             // tab-tab-line-feed, that leaves out the line feed.
-                                                            // If the marker only comes before iStart, the result
-                                                            // is 1 and the length goes negative.
-                                                            iStop2 = rtbContent.Text.IndexOf(sCompare, iStart) + 2;
+                                                            // If the marker only comes before iStart, the block
+                                                            // stays unformatted.
+                                                            iStop2 = rtbContent.Text.IndexOf(sCompare, iStart);
+                                                            if (iStop2 == -1) break;
+                                                            iStop2 += 2;
                                                             rtbContent.SelectionLength = iStop2 - rtbContent.SelectionStart;
                                                             rtbContent.SelectionFont = new Font("Courier New", 10f, FontStyle.Regular);
                                                             rtbContent.SelectionColor = Color.Navy;
@@ -895,7 +899,9 @@ namespace EarthAlerts
                                                         break;
                                                     else
                                                         sCompare = "$$";
-                                                    iStop2 = rtbContent.Text.IndexOf(sCompare, iStart) + 2;
+                                                    iStop2 = rtbContent.Text.IndexOf(sCompare, iStart);
+                                                    if (iStop2 == -1) break;
+                                                    iStop2 += 2;
                                                     rtbContent.SelectionLength = iStop2 - rtbContent.SelectionStart;
                                                     rtbContent.SelectionFont = new Font("Courier New", 10f, FontStyle.Regular);
                                                     rtbContent.SelectionColor = Color.Navy;
@@ -963,7 +969,8 @@ namespace EarthAlerts
 
                                                             rtbContent.SelectionStart = iStop2;
                                                             sCompare = Program.g_LF + Program.g_LF;
-                                                            iStop2 = rtbContent.Text.IndexOf(sCompare, iStop2) + 2;
+                                                            iStop2 = rtbContent.Text.IndexOf(sCompare, iStop2);
+                                                            iStop2 = iStop2 >= 0 ? iStop2 + 2 : rtbContent.Text.Length;
                                                             rtbContent.SelectionLength = iStop2 - rtbContent.SelectionStart;
                                                             rtbContent.SelectionFont = new Font("Courier New", 12f, FontStyle.Bold);
                                                             rtbContent.SelectionColor = m_oColor_Red;
