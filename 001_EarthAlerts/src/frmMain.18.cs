@@ -298,16 +298,16 @@ public partial class frmMain : Form
 												break;
 										}
 										// An alert name already listed is skipped, so the same
-										// name issued for several areas appears once. This is a
-										// substring test: a name contained inside a longer name
-										// seen earlier is also skipped.
-										if (sAlertNamesSeen.IndexOf(sAlertName) >= 0)
+										// name issued for several areas appears once. Each seen
+										// name is stored between "|" marks, so only a whole name
+										// matches.
+										if (sAlertNamesSeen.IndexOf("|" + sAlertName + "|", StringComparison.Ordinal) >= 0)
 										{
 											bInclude = false;
 										}
 										else if (bInclude)
 										{
-											sAlertNamesSeen += sAlertName;
+											sAlertNamesSeen += "|" + sAlertName + "|";
 										}
 										if (!bInclude)
 										{
