@@ -491,9 +491,9 @@ namespace EarthAlerts
 						//Strong Alert: Magnitude 5.1 - Feb 06 2016 - 7:55:38 PM
 						sMagnitude = Program.SubString_ExtractPiece(sTitle, "Magnitude ", " - ", true);
 						// The magnitude comes from the title "Magnitude 5.1 - ...". double.Parse
-						// uses the current culture, and a failure here goes to the catch handler
+						// uses the invariant culture, and a failure here goes to the catch handler
 						// for the whole method.
-						dMagnitude = double.Parse(sMagnitude);
+						dMagnitude = double.Parse(sMagnitude, System.Globalization.CultureInfo.InvariantCulture);
 
 
 
