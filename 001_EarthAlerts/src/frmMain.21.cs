@@ -236,8 +236,7 @@ namespace EarthAlerts
             try
             {
                 // The event-handler skip flag stays set while controls are hidden, resized and
-                // focused. If an exception occurs, it is not cleared, because the reset line is
-                // inside the try block.
+                // focused. If an exception occurs, it is cleared in the catch block.
                 m_bDoSkip_EventHandlerCode = true;
                 wbContent_News.Visible = false;
                 rtbContent1.Visible = false;
@@ -387,6 +386,7 @@ namespace EarthAlerts
             }
             catch (Exception ex)
             {
+                m_bDoSkip_EventHandlerCode = false;
                 Program.HandleTheError("frmMain - Content_News", ex, !m_bIsTaskbarMode);
             }
 
