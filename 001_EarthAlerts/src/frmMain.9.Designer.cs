@@ -403,7 +403,7 @@ namespace EarthAlerts
             0,
             0,
             65536});
-            this.numSettings_Retrieve_Global_Earthquake_Magnitude.Click += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
+            this.numSettings_Retrieve_Global_Earthquake_Magnitude.ValueChanged += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
             this.lblSettings_Retrieve_Global_Earthquake_Magnitude.AutoSize = true;
             this.lblSettings_Retrieve_Global_Earthquake_Magnitude.BackColor = System.Drawing.Color.Transparent;
             this.lblSettings_Retrieve_Global_Earthquake_Magnitude.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
