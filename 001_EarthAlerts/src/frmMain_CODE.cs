@@ -19,6 +19,7 @@ namespace EarthAlerts
         // The panel is hidden while it is emptied so the user does not see it half built. It is
         // emptied again before the rows are added.
         tblpnlActiveAlerts.Visible = false;
+        Main_ActiveAlerts_DisposeList();
         tblpnlActiveAlerts.Controls.Clear();
         tblpnlActiveAlerts.RowCount = 0;
 
@@ -579,6 +580,18 @@ namespace EarthAlerts
       {
         // The error is reported to the user only when the window is not in taskbar mode.
         Program.HandleTheError("frmMain - Main_ActiveAlerts_CreateList", ex, !(m_bIsTaskbarMode));
+      }
+    }
+
+
+    private void Main_ActiveAlerts_DisposeList()
+    {
+      for (int i = tblpnlActiveAlerts.Controls.Count - 1; i >= 0; i--)
+      {
+        Control oControl = tblpnlActiveAlerts.Controls[i];
+        Font oFont = oControl.Font;
+        oControl.Dispose();
+        if (oFont != null && !ReferenceEquals(oFont, tblpnlActiveAlerts.Font)) oFont.Dispose();
       }
     }
 
