@@ -160,12 +160,14 @@ namespace EarthAlerts
       this.ControlBox = false;
       //
       this.m_oTimer_Main = new System.Timers.Timer();
-      // System.Timers.Timer raises Elapsed on a thread-pool thread because no SynchronizingObject
-      // is set. The handlers therefore touch the form from a thread other than the UI thread.
+      // SynchronizingObject is the form, so System.Timers.Timer raises Elapsed on the UI thread.
+      // The handlers therefore touch the form from the same thread as the mouse handlers.
+      this.m_oTimer_Main.SynchronizingObject = this;
       this.m_oTimer_Main.Elapsed += new ElapsedEventHandler(this.OnTimerMain_Elapsed);
       this.m_oTimer_Main.Enabled = false;
       //
       this.m_oTimer_Fader = new System.Timers.Timer();
+      this.m_oTimer_Fader.SynchronizingObject = this;
       this.m_oTimer_Fader.Elapsed += new ElapsedEventHandler(this.OnTimerFader_Elapsed);
       // The fader runs 10 ticks per second. OnTimerFader_Elapsed waits 60 ticks (about 6 s) before
       // it starts dimming.
@@ -832,7 +834,7 @@ namespace EarthAlerts
     {
       try
       {
-        // Runs on a thread-pool thread; the Interval changes with the state.
+        // Runs on the UI thread through SynchronizingObject; the Interval changes with the state.
         switch (this.m_iNotifyPopperState)
         {
           case NotifyPopperStates.Appearing:
@@ -1121,6 +1123,8 @@ namespace EarthAlerts
       //
       DrawText(grfx);
       grfx1.DrawImage(obitmap_Buffer, 0, 0);
+      grfx.Dispose();
+      obitmap_Buffer.Dispose();
     }
   }
 }
