@@ -109,7 +109,7 @@ namespace EarthAlerts
                 case 2:
                 case 3:
                 case 4:
-                    //Does not work for 10+ (even though max = 20)
+                    //Counts above 10 (max = 20) use the last formula
                     iItemHeight = 40 + ((notifyContent.Count - 1) * 3);
                     break;
 
@@ -122,13 +122,14 @@ namespace EarthAlerts
                 case 8:
                 case 9:
                 case 10:
+                default:
                     iItemHeight = 44 + ((notifyContent.Count - 1));
                     break;
                 }
 
                 // Height is 110 plus count times item height: 1 gives 130, 3 gives 110+3×46=248, 6
-                // gives 110+6×52=422, and 10 gives 110+10×53=640. Above 10 the item height stays
-                // 0, which gives 110.
+                // gives 110+6×52=422, and 10 gives 110+10×53=640. Above 10 the item height keeps
+                // using the last formula.
                 this.Height = iBase + ((notifyContent.Count) * (iItemHeight));
             }
         }
@@ -174,7 +175,7 @@ namespace EarthAlerts
 
                         // Drops the last item when the count is over the maximum or its key was
                         // already displayed. With a maximum of 5, a sixth entry is removed.
-                        if((m_bIsFull & (iCount > USER.Notify_Visual_DisplayNotificationWindow_MaximumAlertsToDisplay)) | Program.g_sTaskbarNotifyWindow_Alerts_Displayed.Contains(sCheckForAlertStats))
+                        if((m_bIsFull & (iCount > USER.Notify_Visual_DisplayNotificationWindow_MaximumAlertsToDisplay)) | ("|" + Program.g_sTaskbarNotifyWindow_Alerts_Displayed).Contains("|" + sCheckForAlertStats))
                         {
                             //if we are full or this alert is already displayed, remove the last alert from the list
                             notifyContent.RemoveAt(iLastItem); //remove last item
