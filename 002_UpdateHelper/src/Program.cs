@@ -231,9 +231,9 @@ namespace UpdateHelper
 					else
 					{
 						g_sCurrentStatusText = "Preparing Earth Alerts installation...";
-						Process.Start(m_sPath_ApplicationData + "SETUP_EA.EXE");
+						Process setupProcess = Process.Start(m_sPath_ApplicationData + "SETUP_EA.EXE");
 						Process[] processesByName = Process.GetProcessesByName("SETUP_EA");
-						while (processesByName.Length == 0)
+						while (processesByName.Length == 0 && setupProcess != null && !setupProcess.HasExited)
 						{
 							processesByName = Process.GetProcessesByName("SETUP_EA");
 						}
