@@ -40,6 +40,7 @@ namespace UpdateHelper
             Visible = true;
             this.progbarMain_Updating.Visible = true;
             this.progbarMain_Updating.Refresh();
+            this.Timer_Updating.SynchronizingObject = this;
             this.Timer_Updating.Elapsed += new ElapsedEventHandler(this.Timer_Updating_Elapsed);
             Timer_Updating.Interval = 1000.0;
             Timer_Updating.Enabled = true;
@@ -121,8 +122,10 @@ namespace UpdateHelper
                 }
                 this.lblCurrentStatus.Text = Program.g_sCurrentStatusText;
             }
-            catch
+            catch (Exception ex)
             {
+                Program.g_sCurrentStatusText = "Update failed!" + Program.g_LF + Program.g_LF + ex.Message;
+                Program.g_iCurrentStatus = Program.enumCurrent_Status.Unsuccessful;
                 Program.PerformCleanup();
             }
         }
