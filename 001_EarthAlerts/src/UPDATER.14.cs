@@ -458,7 +458,7 @@ namespace EarthAlerts
 
 						//If this earthquake is new and meets the magnitude threshold, then add it.
 						if (!sTotalEarthquakeReport.Contains(sUSGS_EarthquakeID_LowerCase)) {
-							dblEarthquake_Magnitude = double.Parse(sEarthquake_Magnitude);
+							dblEarthquake_Magnitude = double.Parse(sEarthquake_Magnitude, System.Globalization.CultureInfo.InvariantCulture);
 							// The radius check comes before the magnitude check. An event out of
 							// range is never added, whatever its size.
 							if ((iEarthquakes_Type == UPDATER.enumEarthquakes_Type.Locations_Global | iEarthquakes_Type == UPDATER.enumEarthquakes_Type.Locations_UnitedStates) && dblDistanceFromEarthquake > lRadiusMaximum) {
@@ -543,7 +543,7 @@ namespace EarthAlerts
 						// Earlier reports are checked again against the current thresholds, so
 						// changing a limit removes old entries too.
 						sEarthquake_Magnitude = Program.SubString_ExtractPiece(sEarthquakeReport_Item, "MAGNITUDE:" + Program.g_TAB, " (", true);
-						dblEarthquake_Magnitude = double.Parse(sEarthquake_Magnitude);
+						dblEarthquake_Magnitude = double.Parse(sEarthquake_Magnitude, System.Globalization.CultureInfo.InvariantCulture);
 						if (dblEarthquake_Magnitude < dblEarthquakeMagnitudeThreshold) {
 							booNewEarthquake_Possible = false;
 						}
@@ -656,7 +656,7 @@ namespace EarthAlerts
 
 						//Get the magnitude of the earthquake.
 						sEarthquake_Magnitude = Program.SubString_ExtractPiece(sEarthquakeReport_Item, "MAGNITUDE:" + Program.g_TAB, " (", true);
-						dblEarthquake_Magnitude = double.Parse(sEarthquake_Magnitude);
+						dblEarthquake_Magnitude = double.Parse(sEarthquake_Magnitude, System.Globalization.CultureInfo.InvariantCulture);
 
 						// Only earthquakes from the past day set the alert level.
 						if (Program.DateTimeDiff(Program.enumDateTimeInterval.Minutes, dtEarthquakeDateTime, m_dtUpdateStart) <= 1440)
@@ -807,7 +807,7 @@ namespace EarthAlerts
 				}
 
 				sEarthquake_Magnitude = Program.SubString_ExtractPiece(sEarthquake_Title, "Magnitude ", " - ", true);
-                double dblLevel = double.Parse(sEarthquake_Magnitude);
+                double dblLevel = double.Parse(sEarthquake_Magnitude, System.Globalization.CultureInfo.InvariantCulture);
                 // The labels follow whole-magnitude bands: 8 and up is Great, and below 3 is
                 // Micro.
                 if (dblLevel >= 8) {

@@ -840,7 +840,7 @@ namespace EarthAlerts
                     // never counted.
                     if (Program.DateTimeDiff(Program.enumDateTimeInterval.Minutes, sCurrentDataDateTimeLocal, dtAlert_DateTime) > 1440)
                         break;
-                    var dMagnitude = double.Parse(Program.SubString_ExtractPiece(sCurrentDataEarthquake, "Magnitude ", " - ", true));
+                    var dMagnitude = double.Parse(Program.SubString_ExtractPiece(sCurrentDataEarthquake, "Magnitude ", " - ", true), System.Globalization.CultureInfo.InvariantCulture);
                     sCurrentDataEvent = Program.SubString_ExtractPiece(sCurrentDataEarthquake, "EVENT ID:" + Program.g_TAB, Program.g_LF, true);
 
                     if (dMagnitude >= dMagnitudeMinimum)

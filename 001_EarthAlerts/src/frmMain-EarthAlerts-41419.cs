@@ -142,7 +142,7 @@ namespace EarthAlerts
 
 							// meets minimum threshold
 
-							if (decimal.Parse(sMagnitude) >= dNotify_Email_Earthquake_MagnitudeMinimum)
+							if (decimal.Parse(sMagnitude, System.Globalization.CultureInfo.InvariantCulture) >= dNotify_Email_Earthquake_MagnitudeMinimum)
 							{
 
 
@@ -531,7 +531,7 @@ namespace EarthAlerts
 
 							// meets minimum threshold
 
-							if (decimal.Parse(sMagnitude) >= dNotify_Email_Earthquake_MagnitudeMinimum)
+							if (decimal.Parse(sMagnitude, System.Globalization.CultureInfo.InvariantCulture) >= dNotify_Email_Earthquake_MagnitudeMinimum)
 							{
 
 								// new within 24 hours
