@@ -991,7 +991,7 @@ namespace EarthAlerts
         {
             string sCheckForAlertStats = sAlertName + ">" + sAlertLocation + "|";
             Program.g_sTaskbarNotifyWindow_Alerts_Added += sCheckForAlertStats;
-            if (Program.g_sTaskbarNotifyWindow_Alerts_Displayed.Contains(sCheckForAlertStats))
+            if (("|" + Program.g_sTaskbarNotifyWindow_Alerts_Displayed).Contains("|" + sCheckForAlertStats))
                 return;
             Program.g_sTaskbarNotifyWindow_Alerts_Displayed += sCheckForAlertStats;
             TaskbarNotifyWindow.AddToList(iActivityIndex, sAlertLocation, bIsUnitedStatesLocation, sAlertName);
