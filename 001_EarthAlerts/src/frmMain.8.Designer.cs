@@ -128,7 +128,7 @@ namespace EarthAlerts
 			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_Distance.TabIndex = 8;
 			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_Distance.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_Distance.Value = new decimal(new int[] {150, 0, 0, 0});
-			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_Distance.Click += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
+			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_Distance.ValueChanged += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
 			this.lblSettings_Retrieve_Locations_UnitedStates_FireOther_Distance2.AutoSize = true;
 			this.lblSettings_Retrieve_Locations_UnitedStates_FireOther_Distance2.BackColor = System.Drawing.Color.Transparent;
 			this.lblSettings_Retrieve_Locations_UnitedStates_FireOther_Distance2.Font = new System.Drawing.Font("Verdana", 9f);
@@ -160,7 +160,7 @@ namespace EarthAlerts
 			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_IncidentReportAge.TabIndex = 8;
 			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_IncidentReportAge.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_IncidentReportAge.Value = new decimal(new int[] {60, 0, 0, 0});
-			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_IncidentReportAge.Click += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
+			this.numSettings_Retrieve_Locations_UnitedStates_FireOther_IncidentReportAge.ValueChanged += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
 			this.lblSettings_Retrieve_Locations_UnitedStates_FireOther_IncidentReportAge2.AutoSize = true;
 			this.lblSettings_Retrieve_Locations_UnitedStates_FireOther_IncidentReportAge2.BackColor = System.Drawing.Color.Transparent;
 			this.lblSettings_Retrieve_Locations_UnitedStates_FireOther_IncidentReportAge2.Font = new System.Drawing.Font("Verdana", 9f);
@@ -276,7 +276,7 @@ namespace EarthAlerts
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Distance.TabIndex = 8;
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Distance.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Distance.Value = new decimal(new int[] {500, 0, 0, 0});
-			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Distance.Click += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
+			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Distance.ValueChanged += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.AutoSize = true;
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.DecimalPlaces = 1;
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.Font = new System.Drawing.Font("Verdana", 8f);
@@ -290,7 +290,7 @@ namespace EarthAlerts
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.TabIndex = 7;
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.Value = new decimal(new int[] {25, 0, 0, 65536});
-			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.Click += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
+			this.numSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.ValueChanged += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
 			this.lblSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.AutoSize = true;
 			this.lblSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.BackColor = System.Drawing.Color.Transparent;
 			this.lblSettings_Retrieve_Locations_UnitedStates_Earthquake_Magnitude.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Bold);

@@ -341,7 +341,7 @@ namespace EarthAlerts
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Distance.TabIndex = 5;
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Distance.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Distance.Value = new decimal(new int[] { 800, 0, 0, 0 });
-			this.numSettings_Retrieve_Locations_Global_Earthquake_Distance.Click += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
+			this.numSettings_Retrieve_Locations_Global_Earthquake_Distance.ValueChanged += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.AutoSize = true;
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.DecimalPlaces = 1;
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.Font = new System.Drawing.Font("Verdana", (float)8F);
@@ -355,7 +355,7 @@ namespace EarthAlerts
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.TabIndex = 4;
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.Value = new decimal(new int[] { 25, 0, 0, 65536 });
-			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.Click += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
+			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.ValueChanged += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.AutoSize = true;
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.BackColor = System.Drawing.Color.Transparent;
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.Font = new System.Drawing.Font("Verdana", (float)9F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
