@@ -292,9 +292,9 @@ namespace UpdateHelper
                         Process[] aProcesses = Process.GetProcessesByName("SETUP_EA");
                         while (true)
                         {
-                            if (aProcesses.Length > 0)
+                            if (aProcesses.Length > 0 || currentProcess == null || currentProcess.HasExited)
                             {
-                                //The SETUP_EA.EXE process is running.
+                                //The SETUP_EA.EXE process is running (or has already ended).
                                 g_iCurrentStatus = enumCurrent_Status.Successful;
                                 break;
                             }
