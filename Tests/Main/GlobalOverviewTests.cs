@@ -127,6 +127,10 @@ public class GlobalOverviewTests
         Assert.Contains("EVENT ID:\tus7x", USER.Data_Global_Earthquake);
         Assert.Equal(Program.enumAlertLevel_Tsunami.Alert_Watch, USER.Data_Global_Tsunami_AlertLevel);   // previous feed kept
         USER.Retrieve_Global_Earthquake_MagnitudeMinimum = 5.0m;
+
+        TestProfile.Serve("http://www.nhc.noaa.gov/text/MIATCPAT1.shtml", "<pre>\nHURRICANE ZETA ADVISORY NUMBER 5\nMAXIMUM SUSTAINED WINDS 130 MPH\n$$\n</pre>");
+        Update();
+        Assert.Equal(Program.enumAlertLevel_TropicalCyclone.Alert_CycloneCategory4, USER.Data_Global_Tropical_Cyclone_AlertLevel);   // 130-156 mph
     }
 
     // Update Now in the window, run by the main timer: the two settings files backed up, the update, the

@@ -203,7 +203,7 @@ public class SettingsAndUpdateCheckTests
         }
     }
 
-    // The daily check reads the version file; a newer major.minor is a full installation (1), a
+    // The daily check reads the version file; a newer major.minor (2.10 after 2.3) is a full installation (1), a
     // newer build of the same major.minor an application update (2), the same version nothing.
     [Fact]
     public void UpdateCheckChoosesTheUpdateTypeFromTheVersionFile()
@@ -214,7 +214,7 @@ public class SettingsAndUpdateCheckTests
         Program.g_sVersionInfo_EA_Program = "2.3.4|01/01/2024 - 1:00 PM";
         try
         {
-            foreach (var (sServed, bAvailable, iType) in new[] { ("2.4.0", true, Program.enumApplication_UpdateType.FullInstallation), ("3.0.0", true, Program.enumApplication_UpdateType.FullInstallation), ("2.3.10", true, Program.enumApplication_UpdateType.ApplicationFilesOnly), ("2.3.4", false, Program.enumApplication_UpdateType.None), ("2.2.9", false, Program.enumApplication_UpdateType.None) })
+            foreach (var (sServed, bAvailable, iType) in new[] { ("2.4.0", true, Program.enumApplication_UpdateType.FullInstallation), ("3.0.0", true, Program.enumApplication_UpdateType.FullInstallation), ("2.10.0", true, Program.enumApplication_UpdateType.FullInstallation), ("2.3.10", true, Program.enumApplication_UpdateType.ApplicationFilesOnly), ("2.3.4", false, Program.enumApplication_UpdateType.None), ("2.2.9", false, Program.enumApplication_UpdateType.None) })
             {
                 Program.ApplicationUpdateAvailable = false;
                 Program.g_iApplication_UpdateType = Program.enumApplication_UpdateType.None;
