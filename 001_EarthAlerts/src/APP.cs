@@ -193,7 +193,7 @@ namespace EarthAlerts
             }
 
             /// <summary>
-            /// The numbers are the levels UPDATER stores in Data_Weather_AlertLevel (Program.cs);
+            /// The numbers are the levels UPDATER stores in Data_Weather_AlertLevel (UPDATER.WeatherAlerts.cs);
             /// the names are matched by substring, so they must stay as they are.
             /// </summary>
             public enum enumAlertLevel_NationalWeatherService

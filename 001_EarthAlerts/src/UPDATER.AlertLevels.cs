@@ -98,8 +98,8 @@ namespace EarthAlerts
                     bCheck_Weather_NWS_Weather_Advisory = false;
 
                     // The pass number and the Data_*_AlertLevel code a flag tests are unrelated. Each
-                    // weather flag tests the level Program.cs stores for its name, and the weather
-                    // passes follow the order of Program.cs's chain: pass 2 (Tsunami_WarningWatch) tests
+                    // weather flag tests the level UPDATER.WeatherAlerts.cs stores for its name, and the weather
+                    // passes follow the order of UPDATER.WeatherAlerts.cs's chain: pass 2 (Tsunami_WarningWatch) tests
                     // weather level 20, pass 5 (Volcano_Warning) tests 18. Change the level codes only
                     // together with whatever produces them.
                     switch (i)
