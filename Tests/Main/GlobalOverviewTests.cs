@@ -5,7 +5,7 @@ using EarthAlerts;
 using Xunit;
 
 /// <summary>
-/// Issue 5: the global overview screens filled by UPDATER.PerformUpdate from feeds in the web stand-in.
+/// The global overview screens filled by UPDATER.PerformUpdate from feeds in the web stand-in.
 /// </summary>
 public class GlobalOverviewTests
 {
@@ -33,7 +33,7 @@ public class GlobalOverviewTests
         Item(sTitle, "http://ptwc.weather.gov/text.php?id=pacific.TSUPAC." + Utc(-dHoursAgo, "yyyy.MM.dd.HHmm"),
             "<pre>\nTSUNAMI MESSAGE NUMBER 1\nLOCATION NEAR EAST COAST OF HONSHU JAPAN\n</pre>");
 
-    /// <summary>The four feeds of the issue's check: a week of earthquakes with an M6.2 of today, a PTWC warning,
+    /// <summary>The four feeds: a week of earthquakes with an M6.2 of today, a PTWC warning,
     /// a weekly volcano report with new activity and an active NHC storm.</summary>
     internal static void ServeAll()
     {
@@ -60,7 +60,7 @@ public class GlobalOverviewTests
         UPDATER.PerformUpdate();
     }
 
-    // Update Now on the issue's four feeds (with the volcano names KMZ and an outlook page): each global
+    // Update Now on the four feeds (with the volcano names KMZ and an outlook page): each global
     // screen's USER data, the alert levels and counts the tree and the active-alerts list show, the stamp.
     [Fact]
     public void UpdateNowFillsTheGlobalScreens()
