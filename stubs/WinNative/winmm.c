@@ -1,4 +1,4 @@
-/* Stands in for Windows' winmm.dll, of which the main program imports PlaySound (APP.cs): these
+/* Stands in for Windows' winmm.dll, of which the main program imports PlaySound (Program.cs): these
    machines have no sound device. Mono loads this library (libwinmm.dll.so, built next to EarthAlerts.exe
    by its project) in its place. PlaySound "plays" a file by checking that it can be read and writing
    its name, one line, to standard error; it returns TRUE (1) for a readable file, FALSE (0) otherwise,
