@@ -127,12 +127,11 @@ namespace EarthAlerts
                     m_oTaskbarInfoWindow.lblApplication_MostSignificantAlert_Location.Visible = false;
                     m_oTaskbarInfoWindow.lblApplication_MostSignificantAlert_Name.Visible = false;
 
-                    var _with1 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global;
                     // With no alert rows, the global panel moves up to 60 px below the top of the
                     // alerts panel, y 143 with the designer position. BringToFront keeps it drawn
                     // above the alerts panel it now overlaps.
-                    _with1.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Location.X, m_oTaskbarInfoWindow.pnlApplication_ActiveAlerts.Top + 60);
-                    _with1.BringToFront();
+                    m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Location.X, m_oTaskbarInfoWindow.pnlApplication_ActiveAlerts.Top + 60);
+                    m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.BringToFront();
                 }
                 else
                 {
@@ -158,10 +157,9 @@ namespace EarthAlerts
                     m_oTaskbarInfoWindow.lblApplication_MostSignificantAlert_Name.Text = sTemp;
                     m_oTaskbarInfoWindow.lblApplication_MostSignificantAlert_Name.Visible = true;
 
-                    var _with2 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global;
                     // With alert rows shown, the global panel sits 18 px below the alerts panel, y
                     // 176 with designer values.
-                    _with2.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Location.X, m_oTaskbarInfoWindow.pnlApplication_ActiveAlerts.Bottom + 18);
+                    m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Location.X, m_oTaskbarInfoWindow.pnlApplication_ActiveAlerts.Bottom + 18);
                 }
 
 
@@ -173,7 +171,6 @@ namespace EarthAlerts
                 // the U.S. one. A panel also needs at least one saved location.
                 var bPrimaryLocation_Global_IsVisible = ((USER.Locations_Global.Count > 0) && (USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary == 1 | USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary == 2));
                 m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Visible = bPrimaryLocation_Global_IsVisible;
-                var _with3 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global;
                 var iPrimaryLocation_UnitedStates_Top = 0;
 
                 switch ((bPrimaryLocation_Global_IsVisible ? 1 : 0))
@@ -182,8 +179,8 @@ namespace EarthAlerts
                         {
                             // A hidden global panel gets height 0, and the U.S. panel takes over
                             // its Y position.
-                            _with3.Height = 0;
-                            iPrimaryLocation_UnitedStates_Top = _with3.Location.Y;
+                            m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height = 0;
+                            iPrimaryLocation_UnitedStates_Top = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Location.Y;
                             break;
                         }
 
@@ -192,7 +189,7 @@ namespace EarthAlerts
                             // The full height of 122 is restored each time because the steps below
                             // subtract 25 for the alert row and 50 for the conditions row. Without
                             // the reset, repeated activations would keep shrinking this panel.
-                            _with3.Height = 122;
+                            m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height = 122;
                             m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_ActiveAlerts.Height = m_oTaskbarInfoWindow.m_iPrimaryLocation_Global_ActiveAlerts_Height;
 
                             // Only the first saved global location is summarized.
@@ -213,26 +210,22 @@ namespace EarthAlerts
 
                                 m_oTaskbarInfoWindow.pbPrimaryLocation_Global_MostSignificantAlert_Icon.Visible = false;
 
-                                var _with4 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_ActiveAlerts;
                                 // Without alerts, the 25 px alert row is removed from both the
                                 // inner and the outer panel.
-                                _with4.Height = _with4.Height - 25;
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_ActiveAlerts.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_ActiveAlerts.Height - 25;
 
-                                var _with5 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global;
-                                _with5.Height = _with5.Height - 25;
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height - 25;
 
-                                var _with6 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions;
                                 // The conditions block moves up to 38 px below the name label,
                                 // which is 42 with the designer top of 4, instead of 70 when the
                                 // alert row shows. BringToFront keeps it above the shortened alert
                                 // panel it overlaps.
-                                _with6.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Location.X, m_oTaskbarInfoWindow.lblPrimaryLocation_Global_Name.Top + 38);
-                                _with6.BringToFront();
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Location.X, m_oTaskbarInfoWindow.lblPrimaryLocation_Global_Name.Top + 38);
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.BringToFront();
                             }
                             else
                             {
-                                var _with7 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions;
-                                _with7.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Location.X, m_oTaskbarInfoWindow.lblPrimaryLocation_Global_Name.Top + 70);
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Location.X, m_oTaskbarInfoWindow.lblPrimaryLocation_Global_Name.Top + 70);
 
                                 m_oTaskbarInfoWindow.lblPrimaryLocation_Global_ActiveAlertsCount.Text = (iPrimary_Global_AlertsCount.ToString() + " active alert" + (iPrimary_Global_AlertsCount != 1 ? "s" : "") + (iPrimary_Global_AlertsCount > 1 ? ", most significant:" : ""));
 
@@ -285,8 +278,7 @@ namespace EarthAlerts
                                         // panel height.
                                         m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Visible = false;
 
-                                        var _with8 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global;
-                                        _with8.Height = _with8.Height - 50;
+                                        m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height - 50;
                                         break;
                                     }
 
@@ -339,8 +331,7 @@ namespace EarthAlerts
                                                 bRetrieve_Weather_CurrentConditions = false;
                                                 m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Visible = false;
 
-                                                var _with9 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global;
-                                                _with9.Height = _with9.Height - 50;
+                                                m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height - 50;
                                             }
                                         }
                                         catch
@@ -350,8 +341,7 @@ namespace EarthAlerts
                                             bRetrieve_Weather_CurrentConditions = false;
                                             m_oTaskbarInfoWindow.pnlPrimaryLocation_Global_CurrentConditions.Visible = false;
 
-                                            var _with10 = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global;
-                                            _with10.Height = _with10.Height - 50;
+                                            m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Height - 50;
                                         }
 
                                         break;
@@ -361,7 +351,7 @@ namespace EarthAlerts
 
                             // The U.S. panel starts 18 px below the final bottom of the global
                             // panel, so this must follow every height change above.
-                            iPrimaryLocation_UnitedStates_Top = (_with3.Bottom + 18);
+                            iPrimaryLocation_UnitedStates_Top = (m_oTaskbarInfoWindow.pnlPrimaryLocation_Global.Bottom + 18);
 
                             break;
                         }
@@ -370,25 +360,24 @@ namespace EarthAlerts
                 // Settings 1 and 3 show the U.S. panel.
                 bool bPrimaryLocation_UnitedStates_IsVisible = ((USER.Locations_UnitedStates.Count > 0) && (USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary == 1 | USER.Notify_Visual_DisplayInformationWindow_PrimaryLocationSummary == 3));
                 m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Visible = bPrimaryLocation_UnitedStates_IsVisible;
-                var _with12 = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates;
 
                 switch ((bPrimaryLocation_UnitedStates_IsVisible ? 1 : 0))
                 {
                     case 0:
                         {
-                            _with12.Height = 0;
+                            m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height = 0;
                             break;
                         }
 
                     case 1:
                         {
-                            _with12.Height = 122;
+                            m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height = 122;
                             m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_ActiveAlerts.Height = m_oTaskbarInfoWindow.m_iPrimaryLocation_UnitedStates_ActiveAlerts_Height;
 
                             // The top is either just below the global panel or the global panel's
                             // own slot when that panel is hidden.
-                            _with12.Location = new Point(_with12.Location.X, iPrimaryLocation_UnitedStates_Top);
-                            _with12.BringToFront();
+                            m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Location.X, iPrimaryLocation_UnitedStates_Top);
+                            m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.BringToFront();
 
                             objLocationInfo = USER.Locations_UnitedStates[0];
 
@@ -427,20 +416,16 @@ namespace EarthAlerts
 
                                 m_oTaskbarInfoWindow.pbPrimaryLocation_UnitedStates_MostSignificantAlert_Icon.Visible = false;
 
-                                var _with13 = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_ActiveAlerts;
-                                _with13.Height = _with13.Height - 25;
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_ActiveAlerts.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_ActiveAlerts.Height - 25;
 
-                                var _with14 = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates;
-                                _with14.Height = _with14.Height - 25;
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height - 25;
 
-                                var _with15 = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions;
-                                _with15.Location = new Point(_with15.Location.X, (m_oTaskbarInfoWindow.lblPrimaryLocation_UnitedStates_Name.Top + 38));
-                                _with15.BringToFront();
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions.Location.X, (m_oTaskbarInfoWindow.lblPrimaryLocation_UnitedStates_Name.Top + 38));
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions.BringToFront();
                             }
                             else
                             {
-                                var _with16 = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions;
-                                _with16.Location = new Point(_with16.Location.X, (m_oTaskbarInfoWindow.lblPrimaryLocation_UnitedStates_Name.Top + 70));
+                                m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions.Location = new Point(m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions.Location.X, (m_oTaskbarInfoWindow.lblPrimaryLocation_UnitedStates_Name.Top + 70));
 
                                 m_oTaskbarInfoWindow.lblPrimaryLocation_UnitedStates_ActiveAlertsCount.Text = (iPrimary_Global_AlertsCount.ToString() + " active alert" + (iPrimary_Global_AlertsCount != 1 ? "s" : "") + (iPrimary_Global_AlertsCount > 1 ? ", most significant:" : ""));
 
@@ -508,8 +493,7 @@ namespace EarthAlerts
                                     {
                                         m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions.Visible = false;
 
-                                        var _with17 = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates;
-                                        _with17.Height = _with17.Height - 50;
+                                        m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height - 50;
                                         break;
                                     }
 
@@ -543,8 +527,7 @@ namespace EarthAlerts
                                                 bRetrieve_Weather_CurrentConditions = false;
                                                 m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions.Visible = false;
 
-                                                var _with18 = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates;
-                                                _with18.Height = _with18.Height - 50;
+                                                m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height - 50;
                                             }
                                         }
                                         catch
@@ -552,8 +535,7 @@ namespace EarthAlerts
                                             bRetrieve_Weather_CurrentConditions = false;
                                             m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates_CurrentConditions.Visible = false;
 
-                                            var _with19 = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates;
-                                            _with19.Height = _with19.Height - 50;
+                                            m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height = m_oTaskbarInfoWindow.pnlPrimaryLocation_UnitedStates.Height - 50;
                                         }
 
                                         break;
