@@ -287,7 +287,7 @@ namespace EarthAlerts
         /// </summary>
         private static int Utility_Calculate_GreatCircleFormula(double dLocation1_Latitude, double dLocation1_Longitude, double dLocation2_Latitude, double dLocation2_Longitude, enumDistanceMeasurement iDistanceType)
         {
-            int sResult = 0;
+            int iResult = 0;
 
             try
             {
@@ -306,20 +306,20 @@ namespace EarthAlerts
 
                 if (iDistanceType == enumDistanceMeasurement.Miles)
                 {
-                    sResult = (int)Math.Floor((dARCCOSX * dRadiusInMilesBase));
+                    iResult = (int)Math.Floor((dARCCOSX * dRadiusInMilesBase));
                 }
                 else if (iDistanceType == enumDistanceMeasurement.Kilometers)
                 {
-                    sResult = (int)Math.Floor((dARCCOSX * dRadiusInKilometers));
+                    iResult = (int)Math.Floor((dARCCOSX * dRadiusInKilometers));
                 }
             }
             catch (Exception ex)
             {
                 Program.HandleTheError("UPDATER - Calculate_GreatCircleFormula", ex, false);
-                sResult = 0;
+                iResult = 0;
             }
 
-            return sResult;
+            return iResult;
         }
 
         /// <summary>
@@ -545,7 +545,7 @@ namespace EarthAlerts
         /// </summary>
         private static int Utility_Convert_ElapsedTime(int iSecondsIn, string sTimeIntervalDesired)
         {
-            int sResult = 0;
+            int iResult = 0;
             try
             {
                 var seconds = iSecondsIn % 60;
@@ -563,17 +563,17 @@ namespace EarthAlerts
                 {
                     case "Minutes":
                         {
-                            sResult = mins;
+                            iResult = mins;
                             break;
                         }
                     case "Hours":
                         {
-                            sResult = days;
+                            iResult = days;
                             break;
                         }
                     case "Days":
                         {
-                            sResult = hrs;
+                            iResult = hrs;
                             break;
                         }
                 }
@@ -583,7 +583,7 @@ namespace EarthAlerts
                 Program.HandleTheError("UPDATER - Utility_Convert_ElapsedTime", ex, false);
             }
 
-            return sResult;
+            return iResult;
         }
     }
 

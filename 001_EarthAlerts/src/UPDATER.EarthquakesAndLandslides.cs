@@ -450,9 +450,9 @@ namespace EarthAlerts
 						if (iEarthquakes_Type == UPDATER.enumEarthquakes_Type.Locations_Global | iEarthquakes_Type == UPDATER.enumEarthquakes_Type.Locations_UnitedStates) {
 							// The "point" element holds "latitude longitude" separated by one
 							// space.
-							var vbSemicolon = Utility_GetExtensionElementValue(oSyndicationItem, "point").Split(' ');
-							sEarthquake_Location_Latitude = vbSemicolon[0];
-							sEarthquake_Location_Longitude = vbSemicolon[1];
+							var aPoint = Utility_GetExtensionElementValue(oSyndicationItem, "point").Split(' ');
+							sEarthquake_Location_Latitude = aPoint[0];
+							sEarthquake_Location_Longitude = aPoint[1];
 							dblDistanceFromEarthquake = Utility_Calculate_GreatCircleFormula(double.Parse(sLatitude), double.Parse(sLongitude), double.Parse(sEarthquake_Location_Latitude), double.Parse(sEarthquake_Location_Longitude), iDistance_Measurement);
 						}
 
