@@ -81,7 +81,7 @@ this.lblContent_UnitedStates_Fire_Detail_ActiveFireMap_GoogleEarth.TextAlign = S
 this.linkContent_UnitedStates_Fire_Detail_ActiveFireMap_MapLegend.AutoSize = true;
 this.linkContent_UnitedStates_Fire_Detail_ActiveFireMap_MapLegend.DisabledLinkColor = System.Drawing.Color.DarkGray;
 this.linkContent_UnitedStates_Fire_Detail_ActiveFireMap_MapLegend.Enabled = false;
-this.linkContent_UnitedStates_Fire_Detail_ActiveFireMap_MapLegend.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.linkContent_UnitedStates_Fire_Detail_ActiveFireMap_MapLegend.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, 0);
 this.linkContent_UnitedStates_Fire_Detail_ActiveFireMap_MapLegend.ForeColor = System.Drawing.Color.DimGray;
 this.linkContent_UnitedStates_Fire_Detail_ActiveFireMap_MapLegend.LinkArea = new System.Windows.Forms.LinkArea(0, 50);
 this.linkContent_UnitedStates_Fire_Detail_ActiveFireMap_MapLegend.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
@@ -230,7 +230,7 @@ this.linkContent_UnitedStates_Fire_Detail_News.LinkClicked += new System.Windows
 // 
 this.linkContent_UnitedStates_Fire_Detail_Map.AutoSize = true;
 this.linkContent_UnitedStates_Fire_Detail_Map.DisabledLinkColor = System.Drawing.Color.DarkGray;
-this.linkContent_UnitedStates_Fire_Detail_Map.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.linkContent_UnitedStates_Fire_Detail_Map.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 this.linkContent_UnitedStates_Fire_Detail_Map.ForeColor = System.Drawing.Color.DimGray;
 this.linkContent_UnitedStates_Fire_Detail_Map.LinkArea = new System.Windows.Forms.LinkArea(0, 50);
 this.linkContent_UnitedStates_Fire_Detail_Map.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
@@ -529,7 +529,7 @@ this.linkContent_Global_Tropical_WeatherOutlook_Detail_Image4_Satellite.MouseMov
 // lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery
 // 
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery.AutoSize = true;
-this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery.ForeColor = System.Drawing.Color.DimGray;
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery.Location = new System.Drawing.Point(140, 13);
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery.Name = "lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery";
@@ -542,7 +542,7 @@ this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Imagery.MouseMove +
 // lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Reports
 // 
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Reports.AutoSize = true;
-this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Reports.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Reports.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Reports.ForeColor = System.Drawing.Color.DimGray;
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Reports.Location = new System.Drawing.Point(6, 13);
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Reports.Name = "lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Reports";
@@ -575,7 +575,7 @@ this.linkContent_Global_Tropical_WeatherOutlook_Detail_Report2_Discussion.MouseM
 // lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Invest
 // 
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Invest.AutoSize = true;
-this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Invest.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Invest.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Invest.ForeColor = System.Drawing.Color.DimGray;
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Invest.Location = new System.Drawing.Point(265, 13);
 this.lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Invest.Name = "lblContent_Global_Tropical_WeatherOutlook_Detail_Header_Invest";

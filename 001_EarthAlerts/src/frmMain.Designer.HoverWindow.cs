@@ -26,7 +26,7 @@ namespace EarthAlerts
             bpMain_HoverWindow_Status_LastUpdate_InternetConnection.Blend = new VbPowerPack.BlendFill(VbPowerPack.BlendStyle.BackwardDiagonal, System.Drawing.Color.Green, System.Drawing.Color.Green);
             bpMain_HoverWindow_Status_LastUpdate_InternetConnection.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             bpMain_HoverWindow_Status_LastUpdate_InternetConnection.Controls.Add(rtbMain_HoverWindow_Status_LastUpdate_InternetConnection);
-            bpMain_HoverWindow_Status_LastUpdate_InternetConnection.ForeColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            bpMain_HoverWindow_Status_LastUpdate_InternetConnection.ForeColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             bpMain_HoverWindow_Status_LastUpdate_InternetConnection.Location = new System.Drawing.Point(0, 150);
             bpMain_HoverWindow_Status_LastUpdate_InternetConnection.Name = "bpMain_HoverWindow_Status_LastUpdate_InternetConnection";
             bpMain_HoverWindow_Status_LastUpdate_InternetConnection.Size = new System.Drawing.Size(196, 34);

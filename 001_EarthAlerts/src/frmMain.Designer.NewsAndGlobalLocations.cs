@@ -190,7 +190,7 @@ namespace EarthAlerts
 			// 
 			// btnContent_Activity3
 			// 
-			this.btnContent_Activity3.BackColor			= System.Drawing.Color.FromArgb((int)((byte)(192)), (int)((byte)(255)), (int)((byte)(192)));
+			this.btnContent_Activity3.BackColor			= System.Drawing.Color.FromArgb((byte)(192), (byte)(255), (byte)(192));
 			this.btnContent_Activity3.Cursor			= System.Windows.Forms.Cursors.Hand;
 			this.btnContent_Activity3.FlatAppearance.BorderColor = System.Drawing.Color.SeaGreen;
 			this.btnContent_Activity3.FlatAppearance.BorderSize = 3;
@@ -347,7 +347,7 @@ namespace EarthAlerts
 			// lblContent_News_Keywords
 			// 
 			this.lblContent_News_Keywords.AutoSize = true;
-			this.lblContent_News_Keywords.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblContent_News_Keywords.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblContent_News_Keywords.Location = new System.Drawing.Point(225, 13);
 			this.lblContent_News_Keywords.Name = "lblContent_News_Keywords";
 			this.lblContent_News_Keywords.Size = new System.Drawing.Size(74, 14);
@@ -368,7 +368,7 @@ namespace EarthAlerts
             // 
             this.lblContent_ImageOfTheDay_Title.BackColor = System.Drawing.Color.LightYellow;
             this.lblContent_ImageOfTheDay_Title.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_ImageOfTheDay_Title.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_ImageOfTheDay_Title.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_ImageOfTheDay_Title.ForeColor = System.Drawing.Color.MidnightBlue;
             this.lblContent_ImageOfTheDay_Title.Location = new System.Drawing.Point(5, 15);
             this.lblContent_ImageOfTheDay_Title.Name = "lblContent_ImageOfTheDay_Title";
@@ -388,7 +388,7 @@ namespace EarthAlerts
             // lblContent_ImageOfTheDay_Description
             // 
             this.lblContent_ImageOfTheDay_Description.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_ImageOfTheDay_Description.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_ImageOfTheDay_Description.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_ImageOfTheDay_Description.ForeColor = System.Drawing.Color.Black;
             this.lblContent_ImageOfTheDay_Description.Location = new System.Drawing.Point(5, 7);
             this.lblContent_ImageOfTheDay_Description.Name = "lblContent_ImageOfTheDay_Description";
@@ -454,7 +454,7 @@ namespace EarthAlerts
 			// 
 			this.lblSettings_Locations_Global_LocationID_Value.BackColor = System.Drawing.Color.LightYellow;
 			this.lblSettings_Locations_Global_LocationID_Value.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.lblSettings_Locations_Global_LocationID_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Locations_Global_LocationID_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblSettings_Locations_Global_LocationID_Value.ForeColor = System.Drawing.Color.Firebrick;
 			this.lblSettings_Locations_Global_LocationID_Value.Location = new System.Drawing.Point(12, 523);
 			this.lblSettings_Locations_Global_LocationID_Value.Name = "lblSettings_Locations_Global_LocationID_Value";
@@ -591,7 +591,7 @@ namespace EarthAlerts
 			// 
 			this.lblSettings_Locations_Global_CountryName_Value.BackColor = System.Drawing.Color.LightYellow;
 			this.lblSettings_Locations_Global_CountryName_Value.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.lblSettings_Locations_Global_CountryName_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Locations_Global_CountryName_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblSettings_Locations_Global_CountryName_Value.ForeColor = System.Drawing.Color.Firebrick;
 			this.lblSettings_Locations_Global_CountryName_Value.Location = new System.Drawing.Point(371, 415);
 			this.lblSettings_Locations_Global_CountryName_Value.Name = "lblSettings_Locations_Global_CountryName_Value";
@@ -614,7 +614,7 @@ namespace EarthAlerts
 			// 
 			this.lblSettings_Locations_Global_PlaceName_Value.BackColor = System.Drawing.Color.LightYellow;
 			this.lblSettings_Locations_Global_PlaceName_Value.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.lblSettings_Locations_Global_PlaceName_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Locations_Global_PlaceName_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblSettings_Locations_Global_PlaceName_Value.ForeColor = System.Drawing.Color.Firebrick;
 			this.lblSettings_Locations_Global_PlaceName_Value.Location = new System.Drawing.Point(12, 415);
 			this.lblSettings_Locations_Global_PlaceName_Value.Name = "lblSettings_Locations_Global_PlaceName_Value";
@@ -636,7 +636,7 @@ namespace EarthAlerts
 			// txtSettings_Locations_Global_LocationName_Value
 			// 
 			this.txtSettings_Locations_Global_LocationName_Value.Enabled = false;
-			this.txtSettings_Locations_Global_LocationName_Value.Font = new System.Drawing.Font("Courier New", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtSettings_Locations_Global_LocationName_Value.Font = new System.Drawing.Font("Courier New", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtSettings_Locations_Global_LocationName_Value.ForeColor = System.Drawing.Color.CornflowerBlue;
 			this.txtSettings_Locations_Global_LocationName_Value.Location = new System.Drawing.Point(12, 355);
 			this.txtSettings_Locations_Global_LocationName_Value.Name = "txtSettings_Locations_Global_LocationName_Value";
@@ -648,7 +648,7 @@ namespace EarthAlerts
 			// 
 			this.lblSettings_Locations_Global_Elevation_Value.BackColor = System.Drawing.Color.LightYellow;
 			this.lblSettings_Locations_Global_Elevation_Value.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.lblSettings_Locations_Global_Elevation_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Locations_Global_Elevation_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblSettings_Locations_Global_Elevation_Value.ForeColor = System.Drawing.Color.Firebrick;
 			this.lblSettings_Locations_Global_Elevation_Value.Location = new System.Drawing.Point(533, 470);
 			this.lblSettings_Locations_Global_Elevation_Value.Name = "lblSettings_Locations_Global_Elevation_Value";
@@ -682,7 +682,7 @@ namespace EarthAlerts
 			// 
 			this.lblSettings_Locations_Global_TimeZone_Value.BackColor = System.Drawing.Color.LightYellow;
 			this.lblSettings_Locations_Global_TimeZone_Value.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.lblSettings_Locations_Global_TimeZone_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Locations_Global_TimeZone_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblSettings_Locations_Global_TimeZone_Value.ForeColor = System.Drawing.Color.Firebrick;
 			this.lblSettings_Locations_Global_TimeZone_Value.Location = new System.Drawing.Point(12, 470);
 			this.lblSettings_Locations_Global_TimeZone_Value.Name = "lblSettings_Locations_Global_TimeZone_Value";
@@ -717,7 +717,7 @@ namespace EarthAlerts
 			// 
 			this.txtSettings_Locations_Global_Search.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
 			this.txtSettings_Locations_Global_Search.Enabled = false;
-			this.txtSettings_Locations_Global_Search.Font = new System.Drawing.Font("Courier New", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtSettings_Locations_Global_Search.Font = new System.Drawing.Font("Courier New", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtSettings_Locations_Global_Search.Location = new System.Drawing.Point(12, 226);
 			this.txtSettings_Locations_Global_Search.Name = "txtSettings_Locations_Global_Search";
 			this.txtSettings_Locations_Global_Search.Size = new System.Drawing.Size(487, 24);
@@ -728,7 +728,7 @@ namespace EarthAlerts
 			// 
 			this.lblSettings_Locations_Global_Longitude_Value.BackColor = System.Drawing.Color.LightYellow;
 			this.lblSettings_Locations_Global_Longitude_Value.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.lblSettings_Locations_Global_Longitude_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Locations_Global_Longitude_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblSettings_Locations_Global_Longitude_Value.ForeColor = System.Drawing.Color.Firebrick;
 			this.lblSettings_Locations_Global_Longitude_Value.Location = new System.Drawing.Point(414, 470);
 			this.lblSettings_Locations_Global_Longitude_Value.Name = "lblSettings_Locations_Global_Longitude_Value";
@@ -751,7 +751,7 @@ namespace EarthAlerts
 			// 
 			this.lblSettings_Locations_Global_Latitude_Value.BackColor = System.Drawing.Color.LightYellow;
 			this.lblSettings_Locations_Global_Latitude_Value.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.lblSettings_Locations_Global_Latitude_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Locations_Global_Latitude_Value.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblSettings_Locations_Global_Latitude_Value.ForeColor = System.Drawing.Color.Firebrick;
 			this.lblSettings_Locations_Global_Latitude_Value.Location = new System.Drawing.Point(294, 470);
 			this.lblSettings_Locations_Global_Latitude_Value.Name = "lblSettings_Locations_Global_Latitude_Value";

@@ -37,7 +37,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Email_Global_Earthquake.Text = "Earthquake events, magnitude minimum:";
             // chkSettings_Notify_Email_Global_Earthquake
             this.chkSettings_Notify_Email_Global_Earthquake.AutoSize = true;
-            this.chkSettings_Notify_Email_Global_Earthquake.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Email_Global_Earthquake.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Email_Global_Earthquake.Location = new System.Drawing.Point(14, 87);
             this.chkSettings_Notify_Email_Global_Earthquake.Name = "chkSettings_Notify_Email_Global_Earthquake";
             this.chkSettings_Notify_Email_Global_Earthquake.Size = new System.Drawing.Size(15, 14);
@@ -56,7 +56,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Email_UnitedStates_SevereWeather.Text = "Severe Weather alerts";
             // chkSettings_Notify_Email_UnitedStates_SevereWeather
             this.chkSettings_Notify_Email_UnitedStates_SevereWeather.AutoSize = true;
-            this.chkSettings_Notify_Email_UnitedStates_SevereWeather.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Email_UnitedStates_SevereWeather.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Email_UnitedStates_SevereWeather.Location = new System.Drawing.Point(222, 87);
             this.chkSettings_Notify_Email_UnitedStates_SevereWeather.Name = "chkSettings_Notify_Email_UnitedStates_SevereWeather";
             this.chkSettings_Notify_Email_UnitedStates_SevereWeather.Size = new System.Drawing.Size(15, 14);
@@ -84,7 +84,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Email_Global_Volcano.Text = "Volcano alerts, new activity";
             // chkSettings_Notify_Email_Global_Volcano
             this.chkSettings_Notify_Email_Global_Volcano.AutoSize = true;
-            this.chkSettings_Notify_Email_Global_Volcano.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Email_Global_Volcano.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Email_Global_Volcano.Location = new System.Drawing.Point(14, 168);
             this.chkSettings_Notify_Email_Global_Volcano.Name = "chkSettings_Notify_Email_Global_Volcano";
             this.chkSettings_Notify_Email_Global_Volcano.Size = new System.Drawing.Size(15, 14);
@@ -103,7 +103,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Email_Global_Tsunami.Text = "Tsunami alerts, minimum:";
             // chkSettings_Notify_Email_Global_Tsunami
             this.chkSettings_Notify_Email_Global_Tsunami.AutoSize = true;
-            this.chkSettings_Notify_Email_Global_Tsunami.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Email_Global_Tsunami.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Email_Global_Tsunami.Location = new System.Drawing.Point(14, 125);
             this.chkSettings_Notify_Email_Global_Tsunami.Name = "chkSettings_Notify_Email_Global_Tsunami";
             this.chkSettings_Notify_Email_Global_Tsunami.Size = new System.Drawing.Size(15, 14);
@@ -137,7 +137,7 @@ namespace EarthAlerts
             // lblSettings_Notify_Email_SendAlertTypes_Locations
             this.lblSettings_Notify_Email_SendAlertTypes_Locations.AutoSize = true;
             this.lblSettings_Notify_Email_SendAlertTypes_Locations.BackColor = System.Drawing.Color.Transparent;
-            this.lblSettings_Notify_Email_SendAlertTypes_Locations.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Email_SendAlertTypes_Locations.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Email_SendAlertTypes_Locations.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Email_SendAlertTypes_Locations.Location = new System.Drawing.Point(415, 66);
             this.lblSettings_Notify_Email_SendAlertTypes_Locations.Name = "lblSettings_Notify_Email_SendAlertTypes_Locations";
@@ -147,7 +147,7 @@ namespace EarthAlerts
             // lblSettings_Notify_Email_SendAlertTypes_UnitedStates
             this.lblSettings_Notify_Email_SendAlertTypes_UnitedStates.AutoSize = true;
             this.lblSettings_Notify_Email_SendAlertTypes_UnitedStates.BackColor = System.Drawing.Color.Transparent;
-            this.lblSettings_Notify_Email_SendAlertTypes_UnitedStates.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Email_SendAlertTypes_UnitedStates.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Email_SendAlertTypes_UnitedStates.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Email_SendAlertTypes_UnitedStates.Location = new System.Drawing.Point(219, 66);
             this.lblSettings_Notify_Email_SendAlertTypes_UnitedStates.Name = "lblSettings_Notify_Email_SendAlertTypes_UnitedStates";
@@ -157,7 +157,7 @@ namespace EarthAlerts
             // lblSettings_Notify_Email_SendAlertTypes_Global
             this.lblSettings_Notify_Email_SendAlertTypes_Global.AutoSize = true;
             this.lblSettings_Notify_Email_SendAlertTypes_Global.BackColor = System.Drawing.Color.Transparent;
-            this.lblSettings_Notify_Email_SendAlertTypes_Global.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Email_SendAlertTypes_Global.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Email_SendAlertTypes_Global.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Email_SendAlertTypes_Global.Location = new System.Drawing.Point(11, 66);
             this.lblSettings_Notify_Email_SendAlertTypes_Global.Name = "lblSettings_Notify_Email_SendAlertTypes_Global";
@@ -187,7 +187,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Email_LocationsUS_FireOther.Text = "Fire, Other incidents (U.S. only)";
             // chkSettings_Notify_Email_LocationsUS_FireOther
             this.chkSettings_Notify_Email_LocationsUS_FireOther.AutoSize = true;
-            this.chkSettings_Notify_Email_LocationsUS_FireOther.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Email_LocationsUS_FireOther.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Email_LocationsUS_FireOther.Location = new System.Drawing.Point(418, 168);
             this.chkSettings_Notify_Email_LocationsUS_FireOther.Name = "chkSettings_Notify_Email_LocationsUS_FireOther";
             this.chkSettings_Notify_Email_LocationsUS_FireOther.Size = new System.Drawing.Size(15, 14);
@@ -224,7 +224,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Email_LocationsUS_Weather.Text = "NWS/Weather alerts (U.S. only)";
             // chkSettings_Notify_Email_Locations_Earthquake
             this.chkSettings_Notify_Email_Locations_Earthquake.AutoSize = true;
-            this.chkSettings_Notify_Email_Locations_Earthquake.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Email_Locations_Earthquake.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Email_Locations_Earthquake.Location = new System.Drawing.Point(418, 87);
             this.chkSettings_Notify_Email_Locations_Earthquake.Name = "chkSettings_Notify_Email_Locations_Earthquake";
             this.chkSettings_Notify_Email_Locations_Earthquake.Size = new System.Drawing.Size(15, 14);
@@ -233,7 +233,7 @@ namespace EarthAlerts
             this.chkSettings_Notify_Email_Locations_Earthquake.Click += new System.EventHandler(this.chkSettings_Notify_EmailMobile_Click);
             // chkSettings_Notify_Email_LocationsUS_Weather
             this.chkSettings_Notify_Email_LocationsUS_Weather.AutoSize = true;
-            this.chkSettings_Notify_Email_LocationsUS_Weather.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Email_LocationsUS_Weather.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Email_LocationsUS_Weather.Location = new System.Drawing.Point(418, 125);
             this.chkSettings_Notify_Email_LocationsUS_Weather.Name = "chkSettings_Notify_Email_LocationsUS_Weather";
             this.chkSettings_Notify_Email_LocationsUS_Weather.Size = new System.Drawing.Size(15, 14);
@@ -242,7 +242,7 @@ namespace EarthAlerts
             this.chkSettings_Notify_Email_LocationsUS_Weather.Click += new System.EventHandler(this.chkSettings_Notify_EmailMobile_Click);
             // lblSettings_Notify_Email_SendAlertTypes
             this.lblSettings_Notify_Email_SendAlertTypes.BackColor = System.Drawing.Color.Transparent;
-            this.lblSettings_Notify_Email_SendAlertTypes.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Email_SendAlertTypes.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Email_SendAlertTypes.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Email_SendAlertTypes.Location = new System.Drawing.Point(11, 44);
             this.lblSettings_Notify_Email_SendAlertTypes.Name = "lblSettings_Notify_Email_SendAlertTypes";
@@ -252,7 +252,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Email_SendAlertTypes.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // lblSettings_Notify_Email_EmailAddress
             this.lblSettings_Notify_Email_EmailAddress.BackColor = System.Drawing.Color.Transparent;
-            this.lblSettings_Notify_Email_EmailAddress.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Email_EmailAddress.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Email_EmailAddress.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Email_EmailAddress.Location = new System.Drawing.Point(11, 20);
             this.lblSettings_Notify_Email_EmailAddress.Name = "lblSettings_Notify_Email_EmailAddress";
@@ -296,7 +296,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_EmailMobile_SMTP_EnableSSL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // chkSettings_Notify_EmailMobile_SMTP_EnableSSL
             this.chkSettings_Notify_EmailMobile_SMTP_EnableSSL.AutoSize = true;
-            this.chkSettings_Notify_EmailMobile_SMTP_EnableSSL.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_EmailMobile_SMTP_EnableSSL.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_EmailMobile_SMTP_EnableSSL.Location = new System.Drawing.Point(522, 8);
             this.chkSettings_Notify_EmailMobile_SMTP_EnableSSL.Name = "chkSettings_Notify_EmailMobile_SMTP_EnableSSL";
             this.chkSettings_Notify_EmailMobile_SMTP_EnableSSL.Size = new System.Drawing.Size(15, 14);
@@ -388,7 +388,7 @@ namespace EarthAlerts
             this.txtSettings_Notify_EmailMobile_SMTP_Server.Leave += new System.EventHandler(this.txtSettings_Notify_EmailMobile_Leave);
             // lblSettings_Notify_SMTP
             this.lblSettings_Notify_SMTP.AutoSize = true;
-            this.lblSettings_Notify_SMTP.Font = new System.Drawing.Font("Verdana", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_SMTP.Font = new System.Drawing.Font("Verdana", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_SMTP.ForeColor = System.Drawing.Color.Navy;
             this.lblSettings_Notify_SMTP.Location = new System.Drawing.Point(9, 528);
             this.lblSettings_Notify_SMTP.Name = "lblSettings_Notify_SMTP";
@@ -409,7 +409,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_EmailMobile_Info.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // lblSettings_Notify_Email
             this.lblSettings_Notify_Email.AutoSize = true;
-            this.lblSettings_Notify_Email.Font = new System.Drawing.Font("Verdana", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Email.Font = new System.Drawing.Font("Verdana", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Email.ForeColor = System.Drawing.Color.Navy;
             this.lblSettings_Notify_Email.Location = new System.Drawing.Point(5, 55);
             this.lblSettings_Notify_Email.Name = "lblSettings_Notify_Email";
@@ -418,7 +418,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Email.Text = "Email";
             this.lblSettings_Notify_Email.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // chkSettings_Notify_Email
-            this.chkSettings_Notify_Email.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Email.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Email.ForeColor = System.Drawing.Color.MidnightBlue;
             this.chkSettings_Notify_Email.Location = new System.Drawing.Point(9, 76);
             this.chkSettings_Notify_Email.Name = "chkSettings_Notify_Email";
@@ -426,7 +426,7 @@ namespace EarthAlerts
             this.chkSettings_Notify_Email.TabIndex = 0;
             this.chkSettings_Notify_Email.Click += new System.EventHandler(this.chkSettings_Notify_EmailMobile_General_Click);
             // chkSettings_Notify_Mobile
-            this.chkSettings_Notify_Mobile.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Mobile.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Mobile.ForeColor = System.Drawing.Color.MidnightBlue;
             this.chkSettings_Notify_Mobile.Location = new System.Drawing.Point(9, 326);
             this.chkSettings_Notify_Mobile.Name = "chkSettings_Notify_Mobile";
@@ -434,7 +434,7 @@ namespace EarthAlerts
             this.chkSettings_Notify_Mobile.TabIndex = 1;
             this.chkSettings_Notify_Mobile.Click += new System.EventHandler(this.chkSettings_Notify_EmailMobile_General_Click);
             // lblSettings_Notify_Mobile
-            this.lblSettings_Notify_Mobile.Font = new System.Drawing.Font("Verdana", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Mobile.Font = new System.Drawing.Font("Verdana", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Mobile.ForeColor = System.Drawing.Color.Navy;
             this.lblSettings_Notify_Mobile.Location = new System.Drawing.Point(5, 287);
             this.lblSettings_Notify_Mobile.Name = "lblSettings_Notify_Mobile";
@@ -476,7 +476,7 @@ namespace EarthAlerts
             // linkSettings_Notify_Mobile_Test
             this.linkSettings_Notify_Mobile_Test.AutoSize = true;
             this.linkSettings_Notify_Mobile_Test.DisabledLinkColor = System.Drawing.Color.DarkGray;
-            this.linkSettings_Notify_Mobile_Test.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.linkSettings_Notify_Mobile_Test.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkSettings_Notify_Mobile_Test.ForeColor = System.Drawing.Color.DimGray;
             this.linkSettings_Notify_Mobile_Test.LinkArea = new System.Windows.Forms.LinkArea(0, 200);
             this.linkSettings_Notify_Mobile_Test.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
@@ -492,7 +492,7 @@ namespace EarthAlerts
             this.linkSettings_Notify_Mobile_Test.UseCompatibleTextRendering = true;
             this.linkSettings_Notify_Mobile_Test.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkSettings_Notify_EmailMobile_Test_Click);
             // lblSettings_Notify_Mobile_SendAlertTypes
-            this.lblSettings_Notify_Mobile_SendAlertTypes.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Mobile_SendAlertTypes.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Mobile_SendAlertTypes.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Mobile_SendAlertTypes.Location = new System.Drawing.Point(11, 66);
             this.lblSettings_Notify_Mobile_SendAlertTypes.Name = "lblSettings_Notify_Mobile_SendAlertTypes";
@@ -503,7 +503,7 @@ namespace EarthAlerts
             // lblSettings_Notify_Mobile_SendAlertTypes_Global
             this.lblSettings_Notify_Mobile_SendAlertTypes_Global.AutoSize = true;
             this.lblSettings_Notify_Mobile_SendAlertTypes_Global.BackColor = System.Drawing.Color.Transparent;
-            this.lblSettings_Notify_Mobile_SendAlertTypes_Global.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Mobile_SendAlertTypes_Global.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Mobile_SendAlertTypes_Global.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Mobile_SendAlertTypes_Global.Location = new System.Drawing.Point(11, 90);
             this.lblSettings_Notify_Mobile_SendAlertTypes_Global.Name = "lblSettings_Notify_Mobile_SendAlertTypes_Global";
@@ -513,7 +513,7 @@ namespace EarthAlerts
             // lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates
             this.lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates.AutoSize = true;
             this.lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates.BackColor = System.Drawing.Color.Transparent;
-            this.lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates.Location = new System.Drawing.Point(222, 90);
             this.lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates.Name = "lblSettings_Notify_Mobile_SendAlertTypes_UnitedStates";
@@ -523,7 +523,7 @@ namespace EarthAlerts
             // lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS
             this.lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS.AutoSize = true;
             this.lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS.BackColor = System.Drawing.Color.Transparent;
-            this.lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS.Location = new System.Drawing.Point(415, 91);
             this.lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS.Name = "lblSettings_Notify_Mobile_SendAlertTypes_LocationsUS";
@@ -561,7 +561,7 @@ namespace EarthAlerts
             this.numSettings_Notify_Mobile_Global_Earthquake_Minimum.Value = new decimal(new int[] { 70, 0, 0, 65536 });
             this.numSettings_Notify_Mobile_Global_Earthquake_Minimum.Click += new System.EventHandler(this.numSettings_Notify_EmailMobile_ValueChanged);
             // lblSettings_Notify_Mobile_Carrier
-            this.lblSettings_Notify_Mobile_Carrier.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Mobile_Carrier.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Mobile_Carrier.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Mobile_Carrier.Location = new System.Drawing.Point(11, 18);
             this.lblSettings_Notify_Mobile_Carrier.Name = "lblSettings_Notify_Mobile_Carrier";
@@ -571,7 +571,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Mobile_Carrier.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // cboSettings_Notify_Mobile_Carrier
             this.cboSettings_Notify_Mobile_Carrier.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboSettings_Notify_Mobile_Carrier.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboSettings_Notify_Mobile_Carrier.Font = new System.Drawing.Font("Verdana", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cboSettings_Notify_Mobile_Carrier.Items.AddRange(new object[] { "AT&T", "Alltel", "Sprint PCS", "Sprint Nextel", "T-Mobile", "U.S. Cellular", "Verizon", "Virgin Mobile USA", "Other" });
             this.cboSettings_Notify_Mobile_Carrier.Location = new System.Drawing.Point(83, 19);
             this.cboSettings_Notify_Mobile_Carrier.Name = "cboSettings_Notify_Mobile_Carrier";
@@ -591,7 +591,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Mobile_Carrier_Validation.Visible = false;
             // lblSettings_Notify_Mobile_Number
             this.lblSettings_Notify_Mobile_Number.AutoSize = true;
-            this.lblSettings_Notify_Mobile_Number.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Mobile_Number.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Mobile_Number.ForeColor = System.Drawing.Color.Black;
             this.lblSettings_Notify_Mobile_Number.Location = new System.Drawing.Point(259, 23);
             this.lblSettings_Notify_Mobile_Number.Name = "lblSettings_Notify_Mobile_Number";
@@ -600,7 +600,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Mobile_Number.Text = "Number";
             this.lblSettings_Notify_Mobile_Number.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // txtSettings_Notify_Mobile_Number
-            this.txtSettings_Notify_Mobile_Number.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSettings_Notify_Mobile_Number.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtSettings_Notify_Mobile_Number.Location = new System.Drawing.Point(336, 19);
             this.txtSettings_Notify_Mobile_Number.MaxLength = 10;
             this.txtSettings_Notify_Mobile_Number.Name = "txtSettings_Notify_Mobile_Number";
@@ -622,7 +622,7 @@ namespace EarthAlerts
             // lblSettings_Notify_Mobile_Address
             this.lblSettings_Notify_Mobile_Address.BackColor = System.Drawing.Color.LightYellow;
             this.lblSettings_Notify_Mobile_Address.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblSettings_Notify_Mobile_Address.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSettings_Notify_Mobile_Address.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSettings_Notify_Mobile_Address.ForeColor = System.Drawing.Color.Firebrick;
             this.lblSettings_Notify_Mobile_Address.Location = new System.Drawing.Point(443, 19);
             this.lblSettings_Notify_Mobile_Address.Name = "lblSettings_Notify_Mobile_Address";
@@ -632,7 +632,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Mobile_Address.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // chkSettings_Notify_Mobile_SupportMMS
             this.chkSettings_Notify_Mobile_SupportMMS.AutoSize = true;
-            this.chkSettings_Notify_Mobile_SupportMMS.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Mobile_SupportMMS.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Mobile_SupportMMS.Location = new System.Drawing.Point(15, 47);
             this.chkSettings_Notify_Mobile_SupportMMS.Name = "chkSettings_Notify_Mobile_SupportMMS";
             this.chkSettings_Notify_Mobile_SupportMMS.Size = new System.Drawing.Size(15, 14);
@@ -653,7 +653,7 @@ namespace EarthAlerts
             this.lblSettings_Notify_Mobile_SupportMMS.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // chkSettings_Notify_Mobile_Global_Earthquake
             this.chkSettings_Notify_Mobile_Global_Earthquake.AutoSize = true;
-            this.chkSettings_Notify_Mobile_Global_Earthquake.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkSettings_Notify_Mobile_Global_Earthquake.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.chkSettings_Notify_Mobile_Global_Earthquake.Location = new System.Drawing.Point(14, 111);
             this.chkSettings_Notify_Mobile_Global_Earthquake.Name = "chkSettings_Notify_Mobile_Global_Earthquake";
             this.chkSettings_Notify_Mobile_Global_Earthquake.Size = new System.Drawing.Size(15, 14);

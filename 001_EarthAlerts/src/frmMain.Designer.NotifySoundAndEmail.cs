@@ -73,40 +73,40 @@ namespace EarthAlerts
       this.chkSettings_Notify_Sound.Size = new Size(19, 18);
       this.chkSettings_Notify_Sound.TabIndex = 1;
       this.chkSettings_Notify_Sound.Click += new EventHandler(this.chkSettings_Notify_VisualSound_Click);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Weather_Test);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Tornado_Test);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Volcano_Test);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Earthquake_Test);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Tsunami_Test);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Earthquake_Select);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Volcano_Select);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Tornado_Select);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Weather_Select);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.linkSettings_Notify_Sound_Tsunami_Select);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Tornado);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.numSettings_Notify_Sound_Tornado_Frequency);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.chkSettings_Notify_Sound_Tornado);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Tornado_File);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Tsunami);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.numSettings_Notify_Sound_Tsunami_Frequency);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.chkSettings_Notify_Sound_Tsunami);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Tsunami_File);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Volcano);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Earthquake);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Weather);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_AlertType);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.numSettings_Notify_Sound_Volcano_Frequency);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.numSettings_Notify_Sound_Earthquake_Frequency);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.numSettings_Notify_Sound_Weather_Frequency);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.pbSettings_Notify_Sound_Test);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.chkSettings_Notify_Sound_Volcano);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.chkSettings_Notify_Sound_Earthquake);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.chkSettings_Notify_Sound_Weather);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Earthquake_File);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_PlayFrequency);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Filename);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Volcano_File);
-      this.pnlSettings_Notify_Sound.Controls.Add((Control) this.lblSettings_Notify_Sound_Weather_File);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Weather_Test);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Tornado_Test);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Volcano_Test);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Earthquake_Test);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Tsunami_Test);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Earthquake_Select);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Volcano_Select);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Tornado_Select);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Weather_Select);
+      this.pnlSettings_Notify_Sound.Controls.Add(linkSettings_Notify_Sound_Tsunami_Select);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Tornado);
+      this.pnlSettings_Notify_Sound.Controls.Add(numSettings_Notify_Sound_Tornado_Frequency);
+      this.pnlSettings_Notify_Sound.Controls.Add(chkSettings_Notify_Sound_Tornado);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Tornado_File);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Tsunami);
+      this.pnlSettings_Notify_Sound.Controls.Add(numSettings_Notify_Sound_Tsunami_Frequency);
+      this.pnlSettings_Notify_Sound.Controls.Add(chkSettings_Notify_Sound_Tsunami);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Tsunami_File);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Volcano);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Earthquake);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Weather);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_AlertType);
+      this.pnlSettings_Notify_Sound.Controls.Add(numSettings_Notify_Sound_Volcano_Frequency);
+      this.pnlSettings_Notify_Sound.Controls.Add(numSettings_Notify_Sound_Earthquake_Frequency);
+      this.pnlSettings_Notify_Sound.Controls.Add(numSettings_Notify_Sound_Weather_Frequency);
+      this.pnlSettings_Notify_Sound.Controls.Add(pbSettings_Notify_Sound_Test);
+      this.pnlSettings_Notify_Sound.Controls.Add(chkSettings_Notify_Sound_Volcano);
+      this.pnlSettings_Notify_Sound.Controls.Add(chkSettings_Notify_Sound_Earthquake);
+      this.pnlSettings_Notify_Sound.Controls.Add(chkSettings_Notify_Sound_Weather);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Earthquake_File);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_PlayFrequency);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Filename);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Volcano_File);
+      this.pnlSettings_Notify_Sound.Controls.Add(lblSettings_Notify_Sound_Weather_File);
       this.pnlSettings_Notify_Sound.Location = new Point(67, 370);
       this.pnlSettings_Notify_Sound.Name = "pnlSettings_Notify_Sound";
       this.pnlSettings_Notify_Sound.Size = new Size(615, 261);
@@ -124,7 +124,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Weather_Test.Size = new Size(33, 21);
       this.linkSettings_Notify_Sound_Weather_Test.TabIndex = 18;
       this.linkSettings_Notify_Sound_Weather_Test.TabStop = true;
-      this.linkSettings_Notify_Sound_Weather_Test.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Weather_Test.Tag = "";
       this.linkSettings_Notify_Sound_Weather_Test.Text = "Test";
       this.linkSettings_Notify_Sound_Weather_Test.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Weather_Test.UseCompatibleTextRendering = true;
@@ -142,7 +142,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Tornado_Test.Size = new Size(33, 21);
       this.linkSettings_Notify_Sound_Tornado_Test.TabIndex = 14;
       this.linkSettings_Notify_Sound_Tornado_Test.TabStop = true;
-      this.linkSettings_Notify_Sound_Tornado_Test.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Tornado_Test.Tag = "";
       this.linkSettings_Notify_Sound_Tornado_Test.Text = "Test";
       this.linkSettings_Notify_Sound_Tornado_Test.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Tornado_Test.UseCompatibleTextRendering = true;
@@ -160,7 +160,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Volcano_Test.Size = new Size(33, 21);
       this.linkSettings_Notify_Sound_Volcano_Test.TabIndex = 10;
       this.linkSettings_Notify_Sound_Volcano_Test.TabStop = true;
-      this.linkSettings_Notify_Sound_Volcano_Test.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Volcano_Test.Tag = "";
       this.linkSettings_Notify_Sound_Volcano_Test.Text = "Test";
       this.linkSettings_Notify_Sound_Volcano_Test.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Volcano_Test.UseCompatibleTextRendering = true;
@@ -178,7 +178,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Earthquake_Test.Size = new Size(33, 21);
       this.linkSettings_Notify_Sound_Earthquake_Test.TabIndex = 2;
       this.linkSettings_Notify_Sound_Earthquake_Test.TabStop = true;
-      this.linkSettings_Notify_Sound_Earthquake_Test.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Earthquake_Test.Tag = "";
       this.linkSettings_Notify_Sound_Earthquake_Test.Text = "Test";
       this.linkSettings_Notify_Sound_Earthquake_Test.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Earthquake_Test.UseCompatibleTextRendering = true;
@@ -196,7 +196,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Tsunami_Test.Size = new Size(33, 21);
       this.linkSettings_Notify_Sound_Tsunami_Test.TabIndex = 6;
       this.linkSettings_Notify_Sound_Tsunami_Test.TabStop = true;
-      this.linkSettings_Notify_Sound_Tsunami_Test.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Tsunami_Test.Tag = "";
       this.linkSettings_Notify_Sound_Tsunami_Test.Text = "Test";
       this.linkSettings_Notify_Sound_Tsunami_Test.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Tsunami_Test.UseCompatibleTextRendering = true;
@@ -213,7 +213,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Earthquake_Select.Size = new Size(47, 21);
       this.linkSettings_Notify_Sound_Earthquake_Select.TabIndex = 1;
       this.linkSettings_Notify_Sound_Earthquake_Select.TabStop = true;
-      this.linkSettings_Notify_Sound_Earthquake_Select.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Earthquake_Select.Tag = "";
       this.linkSettings_Notify_Sound_Earthquake_Select.Text = "Select";
       this.linkSettings_Notify_Sound_Earthquake_Select.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Earthquake_Select.UseCompatibleTextRendering = true;
@@ -230,7 +230,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Volcano_Select.Size = new Size(47, 21);
       this.linkSettings_Notify_Sound_Volcano_Select.TabIndex = 9;
       this.linkSettings_Notify_Sound_Volcano_Select.TabStop = true;
-      this.linkSettings_Notify_Sound_Volcano_Select.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Volcano_Select.Tag = "";
       this.linkSettings_Notify_Sound_Volcano_Select.Text = "Select";
       this.linkSettings_Notify_Sound_Volcano_Select.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Volcano_Select.UseCompatibleTextRendering = true;
@@ -247,7 +247,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Tornado_Select.Size = new Size(47, 21);
       this.linkSettings_Notify_Sound_Tornado_Select.TabIndex = 13;
       this.linkSettings_Notify_Sound_Tornado_Select.TabStop = true;
-      this.linkSettings_Notify_Sound_Tornado_Select.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Tornado_Select.Tag = "";
       this.linkSettings_Notify_Sound_Tornado_Select.Text = "Select";
       this.linkSettings_Notify_Sound_Tornado_Select.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Tornado_Select.UseCompatibleTextRendering = true;
@@ -264,7 +264,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Weather_Select.Size = new Size(47, 21);
       this.linkSettings_Notify_Sound_Weather_Select.TabIndex = 17;
       this.linkSettings_Notify_Sound_Weather_Select.TabStop = true;
-      this.linkSettings_Notify_Sound_Weather_Select.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Weather_Select.Tag = "";
       this.linkSettings_Notify_Sound_Weather_Select.Text = "Select";
       this.linkSettings_Notify_Sound_Weather_Select.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Weather_Select.UseCompatibleTextRendering = true;
@@ -281,7 +281,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Sound_Tsunami_Select.Size = new Size(47, 21);
       this.linkSettings_Notify_Sound_Tsunami_Select.TabIndex = 5;
       this.linkSettings_Notify_Sound_Tsunami_Select.TabStop = true;
-      this.linkSettings_Notify_Sound_Tsunami_Select.Tag = (object) "";
+      this.linkSettings_Notify_Sound_Tsunami_Select.Tag = "";
       this.linkSettings_Notify_Sound_Tsunami_Select.Text = "Select";
       this.linkSettings_Notify_Sound_Tsunami_Select.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Sound_Tsunami_Select.UseCompatibleTextRendering = true;
@@ -577,58 +577,58 @@ namespace EarthAlerts
       this.lblSettings_Notify_Sound_Weather_File.TabIndex = 50;
       this.lblSettings_Notify_Sound_Weather_File.TextAlign = ContentAlignment.MiddleLeft;
       this.pnlSettings_Notify_EmailMobile.BackColor = Color.Transparent;
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.pnlSettings_Notify_Email);
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.pnlSettings_Notify_SMTP);
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.lblSettings_Notify_SMTP);
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.lblSettings_Notify_EmailMobile_Info);
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.lblSettings_Notify_Email);
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.chkSettings_Notify_Email);
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.chkSettings_Notify_Mobile);
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.lblSettings_Notify_Mobile);
-      this.pnlSettings_Notify_EmailMobile.Controls.Add((Control) this.pnlSettings_Notify_Mobile);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(pnlSettings_Notify_Email);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(pnlSettings_Notify_SMTP);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(lblSettings_Notify_SMTP);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(lblSettings_Notify_EmailMobile_Info);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(lblSettings_Notify_Email);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(chkSettings_Notify_Email);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(chkSettings_Notify_Mobile);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(lblSettings_Notify_Mobile);
+      this.pnlSettings_Notify_EmailMobile.Controls.Add(pnlSettings_Notify_Mobile);
       this.pnlSettings_Notify_EmailMobile.Location = new Point(900, 900);
       this.pnlSettings_Notify_EmailMobile.Name = "pnlSettings_Notify_EmailMobile";
       this.pnlSettings_Notify_EmailMobile.Size = new Size(695, 627);
       this.pnlSettings_Notify_EmailMobile.TabIndex = 160;
       this.pnlSettings_Notify_EmailMobile.Visible = false;
       this.pnlSettings_Notify_Email.BackColor = Color.Transparent;
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.cboSettings_Notify_Email_UnitedStates_Volcano_Minimum);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.cboSettings_Notify_Email_LocationsUS_Weather_Minimum);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.linkSettings_Notify_Email_Test);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_Info);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_UnitedStates_Landslide);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_UnitedStates_Landslide);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_UnitedStates_Volcano);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_UnitedStates_Volcano);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_Global_TropicalCyclone);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_Global_TropicalCyclone);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.cboSettings_Notify_Email_Global_TropicalCyclone_Minimum);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.numSettings_Notify_Email_Global_Earthquake_Minimum);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_Global_Earthquake);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_Global_Earthquake);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_UnitedStates_SevereWeather);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_UnitedStates_SevereWeather);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.cboSettings_Notify_Email_UnitedStates_SevereWeather_Minimum);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_Global_Volcano);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_Global_Volcano);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_Global_Tsunami);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_Global_Tsunami);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.cboSettings_Notify_Email_Global_Tsunami_Minimum);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.numSettings_Notify_Email_Locations_Earthquake_Minimum);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_SendAlertTypes_Locations);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_SendAlertTypes_UnitedStates);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_SendAlertTypes_Global);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_Address_Validation);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_LocationsUS_FireOther);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_LocationsUS_FireOther);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.cboSettings_Notify_Email_LocationsUS_FireOther_Minimum);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_Locations_Earthquake);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_LocationsUS_Weather);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_Locations_Earthquake);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.chkSettings_Notify_Email_LocationsUS_Weather);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_SendAlertTypes);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.lblSettings_Notify_Email_EmailAddress);
-      this.pnlSettings_Notify_Email.Controls.Add((Control) this.txtSettings_Notify_Email_Address);
+      this.pnlSettings_Notify_Email.Controls.Add(cboSettings_Notify_Email_UnitedStates_Volcano_Minimum);
+      this.pnlSettings_Notify_Email.Controls.Add(cboSettings_Notify_Email_LocationsUS_Weather_Minimum);
+      this.pnlSettings_Notify_Email.Controls.Add(linkSettings_Notify_Email_Test);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_Info);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_UnitedStates_Landslide);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_UnitedStates_Landslide);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_UnitedStates_Volcano);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_UnitedStates_Volcano);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_Global_TropicalCyclone);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_Global_TropicalCyclone);
+      this.pnlSettings_Notify_Email.Controls.Add(cboSettings_Notify_Email_Global_TropicalCyclone_Minimum);
+      this.pnlSettings_Notify_Email.Controls.Add(numSettings_Notify_Email_Global_Earthquake_Minimum);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_Global_Earthquake);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_Global_Earthquake);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_UnitedStates_SevereWeather);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_UnitedStates_SevereWeather);
+      this.pnlSettings_Notify_Email.Controls.Add(cboSettings_Notify_Email_UnitedStates_SevereWeather_Minimum);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_Global_Volcano);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_Global_Volcano);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_Global_Tsunami);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_Global_Tsunami);
+      this.pnlSettings_Notify_Email.Controls.Add(cboSettings_Notify_Email_Global_Tsunami_Minimum);
+      this.pnlSettings_Notify_Email.Controls.Add(numSettings_Notify_Email_Locations_Earthquake_Minimum);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_SendAlertTypes_Locations);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_SendAlertTypes_UnitedStates);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_SendAlertTypes_Global);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_Address_Validation);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_LocationsUS_FireOther);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_LocationsUS_FireOther);
+      this.pnlSettings_Notify_Email.Controls.Add(cboSettings_Notify_Email_LocationsUS_FireOther_Minimum);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_Locations_Earthquake);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_LocationsUS_Weather);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_Locations_Earthquake);
+      this.pnlSettings_Notify_Email.Controls.Add(chkSettings_Notify_Email_LocationsUS_Weather);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_SendAlertTypes);
+      this.pnlSettings_Notify_Email.Controls.Add(lblSettings_Notify_Email_EmailAddress);
+      this.pnlSettings_Notify_Email.Controls.Add(txtSettings_Notify_Email_Address);
       this.pnlSettings_Notify_Email.Location = new Point(74, 55);
       this.pnlSettings_Notify_Email.Name = "pnlSettings_Notify_Email";
       this.pnlSettings_Notify_Email.Size = new Size(620, 231);
@@ -637,9 +637,9 @@ namespace EarthAlerts
       this.cboSettings_Notify_Email_UnitedStates_Volcano_Minimum.Font = new Font("Verdana", 7.25f);
       this.cboSettings_Notify_Email_UnitedStates_Volcano_Minimum.Items.AddRange(new object[3]
       {
-        (object) "Advisory / Yellow",
-        (object) "Watch / Orange",
-        (object) "Warning / Red"
+         "Advisory / Yellow",
+         "Watch / Orange",
+         "Warning / Red"
       });
       this.cboSettings_Notify_Email_UnitedStates_Volcano_Minimum.Location = new Point(241, 138);
       this.cboSettings_Notify_Email_UnitedStates_Volcano_Minimum.Name = "cboSettings_Notify_Email_UnitedStates_Volcano_Minimum";
@@ -658,7 +658,7 @@ namespace EarthAlerts
       this.linkSettings_Notify_Email_Test.Size = new Size(37, 21);
       this.linkSettings_Notify_Email_Test.TabIndex = 1;
       this.linkSettings_Notify_Email_Test.TabStop = true;
-      this.linkSettings_Notify_Email_Test.Tag = (object) "";
+      this.linkSettings_Notify_Email_Test.Tag = "";
       this.linkSettings_Notify_Email_Test.Text = "Test";
       this.linkSettings_Notify_Email_Test.TextAlign = ContentAlignment.MiddleLeft;
       this.linkSettings_Notify_Email_Test.UseCompatibleTextRendering = true;
@@ -724,13 +724,13 @@ namespace EarthAlerts
       this.cboSettings_Notify_Email_Global_TropicalCyclone_Minimum.Font = new Font("Verdana", 7.25f);
       this.cboSettings_Notify_Email_Global_TropicalCyclone_Minimum.Items.AddRange(new object[7]
       {
-        (object) "Tropical Depression",
-        (object) "Tropical Storm",
-        (object) "Category 1",
-        (object) "Category 2",
-        (object) "Category 3",
-        (object) "Category 4",
-        (object) "Category 5"
+         "Tropical Depression",
+         "Tropical Storm",
+         "Category 1",
+         "Category 2",
+         "Category 3",
+         "Category 4",
+         "Category 5"
       });
       this.cboSettings_Notify_Email_Global_TropicalCyclone_Minimum.Location = new Point(33, 205);
       this.cboSettings_Notify_Email_Global_TropicalCyclone_Minimum.Name = "cboSettings_Notify_Email_Global_TropicalCyclone_Minimum";

@@ -23,7 +23,7 @@ namespace EarthAlerts
 			this.lblSettings_Application_StartupMode_FullMode_Info.Size = new System.Drawing.Size(521, 15);
 			this.lblSettings_Application_StartupMode_FullMode_Info.TabIndex = 57;
 			this.lblSettings_Application_StartupMode_FullMode_Info.Text = "Display the main application window when Earth Alerts starts";
-			this.optSettings_Application_StartupModeFull.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.optSettings_Application_StartupModeFull.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.optSettings_Application_StartupModeFull.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.optSettings_Application_StartupModeFull.Location = new System.Drawing.Point(7, -1);
 			this.optSettings_Application_StartupModeFull.Name = "optSettings_Application_StartupModeFull";
@@ -31,7 +31,7 @@ namespace EarthAlerts
 			this.optSettings_Application_StartupModeFull.TabIndex = 0;
 			this.optSettings_Application_StartupModeFull.CheckedChanged += new System.EventHandler(this.optSettings_Application_Click);
 			this.optSettings_Application_StartupModeTaskbar.Checked = true;
-			this.optSettings_Application_StartupModeTaskbar.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.optSettings_Application_StartupModeTaskbar.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.optSettings_Application_StartupModeTaskbar.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.optSettings_Application_StartupModeTaskbar.Location = new System.Drawing.Point(7, 22);
 			this.optSettings_Application_StartupModeTaskbar.Name = "optSettings_Application_StartupModeTaskbar";
@@ -41,7 +41,7 @@ namespace EarthAlerts
 			this.optSettings_Application_StartupModeTaskbar.CheckedChanged += new System.EventHandler(this.optSettings_Application_Click);
 			this.lblSettings_Application_General.AutoSize = true;
 			this.lblSettings_Application_General.BackColor = System.Drawing.Color.Transparent;
-			this.lblSettings_Application_General.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_General.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_General.ForeColor = System.Drawing.Color.Navy;
 			this.lblSettings_Application_General.Location = new System.Drawing.Point(1, 49);
 			this.lblSettings_Application_General.Name = "lblSettings_Application_General";
@@ -58,7 +58,7 @@ namespace EarthAlerts
 			this.lblSettings_Application_UpdateInterval2.TabIndex = 42;
 			this.lblSettings_Application_UpdateInterval2.Text = "minutes";
 			this.lblSettings_Application_TriggerAutoUpdateAtStartup.AutoSize = true;
-			this.lblSettings_Application_TriggerAutoUpdateAtStartup.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_TriggerAutoUpdateAtStartup.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_TriggerAutoUpdateAtStartup.ForeColor = System.Drawing.Color.Black;
 			this.lblSettings_Application_TriggerAutoUpdateAtStartup.Location = new System.Drawing.Point(31, 448);
 			this.lblSettings_Application_TriggerAutoUpdateAtStartup.Name = "lblSettings_Application_TriggerAutoUpdateAtStartup";
@@ -67,7 +67,7 @@ namespace EarthAlerts
 			this.lblSettings_Application_TriggerAutoUpdateAtStartup.Text = "Trigger Automatic Update mode when Earth Alerts starts";
 			this.lblSettings_Application_Startup.AutoSize = true;
 			this.lblSettings_Application_Startup.BackColor = System.Drawing.Color.Transparent;
-			this.lblSettings_Application_Startup.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_Startup.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_Startup.ForeColor = System.Drawing.Color.Navy;
 			this.lblSettings_Application_Startup.Location = new System.Drawing.Point(1, 304);
 			this.lblSettings_Application_Startup.Name = "lblSettings_Application_Startup";
@@ -89,7 +89,7 @@ namespace EarthAlerts
 			this.numSettings_Application_UpdateInterval.Value = new decimal(new int[] { 10, 0, 0, 0 });
 			this.numSettings_Application_UpdateInterval.ValueChanged += new System.EventHandler(this.numSettings_Application_UpdateInterval_ValueChanged);
 			this.lblSettings_Application_LaunchWhenWindowsStarts.AutoSize = true;
-			this.lblSettings_Application_LaunchWhenWindowsStarts.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_LaunchWhenWindowsStarts.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_LaunchWhenWindowsStarts.ForeColor = System.Drawing.Color.Black;
 			this.lblSettings_Application_LaunchWhenWindowsStarts.Location = new System.Drawing.Point(31, 73);
 			this.lblSettings_Application_LaunchWhenWindowsStarts.Name = "lblSettings_Application_LaunchWhenWindowsStarts";
@@ -98,7 +98,7 @@ namespace EarthAlerts
 			this.lblSettings_Application_LaunchWhenWindowsStarts.Text = "Automatically launch Earth Alerts when Windows starts";
 			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.Checked = true;
 			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.Location = new System.Drawing.Point(9, 95);
 			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.Name = "chkSettings_Application_CloseButtonMinimizesToTaskbarMode";
@@ -106,7 +106,7 @@ namespace EarthAlerts
 			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.TabIndex = 0;
 			this.chkSettings_Application_CloseButtonMinimizesToTaskbarMode.Click += new System.EventHandler(this.chkSettings_Application_Click);
 			this.lblSettings_Application_CloseButtonMinimizesToTaskbarMode.AutoSize = true;
-			this.lblSettings_Application_CloseButtonMinimizesToTaskbarMode.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_CloseButtonMinimizesToTaskbarMode.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_CloseButtonMinimizesToTaskbarMode.ForeColor = System.Drawing.Color.Black;
 			this.lblSettings_Application_CloseButtonMinimizesToTaskbarMode.Location = new System.Drawing.Point(31, 96);
 			this.lblSettings_Application_CloseButtonMinimizesToTaskbarMode.Name = "lblSettings_Application_CloseButtonMinimizesToTaskbarMode";
@@ -115,7 +115,7 @@ namespace EarthAlerts
 			this.lblSettings_Application_CloseButtonMinimizesToTaskbarMode.Text = "Close button behavior: switch Earth Alerts to Taskbar Mode instead of application" + " exit";
 			this.chkSettings_Application_TriggerAutoUpdateAtStartup.Checked = true;
 			this.chkSettings_Application_TriggerAutoUpdateAtStartup.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.chkSettings_Application_TriggerAutoUpdateAtStartup.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.chkSettings_Application_TriggerAutoUpdateAtStartup.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.chkSettings_Application_TriggerAutoUpdateAtStartup.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Application_TriggerAutoUpdateAtStartup.Location = new System.Drawing.Point(9, 448);
 			this.chkSettings_Application_TriggerAutoUpdateAtStartup.Name = "chkSettings_Application_TriggerAutoUpdateAtStartup";
@@ -123,7 +123,7 @@ namespace EarthAlerts
 			this.chkSettings_Application_TriggerAutoUpdateAtStartup.TabIndex = 3;
 			this.chkSettings_Application_TriggerAutoUpdateAtStartup.Click += new System.EventHandler(this.chkSettings_Application_Click);
 			this.lblSettings_Application_UpdateInterval1.AutoSize = true;
-			this.lblSettings_Application_UpdateInterval1.Font = new System.Drawing.Font("Verdana", (float)9F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_UpdateInterval1.Font = new System.Drawing.Font("Verdana", (float)9F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_UpdateInterval1.ForeColor = System.Drawing.Color.Black;
 			this.lblSettings_Application_UpdateInterval1.Location = new System.Drawing.Point(5, 473);
 			this.lblSettings_Application_UpdateInterval1.Name = "lblSettings_Application_UpdateInterval1";
@@ -132,7 +132,7 @@ namespace EarthAlerts
 			this.lblSettings_Application_UpdateInterval1.Text = "Automatically update every";
 			this.chkSettings_Application_LaunchWhenWindowsStarts.Checked = true;
 			this.chkSettings_Application_LaunchWhenWindowsStarts.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.chkSettings_Application_LaunchWhenWindowsStarts.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.chkSettings_Application_LaunchWhenWindowsStarts.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.chkSettings_Application_LaunchWhenWindowsStarts.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Application_LaunchWhenWindowsStarts.Location = new System.Drawing.Point(9, 72);
 			this.chkSettings_Application_LaunchWhenWindowsStarts.Name = "chkSettings_Application_LaunchWhenWindowsStarts";
@@ -141,7 +141,7 @@ namespace EarthAlerts
 			this.chkSettings_Application_LaunchWhenWindowsStarts.Click += new System.EventHandler(this.chkSettings_Application_Click);
 			this.chkSettings_Application_PreserveScreenPositions.Checked = true;
 			this.chkSettings_Application_PreserveScreenPositions.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.chkSettings_Application_PreserveScreenPositions.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.chkSettings_Application_PreserveScreenPositions.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.chkSettings_Application_PreserveScreenPositions.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Application_PreserveScreenPositions.Location = new System.Drawing.Point(9, 119);
 			this.chkSettings_Application_PreserveScreenPositions.Name = "chkSettings_Application_PreserveScreenPositions";
@@ -149,14 +149,14 @@ namespace EarthAlerts
 			this.chkSettings_Application_PreserveScreenPositions.TabIndex = 1;
 			this.chkSettings_Application_PreserveScreenPositions.Click += new System.EventHandler(this.chkSettings_Application_Click);
 			this.lblSettings_Application_PreserveScreenPositions.AutoSize = true;
-			this.lblSettings_Application_PreserveScreenPositions.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_PreserveScreenPositions.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_PreserveScreenPositions.ForeColor = System.Drawing.Color.Black;
 			this.lblSettings_Application_PreserveScreenPositions.Location = new System.Drawing.Point(31, 119);
 			this.lblSettings_Application_PreserveScreenPositions.Name = "lblSettings_Application_PreserveScreenPositions";
 			this.lblSettings_Application_PreserveScreenPositions.Size = new System.Drawing.Size(196, 16);
 			this.lblSettings_Application_PreserveScreenPositions.TabIndex = 52;
 			this.lblSettings_Application_PreserveScreenPositions.Text = "Preserve screen positions";
-			this.lblSettings_Application_PreserveScreenPositions_Info.Font = new System.Drawing.Font("Verdana", (float)8.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_PreserveScreenPositions_Info.Font = new System.Drawing.Font("Verdana", (float)8.25F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_PreserveScreenPositions_Info.Location = new System.Drawing.Point(31, 136);
 			this.lblSettings_Application_PreserveScreenPositions_Info.Name = "lblSettings_Application_PreserveScreenPositions_Info";
 			this.lblSettings_Application_PreserveScreenPositions_Info.Size = new System.Drawing.Size(665, 80);
@@ -183,7 +183,7 @@ namespace EarthAlerts
 			this.lblSettings_Application_Info.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.lblSettings_Application_AutoUpdate.AutoSize = true;
 			this.lblSettings_Application_AutoUpdate.BackColor = System.Drawing.Color.Transparent;
-			this.lblSettings_Application_AutoUpdate.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Application_AutoUpdate.Font = new System.Drawing.Font("Verdana", (float)11.25F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Application_AutoUpdate.ForeColor = System.Drawing.Color.Navy;
 			this.lblSettings_Application_AutoUpdate.Location = new System.Drawing.Point(1, 425);
 			this.lblSettings_Application_AutoUpdate.Name = "lblSettings_Application_AutoUpdate";
@@ -303,7 +303,7 @@ namespace EarthAlerts
 			this.lblSettings_Retrieve_Locations_Global_Weather_CurrentConditions.Text = "Weather - Current Conditions";
 			this.lblSettings_Retrieve_Locations_Global_Weather_CurrentConditions.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.chkSettings_Retrieve_Locations_Global_Weather_CurrentConditions.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_Global_Weather_CurrentConditions.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.chkSettings_Retrieve_Locations_Global_Weather_CurrentConditions.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_Global_Weather_CurrentConditions.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_Global_Weather_CurrentConditions.Location = new System.Drawing.Point(13, 20);
 			this.chkSettings_Retrieve_Locations_Global_Weather_CurrentConditions.Name = "chkSettings_Retrieve_Locations_Global_Weather_CurrentConditions";
@@ -321,7 +321,7 @@ namespace EarthAlerts
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Info.Text = "Earthquake information text -- set at runtime, see source code in frmMain...";
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Distance1.AutoSize = true;
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Distance1.BackColor = System.Drawing.Color.Transparent;
-			this.lblSettings_Retrieve_Locations_Global_Earthquake_Distance1.Font = new System.Drawing.Font("Verdana", (float)9F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Retrieve_Locations_Global_Earthquake_Distance1.Font = new System.Drawing.Font("Verdana", (float)9F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Distance1.ForeColor = System.Drawing.Color.Black;
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Distance1.Location = new System.Drawing.Point(262, 356);
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Distance1.Name = "lblSettings_Retrieve_Locations_Global_Earthquake_Distance1";
@@ -358,7 +358,7 @@ namespace EarthAlerts
 			this.numSettings_Retrieve_Locations_Global_Earthquake_Magnitude.ValueChanged += new System.EventHandler(this.numSettings_Retrieve_ValueChanged);
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.AutoSize = true;
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.BackColor = System.Drawing.Color.Transparent;
-			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.Font = new System.Drawing.Font("Verdana", (float)9F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.Font = new System.Drawing.Font("Verdana", (float)9F, System.Drawing.FontStyle.Bold, GraphicsUnit.Point, 0);
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.ForeColor = System.Drawing.Color.Black;
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.Location = new System.Drawing.Point(255, 333);
 			this.lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude.Name = "lblSettings_Retrieve_Locations_Global_Earthquake_Magnitude";
@@ -376,7 +376,7 @@ namespace EarthAlerts
 			this.lblSettings_Retrieve_Locations_Global_Earthquake.TabIndex = 101;
 			this.lblSettings_Retrieve_Locations_Global_Earthquake.Text = "Earthquake";
 			this.chkSettings_Retrieve_Locations_Global_Earthquake.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_Global_Earthquake.Font = new System.Drawing.Font("Verdana", (float)12F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.chkSettings_Retrieve_Locations_Global_Earthquake.Font = new System.Drawing.Font("Verdana", (float)12F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_Global_Earthquake.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_Global_Earthquake.Location = new System.Drawing.Point(13, 250);
 			this.chkSettings_Retrieve_Locations_Global_Earthquake.Name = "chkSettings_Retrieve_Locations_Global_Earthquake";
@@ -415,7 +415,7 @@ namespace EarthAlerts
 			this.chkSettings_Retrieve_Locations_Global_Weather_Images.UseVisualStyleBackColor = false;
 			this.chkSettings_Retrieve_Locations_Global_Weather_Images.Click += new System.EventHandler(this.chkSettings_Retrieve_Click);
 			this.chkSettings_Retrieve_Locations_Global_Weather_LocalForecast.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_Global_Weather_LocalForecast.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			this.chkSettings_Retrieve_Locations_Global_Weather_LocalForecast.Font = new System.Drawing.Font("Verdana", (float)9.75F, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_Global_Weather_LocalForecast.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_Global_Weather_LocalForecast.Location = new System.Drawing.Point(13, 87);
 			this.chkSettings_Retrieve_Locations_Global_Weather_LocalForecast.Name = "chkSettings_Retrieve_Locations_Global_Weather_LocalForecast";

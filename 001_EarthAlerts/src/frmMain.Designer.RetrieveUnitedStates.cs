@@ -14,7 +14,7 @@ namespace EarthAlerts
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.AutoSize = true;
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.BackColor = System.Drawing.Color.Transparent;
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.Checked = true;
-			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.Location = new System.Drawing.Point(455, 169);
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.Name = "optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS";
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.Size = new System.Drawing.Size(230, 17);
@@ -25,7 +25,7 @@ namespace EarthAlerts
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_NWS.Click += new System.EventHandler(this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_Click);
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_WFY.AutoSize = true;
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_WFY.BackColor = System.Drawing.Color.Transparent;
-			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_WFY.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_WFY.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_WFY.Location = new System.Drawing.Point(455, 186);
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_WFY.Name = "optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_WFY";
 			this.optSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast_Source_WFY.Size = new System.Drawing.Size(137, 17);
@@ -214,7 +214,7 @@ namespace EarthAlerts
 			this.lblSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions.TabIndex = 126;
 			this.lblSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions.Text = "Weather - Current Conditions";
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions.Location = new System.Drawing.Point(13, 100);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions.Name = "chkSettings_Retrieve_Locations_UnitedStates_Weather_CurrentConditions";
@@ -239,7 +239,7 @@ namespace EarthAlerts
 			this.lblSettings_Retrieve_Locations_UnitedStates_FireOther_Info.Size = new System.Drawing.Size(615, 60);
 			this.lblSettings_Retrieve_Locations_UnitedStates_FireOther_Info.TabIndex = 123;
 			this.chkSettings_Retrieve_Locations_UnitedStates_FireOther.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_UnitedStates_FireOther.Font = new System.Drawing.Font("Verdana", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.chkSettings_Retrieve_Locations_UnitedStates_FireOther.Font = new System.Drawing.Font("Verdana", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_UnitedStates_FireOther.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_UnitedStates_FireOther.Location = new System.Drawing.Point(13, 436);
 			this.chkSettings_Retrieve_Locations_UnitedStates_FireOther.Name = "chkSettings_Retrieve_Locations_UnitedStates_FireOther";
@@ -311,7 +311,7 @@ namespace EarthAlerts
 			this.lblSettings_Retrieve_Locations_UnitedStates_Earthquake.TabIndex = 101;
 			this.lblSettings_Retrieve_Locations_UnitedStates_Earthquake.Text = "Earthquake";
 			this.chkSettings_Retrieve_Locations_UnitedStates_Earthquake.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_UnitedStates_Earthquake.Font = new System.Drawing.Font("Verdana", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.chkSettings_Retrieve_Locations_UnitedStates_Earthquake.Font = new System.Drawing.Font("Verdana", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Earthquake.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Earthquake.Location = new System.Drawing.Point(13, 321);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Earthquake.Name = "chkSettings_Retrieve_Locations_UnitedStates_Earthquake";
@@ -382,7 +382,7 @@ namespace EarthAlerts
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_Alerts.UseVisualStyleBackColor = false;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_Alerts.Click += new System.EventHandler(this.chkSettings_Retrieve_Click);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook.Location = new System.Drawing.Point(13, 228);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook.Name = "chkSettings_Retrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook";
@@ -397,7 +397,7 @@ namespace EarthAlerts
 			this.pbSettings_Retrieve_Locations_UnitedStates_Weather_Images.TabIndex = 147;
 			this.pbSettings_Retrieve_Locations_UnitedStates_Weather_Images.TabStop = false;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_Images.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_Images.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_Images.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_Images.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_Images.Location = new System.Drawing.Point(13, 266);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_Images.Name = "chkSettings_Retrieve_Locations_UnitedStates_Weather_Images";
@@ -422,7 +422,7 @@ namespace EarthAlerts
 			this.lblSettings_Retrieve_Locations_UnitedStates_Weather_Images_Info.Size = new System.Drawing.Size(635, 58);
 			this.lblSettings_Retrieve_Locations_UnitedStates_Weather_Images_Info.TabIndex = 90;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion.Location = new System.Drawing.Point(13, 191);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion.Name = "chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion";
@@ -431,7 +431,7 @@ namespace EarthAlerts
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion.UseVisualStyleBackColor = false;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion.Click += new System.EventHandler(this.chkSettings_Retrieve_Click);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast.BackColor = System.Drawing.Color.Transparent;
-			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast.ForeColor = System.Drawing.Color.MidnightBlue;
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast.Location = new System.Drawing.Point(13, 138);
 			this.chkSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast.Name = "chkSettings_Retrieve_Locations_UnitedStates_Weather_LocalForecast";

@@ -39,7 +39,7 @@ namespace EarthAlerts
             // 
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest4_Name.AutoSize = true;
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest4_Name.BackColor = System.Drawing.Color.DimGray;
-            this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest4_Name.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest4_Name.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest4_Name.ForeColor = System.Drawing.Color.Yellow;
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest4_Name.Location = new System.Drawing.Point(478, 43);
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest4_Name.Name = "linkContent_Global_Tropical_WeatherOutlook_Detail_Invest4_Name";
@@ -54,7 +54,7 @@ namespace EarthAlerts
             // 
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest3_Name.AutoSize = true;
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest3_Name.BackColor = System.Drawing.Color.DimGray;
-            this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest3_Name.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest3_Name.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest3_Name.ForeColor = System.Drawing.Color.Yellow;
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest3_Name.Location = new System.Drawing.Point(478, 27);
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest3_Name.Name = "linkContent_Global_Tropical_WeatherOutlook_Detail_Invest3_Name";
@@ -153,7 +153,7 @@ namespace EarthAlerts
             // 
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest2_Name.AutoSize = true;
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest2_Name.BackColor = System.Drawing.Color.DimGray;
-            this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest2_Name.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest2_Name.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest2_Name.ForeColor = System.Drawing.Color.Yellow;
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest2_Name.Location = new System.Drawing.Point(268, 43);
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest2_Name.Name = "linkContent_Global_Tropical_WeatherOutlook_Detail_Invest2_Name";
@@ -168,7 +168,7 @@ namespace EarthAlerts
             // 
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest1_Name.AutoSize = true;
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest1_Name.BackColor = System.Drawing.Color.DimGray;
-            this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest1_Name.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest1_Name.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest1_Name.ForeColor = System.Drawing.Color.Yellow;
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest1_Name.Location = new System.Drawing.Point(268, 27);
             this.linkContent_Global_Tropical_WeatherOutlook_Detail_Invest1_Name.Name = "linkContent_Global_Tropical_WeatherOutlook_Detail_Invest1_Name";
@@ -429,7 +429,7 @@ namespace EarthAlerts
             this.gbContent_Global_Tropical_Cyclone_Details.Controls.Add(this.linkContent_Global_Tropical_Cyclone_Detail_Report4);
             this.gbContent_Global_Tropical_Cyclone_Details.Controls.Add(this.linkContent_Global_Tropical_Cyclone_Detail_Report5);
             this.gbContent_Global_Tropical_Cyclone_Details.Controls.Add(this.linkContent_Global_Tropical_Cyclone_Detail_Report6);
-            this.gbContent_Global_Tropical_Cyclone_Details.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.gbContent_Global_Tropical_Cyclone_Details.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.gbContent_Global_Tropical_Cyclone_Details.ForeColor = System.Drawing.Color.RoyalBlue;
             this.gbContent_Global_Tropical_Cyclone_Details.Location = new System.Drawing.Point(900, 900);
             this.gbContent_Global_Tropical_Cyclone_Details.Name = "gbContent_Global_Tropical_Cyclone_Details";

@@ -90,7 +90,7 @@ namespace EarthAlerts
             // lblContent_Weather_LocalForecast_HighLowTemp7
             // 
             this.lblContent_Weather_LocalForecast_HighLowTemp7.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_HighLowTemp7.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_Weather_LocalForecast_HighLowTemp7.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_HighLowTemp7.ForeColor = System.Drawing.Color.Red;
             this.lblContent_Weather_LocalForecast_HighLowTemp7.Location = new System.Drawing.Point(607, 145);
             this.lblContent_Weather_LocalForecast_HighLowTemp7.Name = "lblContent_Weather_LocalForecast_HighLowTemp7";
@@ -102,7 +102,7 @@ namespace EarthAlerts
             // lblContent_Weather_LocalForecast_HighLowTemp6
             // 
             this.lblContent_Weather_LocalForecast_HighLowTemp6.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_HighLowTemp6.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_Weather_LocalForecast_HighLowTemp6.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_HighLowTemp6.ForeColor = System.Drawing.Color.Blue;
             this.lblContent_Weather_LocalForecast_HighLowTemp6.Location = new System.Drawing.Point(512, 145);
             this.lblContent_Weather_LocalForecast_HighLowTemp6.Name = "lblContent_Weather_LocalForecast_HighLowTemp6";
@@ -114,7 +114,7 @@ namespace EarthAlerts
             // lblContent_Weather_LocalForecast_HighLowTemp5
             // 
             this.lblContent_Weather_LocalForecast_HighLowTemp5.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_HighLowTemp5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_Weather_LocalForecast_HighLowTemp5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_HighLowTemp5.ForeColor = System.Drawing.Color.Red;
             this.lblContent_Weather_LocalForecast_HighLowTemp5.Location = new System.Drawing.Point(416, 145);
             this.lblContent_Weather_LocalForecast_HighLowTemp5.Name = "lblContent_Weather_LocalForecast_HighLowTemp5";
@@ -126,7 +126,7 @@ namespace EarthAlerts
             // lblContent_Weather_LocalForecast_HighLowTemp4
             // 
             this.lblContent_Weather_LocalForecast_HighLowTemp4.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_HighLowTemp4.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_Weather_LocalForecast_HighLowTemp4.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_HighLowTemp4.ForeColor = System.Drawing.Color.Blue;
             this.lblContent_Weather_LocalForecast_HighLowTemp4.Location = new System.Drawing.Point(313, 145);
             this.lblContent_Weather_LocalForecast_HighLowTemp4.Name = "lblContent_Weather_LocalForecast_HighLowTemp4";
@@ -138,7 +138,7 @@ namespace EarthAlerts
             // lblContent_Weather_LocalForecast_HighLowTemp3
             // 
             this.lblContent_Weather_LocalForecast_HighLowTemp3.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_HighLowTemp3.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_Weather_LocalForecast_HighLowTemp3.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_HighLowTemp3.ForeColor = System.Drawing.Color.Red;
             this.lblContent_Weather_LocalForecast_HighLowTemp3.Location = new System.Drawing.Point(213, 145);
             this.lblContent_Weather_LocalForecast_HighLowTemp3.Name = "lblContent_Weather_LocalForecast_HighLowTemp3";
@@ -150,7 +150,7 @@ namespace EarthAlerts
             // lblContent_Weather_LocalForecast_HighLowTemp2
             // 
             this.lblContent_Weather_LocalForecast_HighLowTemp2.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_HighLowTemp2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_Weather_LocalForecast_HighLowTemp2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_HighLowTemp2.ForeColor = System.Drawing.Color.Blue;
             this.lblContent_Weather_LocalForecast_HighLowTemp2.Location = new System.Drawing.Point(110, 145);
             this.lblContent_Weather_LocalForecast_HighLowTemp2.Name = "lblContent_Weather_LocalForecast_HighLowTemp2";
@@ -162,7 +162,7 @@ namespace EarthAlerts
             // lblContent_Weather_LocalForecast_HighLowTemp1
             // 
             this.lblContent_Weather_LocalForecast_HighLowTemp1.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_HighLowTemp1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_Weather_LocalForecast_HighLowTemp1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_HighLowTemp1.ForeColor = System.Drawing.Color.Red;
             this.lblContent_Weather_LocalForecast_HighLowTemp1.Location = new System.Drawing.Point(10, 145);
             this.lblContent_Weather_LocalForecast_HighLowTemp1.Name = "lblContent_Weather_LocalForecast_HighLowTemp1";
@@ -174,7 +174,7 @@ namespace EarthAlerts
             // lblContent_Weather_LocalForecast_ForecastBite7
             // 
             this.lblContent_Weather_LocalForecast_ForecastBite7.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_ForecastBite7.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContent_Weather_LocalForecast_ForecastBite7.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_ForecastBite7.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_ForecastBite7.Location = new System.Drawing.Point(607, 111);
             this.lblContent_Weather_LocalForecast_ForecastBite7.Name = "lblContent_Weather_LocalForecast_ForecastBite7";
@@ -221,7 +221,7 @@ namespace EarthAlerts
             this.pnlContent_Weather_CurrentConditions.Controls.Add(this.lblContent_Weather_CurrentConditions_Conditions);
             this.pnlContent_Weather_CurrentConditions.Controls.Add(this.lblContent_Weather_CurrentConditions_Temperature);
             this.pnlContent_Weather_CurrentConditions.Controls.Add(this.pbContent_Weather_CurrentConditions_Icon);
-            this.pnlContent_Weather_CurrentConditions.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.pnlContent_Weather_CurrentConditions.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.pnlContent_Weather_CurrentConditions.ForeColor = System.Drawing.Color.MidnightBlue;
             this.pnlContent_Weather_CurrentConditions.Location = new System.Drawing.Point(5, 30);
             this.pnlContent_Weather_CurrentConditions.Name = "pnlContent_Weather_CurrentConditions";

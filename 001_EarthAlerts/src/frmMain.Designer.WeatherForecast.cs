@@ -19,7 +19,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName19
             //
-            this.lblContent_Weather_AlertsMap_AlertName19.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName19.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName19.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName19.Location = new System.Drawing.Point(0, 519);
             this.lblContent_Weather_AlertsMap_AlertName19.Name = "lblContent_Weather_AlertsMap_AlertName19";
@@ -32,7 +32,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor18.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor18.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor18.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor18.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor18.Location = new System.Drawing.Point(284, 490);
             this.lblContent_Weather_AlertsMap_AlertColor18.Name = "lblContent_Weather_AlertsMap_AlertColor18";
             this.lblContent_Weather_AlertsMap_AlertColor18.Size = new System.Drawing.Size(23, 23);
@@ -41,7 +41,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName18
             //
-            this.lblContent_Weather_AlertsMap_AlertName18.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName18.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName18.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName18.Location = new System.Drawing.Point(0, 490);
             this.lblContent_Weather_AlertsMap_AlertName18.Name = "lblContent_Weather_AlertsMap_AlertName18";
@@ -54,7 +54,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor17.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor17.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor17.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor17.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor17.Location = new System.Drawing.Point(284, 462);
             this.lblContent_Weather_AlertsMap_AlertColor17.Name = "lblContent_Weather_AlertsMap_AlertColor17";
             this.lblContent_Weather_AlertsMap_AlertColor17.Size = new System.Drawing.Size(23, 23);
@@ -63,7 +63,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName17
             //
-            this.lblContent_Weather_AlertsMap_AlertName17.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName17.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName17.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName17.Location = new System.Drawing.Point(0, 462);
             this.lblContent_Weather_AlertsMap_AlertName17.Name = "lblContent_Weather_AlertsMap_AlertName17";
@@ -76,7 +76,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor16.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor16.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor16.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor16.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor16.Location = new System.Drawing.Point(284, 433);
             this.lblContent_Weather_AlertsMap_AlertColor16.Name = "lblContent_Weather_AlertsMap_AlertColor16";
             this.lblContent_Weather_AlertsMap_AlertColor16.Size = new System.Drawing.Size(23, 23);
@@ -85,7 +85,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName16
             //
-            this.lblContent_Weather_AlertsMap_AlertName16.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName16.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName16.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName16.Location = new System.Drawing.Point(0, 433);
             this.lblContent_Weather_AlertsMap_AlertName16.Name = "lblContent_Weather_AlertsMap_AlertName16";
@@ -98,7 +98,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor15.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor15.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor15.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor15.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor15.Location = new System.Drawing.Point(284, 404);
             this.lblContent_Weather_AlertsMap_AlertColor15.Name = "lblContent_Weather_AlertsMap_AlertColor15";
             this.lblContent_Weather_AlertsMap_AlertColor15.Size = new System.Drawing.Size(23, 23);
@@ -107,7 +107,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName15
             //
-            this.lblContent_Weather_AlertsMap_AlertName15.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName15.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName15.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName15.Location = new System.Drawing.Point(0, 404);
             this.lblContent_Weather_AlertsMap_AlertName15.Name = "lblContent_Weather_AlertsMap_AlertName15";
@@ -120,7 +120,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor14.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor14.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor14.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor14.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor14.Location = new System.Drawing.Point(284, 375);
             this.lblContent_Weather_AlertsMap_AlertColor14.Name = "lblContent_Weather_AlertsMap_AlertColor14";
             this.lblContent_Weather_AlertsMap_AlertColor14.Size = new System.Drawing.Size(23, 23);
@@ -129,7 +129,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName14
             //
-            this.lblContent_Weather_AlertsMap_AlertName14.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName14.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName14.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName14.Location = new System.Drawing.Point(0, 375);
             this.lblContent_Weather_AlertsMap_AlertName14.Name = "lblContent_Weather_AlertsMap_AlertName14";
@@ -142,7 +142,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor13.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor13.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor13.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor13.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor13.Location = new System.Drawing.Point(284, 346);
             this.lblContent_Weather_AlertsMap_AlertColor13.Name = "lblContent_Weather_AlertsMap_AlertColor13";
             this.lblContent_Weather_AlertsMap_AlertColor13.Size = new System.Drawing.Size(23, 23);
@@ -151,7 +151,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName13
             //
-            this.lblContent_Weather_AlertsMap_AlertName13.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName13.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName13.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName13.Location = new System.Drawing.Point(0, 346);
             this.lblContent_Weather_AlertsMap_AlertName13.Name = "lblContent_Weather_AlertsMap_AlertName13";
@@ -164,7 +164,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor12.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor12.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor12.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor12.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor12.Location = new System.Drawing.Point(284, 317);
             this.lblContent_Weather_AlertsMap_AlertColor12.Name = "lblContent_Weather_AlertsMap_AlertColor12";
             this.lblContent_Weather_AlertsMap_AlertColor12.Size = new System.Drawing.Size(23, 23);
@@ -173,7 +173,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName12
             //
-            this.lblContent_Weather_AlertsMap_AlertName12.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName12.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName12.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName12.Location = new System.Drawing.Point(0, 317);
             this.lblContent_Weather_AlertsMap_AlertName12.Name = "lblContent_Weather_AlertsMap_AlertName12";
@@ -186,7 +186,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor11.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor11.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor11.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor11.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor11.Location = new System.Drawing.Point(284, 288);
             this.lblContent_Weather_AlertsMap_AlertColor11.Name = "lblContent_Weather_AlertsMap_AlertColor11";
             this.lblContent_Weather_AlertsMap_AlertColor11.Size = new System.Drawing.Size(23, 23);
@@ -195,7 +195,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName11
             //
-            this.lblContent_Weather_AlertsMap_AlertName11.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName11.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName11.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName11.Location = new System.Drawing.Point(0, 288);
             this.lblContent_Weather_AlertsMap_AlertName11.Name = "lblContent_Weather_AlertsMap_AlertName11";
@@ -208,7 +208,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor10.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor10.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor10.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor10.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor10.Location = new System.Drawing.Point(284, 260);
             this.lblContent_Weather_AlertsMap_AlertColor10.Name = "lblContent_Weather_AlertsMap_AlertColor10";
             this.lblContent_Weather_AlertsMap_AlertColor10.Size = new System.Drawing.Size(23, 23);
@@ -217,7 +217,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName10
             //
-            this.lblContent_Weather_AlertsMap_AlertName10.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName10.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName10.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName10.Location = new System.Drawing.Point(0, 260);
             this.lblContent_Weather_AlertsMap_AlertName10.Name = "lblContent_Weather_AlertsMap_AlertName10";
@@ -230,7 +230,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor9.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor9.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor9.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor9.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor9.Location = new System.Drawing.Point(284, 231);
             this.lblContent_Weather_AlertsMap_AlertColor9.Name = "lblContent_Weather_AlertsMap_AlertColor9";
             this.lblContent_Weather_AlertsMap_AlertColor9.Size = new System.Drawing.Size(23, 23);
@@ -239,7 +239,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName9
             //
-            this.lblContent_Weather_AlertsMap_AlertName9.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName9.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName9.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName9.Location = new System.Drawing.Point(0, 231);
             this.lblContent_Weather_AlertsMap_AlertName9.Name = "lblContent_Weather_AlertsMap_AlertName9";
@@ -252,7 +252,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor8.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor8.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor8.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor8.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor8.Location = new System.Drawing.Point(284, 202);
             this.lblContent_Weather_AlertsMap_AlertColor8.Name = "lblContent_Weather_AlertsMap_AlertColor8";
             this.lblContent_Weather_AlertsMap_AlertColor8.Size = new System.Drawing.Size(23, 23);
@@ -261,7 +261,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName8
             //
-            this.lblContent_Weather_AlertsMap_AlertName8.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName8.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName8.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName8.Location = new System.Drawing.Point(0, 202);
             this.lblContent_Weather_AlertsMap_AlertName8.Name = "lblContent_Weather_AlertsMap_AlertName8";
@@ -274,7 +274,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor7.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor7.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor7.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor7.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor7.Location = new System.Drawing.Point(284, 173);
             this.lblContent_Weather_AlertsMap_AlertColor7.Name = "lblContent_Weather_AlertsMap_AlertColor7";
             this.lblContent_Weather_AlertsMap_AlertColor7.Size = new System.Drawing.Size(23, 23);
@@ -283,7 +283,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName7
             //
-            this.lblContent_Weather_AlertsMap_AlertName7.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName7.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName7.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName7.Location = new System.Drawing.Point(0, 173);
             this.lblContent_Weather_AlertsMap_AlertName7.Name = "lblContent_Weather_AlertsMap_AlertName7";
@@ -296,7 +296,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor6.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor6.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor6.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor6.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor6.Location = new System.Drawing.Point(284, 144);
             this.lblContent_Weather_AlertsMap_AlertColor6.Name = "lblContent_Weather_AlertsMap_AlertColor6";
             this.lblContent_Weather_AlertsMap_AlertColor6.Size = new System.Drawing.Size(23, 23);
@@ -305,7 +305,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName6
             //
-            this.lblContent_Weather_AlertsMap_AlertName6.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName6.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName6.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName6.Location = new System.Drawing.Point(0, 144);
             this.lblContent_Weather_AlertsMap_AlertName6.Name = "lblContent_Weather_AlertsMap_AlertName6";
@@ -318,7 +318,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor5.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor5.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor5.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor5.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor5.Location = new System.Drawing.Point(284, 115);
             this.lblContent_Weather_AlertsMap_AlertColor5.Name = "lblContent_Weather_AlertsMap_AlertColor5";
             this.lblContent_Weather_AlertsMap_AlertColor5.Size = new System.Drawing.Size(23, 23);
@@ -327,7 +327,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName5
             //
-            this.lblContent_Weather_AlertsMap_AlertName5.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName5.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName5.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName5.Location = new System.Drawing.Point(0, 115);
             this.lblContent_Weather_AlertsMap_AlertName5.Name = "lblContent_Weather_AlertsMap_AlertName5";
@@ -340,7 +340,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor4.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor4.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor4.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor4.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor4.Location = new System.Drawing.Point(284, 87);
             this.lblContent_Weather_AlertsMap_AlertColor4.Name = "lblContent_Weather_AlertsMap_AlertColor4";
             this.lblContent_Weather_AlertsMap_AlertColor4.Size = new System.Drawing.Size(23, 23);
@@ -349,7 +349,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName4
             //
-            this.lblContent_Weather_AlertsMap_AlertName4.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName4.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName4.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName4.Location = new System.Drawing.Point(0, 87);
             this.lblContent_Weather_AlertsMap_AlertName4.Name = "lblContent_Weather_AlertsMap_AlertName4";
@@ -362,7 +362,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor3.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor3.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor3.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor3.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor3.Location = new System.Drawing.Point(284, 58);
             this.lblContent_Weather_AlertsMap_AlertColor3.Name = "lblContent_Weather_AlertsMap_AlertColor3";
             this.lblContent_Weather_AlertsMap_AlertColor3.Size = new System.Drawing.Size(23, 23);
@@ -371,7 +371,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName3
             //
-            this.lblContent_Weather_AlertsMap_AlertName3.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName3.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName3.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName3.Location = new System.Drawing.Point(0, 58);
             this.lblContent_Weather_AlertsMap_AlertName3.Name = "lblContent_Weather_AlertsMap_AlertName3";
@@ -384,7 +384,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor2.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor2.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor2.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor2.Location = new System.Drawing.Point(284, 29);
             this.lblContent_Weather_AlertsMap_AlertColor2.Name = "lblContent_Weather_AlertsMap_AlertColor2";
             this.lblContent_Weather_AlertsMap_AlertColor2.Size = new System.Drawing.Size(23, 23);
@@ -393,7 +393,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName2
             //
-            this.lblContent_Weather_AlertsMap_AlertName2.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName2.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName2.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName2.Location = new System.Drawing.Point(0, 29);
             this.lblContent_Weather_AlertsMap_AlertName2.Name = "lblContent_Weather_AlertsMap_AlertName2";
@@ -406,7 +406,7 @@ namespace EarthAlerts
             //
             this.lblContent_Weather_AlertsMap_AlertColor1.BackColor = System.Drawing.Color.White;
             this.lblContent_Weather_AlertsMap_AlertColor1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_Weather_AlertsMap_AlertColor1.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertColor1.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_AlertsMap_AlertColor1.Location = new System.Drawing.Point(284, 0);
             this.lblContent_Weather_AlertsMap_AlertColor1.Name = "lblContent_Weather_AlertsMap_AlertColor1";
             this.lblContent_Weather_AlertsMap_AlertColor1.Size = new System.Drawing.Size(23, 23);
@@ -415,7 +415,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_AlertName1
             //
-            this.lblContent_Weather_AlertsMap_AlertName1.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_AlertName1.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_AlertName1.Font = new System.Drawing.Font("Verdana", 8F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_AlertName1.Location = new System.Drawing.Point(3, 0);
             this.lblContent_Weather_AlertsMap_AlertName1.Name = "lblContent_Weather_AlertsMap_AlertName1";
@@ -426,7 +426,7 @@ namespace EarthAlerts
             //
             //lblContent_Weather_AlertsMap_NoAlerts
             //
-            this.lblContent_Weather_AlertsMap_NoAlerts.BackColor = System.Drawing.Color.FromArgb((int)((byte)0), (int)((byte)0), (int)((byte)0), (int)((byte)0));
+            this.lblContent_Weather_AlertsMap_NoAlerts.BackColor = System.Drawing.Color.FromArgb((byte)0, (byte)0, (byte)0, (byte)0);
             this.lblContent_Weather_AlertsMap_NoAlerts.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold);
             this.lblContent_Weather_AlertsMap_NoAlerts.Location = new System.Drawing.Point(8, 85);
             this.lblContent_Weather_AlertsMap_NoAlerts.Name = "lblContent_Weather_AlertsMap_NoAlerts";
@@ -439,7 +439,7 @@ namespace EarthAlerts
             //linkContent_Weather_RadarSatellite_ImageType_Toggle
             //
             this.linkContent_Weather_RadarSatellite_ImageType_Toggle.DisabledLinkColor = System.Drawing.Color.DarkGray;
-            this.linkContent_Weather_RadarSatellite_ImageType_Toggle.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.linkContent_Weather_RadarSatellite_ImageType_Toggle.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkContent_Weather_RadarSatellite_ImageType_Toggle.ForeColor = System.Drawing.Color.DimGray;
             this.linkContent_Weather_RadarSatellite_ImageType_Toggle.LinkArea = new System.Windows.Forms.LinkArea(0, 50);
             this.linkContent_Weather_RadarSatellite_ImageType_Toggle.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
@@ -470,7 +470,7 @@ namespace EarthAlerts
             //linkContent_Location_Weather_ZoomLevel_Increase
             //
             this.linkContent_Location_Weather_ZoomLevel_Increase.DisabledLinkColor = System.Drawing.Color.DarkGray;
-            this.linkContent_Location_Weather_ZoomLevel_Increase.Font = new System.Drawing.Font("Verdana", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.linkContent_Location_Weather_ZoomLevel_Increase.Font = new System.Drawing.Font("Verdana", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkContent_Location_Weather_ZoomLevel_Increase.ForeColor = System.Drawing.Color.DimGray;
             this.linkContent_Location_Weather_ZoomLevel_Increase.LinkArea = new System.Windows.Forms.LinkArea(0, 50);
             this.linkContent_Location_Weather_ZoomLevel_Increase.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
@@ -488,7 +488,7 @@ namespace EarthAlerts
             //linkContent_Location_Weather_ZoomLevel_Decrease
             //
             this.linkContent_Location_Weather_ZoomLevel_Decrease.DisabledLinkColor = System.Drawing.Color.DarkGray;
-            this.linkContent_Location_Weather_ZoomLevel_Decrease.Font = new System.Drawing.Font("Verdana", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.linkContent_Location_Weather_ZoomLevel_Decrease.Font = new System.Drawing.Font("Verdana", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkContent_Location_Weather_ZoomLevel_Decrease.ForeColor = System.Drawing.Color.DimGray;
             this.linkContent_Location_Weather_ZoomLevel_Decrease.LinkArea = new System.Windows.Forms.LinkArea(0, 50);
             this.linkContent_Location_Weather_ZoomLevel_Decrease.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
@@ -506,7 +506,7 @@ namespace EarthAlerts
             //lblContent_Weather_ZoomLevel_Title
             //
             this.lblContent_Weather_ZoomLevel_Title.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_ZoomLevel_Title.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_ZoomLevel_Title.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_ZoomLevel_Title.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_ZoomLevel_Title.Location = new System.Drawing.Point(1, 0);
             this.lblContent_Weather_ZoomLevel_Title.Name = "lblContent_Weather_ZoomLevel_Title";
@@ -533,7 +533,7 @@ namespace EarthAlerts
             //
             this.lblContent_InformationLine2.BackColor = System.Drawing.Color.LightYellow;
             this.lblContent_InformationLine2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_InformationLine2.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_InformationLine2.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_InformationLine2.ForeColor = System.Drawing.Color.MediumBlue;
             this.lblContent_InformationLine2.Location = new System.Drawing.Point(900, 900);
             this.lblContent_InformationLine2.Name = "lblContent_InformationLine2";
@@ -547,7 +547,7 @@ namespace EarthAlerts
             //
             this.lblContent_InformationLine1.BackColor = System.Drawing.Color.LightYellow;
             this.lblContent_InformationLine1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblContent_InformationLine1.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_InformationLine1.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_InformationLine1.ForeColor = System.Drawing.Color.MediumBlue;
             this.lblContent_InformationLine1.Location = new System.Drawing.Point(900, 900);
             this.lblContent_InformationLine1.Name = "lblContent_InformationLine1";
@@ -591,7 +591,7 @@ namespace EarthAlerts
             this.pnlContent_Weather_LocalForecast.Controls.Add(this.lblContent_Weather_LocalForecast_HighLowTemp2);
             this.pnlContent_Weather_LocalForecast.Controls.Add(this.lblContent_Weather_LocalForecast_HighLowTemp1);
             this.pnlContent_Weather_LocalForecast.Controls.Add(this.lblContent_Weather_LocalForecast_ForecastBite7);
-            this.pnlContent_Weather_LocalForecast.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.pnlContent_Weather_LocalForecast.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.pnlContent_Weather_LocalForecast.ForeColor = System.Drawing.Color.MidnightBlue;
             this.pnlContent_Weather_LocalForecast.Location = new System.Drawing.Point(900, 900);
             this.pnlContent_Weather_LocalForecast.Name = "pnlContent_Weather_LocalForecast";
@@ -626,7 +626,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_Summary_CurrentlyUnavailable
             //
             this.lblContent_Weather_LocalForecast_Summary_CurrentlyUnavailable.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_Summary_CurrentlyUnavailable.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_Summary_CurrentlyUnavailable.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_Summary_CurrentlyUnavailable.ForeColor = System.Drawing.Color.Firebrick;
             this.lblContent_Weather_LocalForecast_Summary_CurrentlyUnavailable.Location = new System.Drawing.Point(13, 55);
             this.lblContent_Weather_LocalForecast_Summary_CurrentlyUnavailable.Name = "lblContent_Weather_LocalForecast_Summary_CurrentlyUnavailable";
@@ -639,7 +639,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_Day7
             //
             this.lblContent_Weather_LocalForecast_Day7.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_Day7.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_Day7.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_Day7.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_Day7.Location = new System.Drawing.Point(605, 23);
             this.lblContent_Weather_LocalForecast_Day7.Name = "lblContent_Weather_LocalForecast_Day7";
@@ -651,7 +651,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_ForecastBite6
             //
             this.lblContent_Weather_LocalForecast_ForecastBite6.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_ForecastBite6.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_ForecastBite6.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_ForecastBite6.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_ForecastBite6.Location = new System.Drawing.Point(512, 111);
             this.lblContent_Weather_LocalForecast_ForecastBite6.Name = "lblContent_Weather_LocalForecast_ForecastBite6";
@@ -663,7 +663,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_ForecastBite5
             //
             this.lblContent_Weather_LocalForecast_ForecastBite5.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_ForecastBite5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_ForecastBite5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_ForecastBite5.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_ForecastBite5.Location = new System.Drawing.Point(414, 111);
             this.lblContent_Weather_LocalForecast_ForecastBite5.Name = "lblContent_Weather_LocalForecast_ForecastBite5";
@@ -675,7 +675,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_ForecastBite4
             //
             this.lblContent_Weather_LocalForecast_ForecastBite4.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_ForecastBite4.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_ForecastBite4.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_ForecastBite4.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_ForecastBite4.Location = new System.Drawing.Point(313, 111);
             this.lblContent_Weather_LocalForecast_ForecastBite4.Name = "lblContent_Weather_LocalForecast_ForecastBite4";
@@ -687,7 +687,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_ForecastBite3
             //
             this.lblContent_Weather_LocalForecast_ForecastBite3.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_ForecastBite3.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_ForecastBite3.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_ForecastBite3.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_ForecastBite3.Location = new System.Drawing.Point(211, 111);
             this.lblContent_Weather_LocalForecast_ForecastBite3.Name = "lblContent_Weather_LocalForecast_ForecastBite3";
@@ -699,7 +699,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_ForecastBite2
             //
             this.lblContent_Weather_LocalForecast_ForecastBite2.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_ForecastBite2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_ForecastBite2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_ForecastBite2.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_ForecastBite2.Location = new System.Drawing.Point(110, 111);
             this.lblContent_Weather_LocalForecast_ForecastBite2.Name = "lblContent_Weather_LocalForecast_ForecastBite2";
@@ -711,7 +711,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_ForecastBite1
             //
             this.lblContent_Weather_LocalForecast_ForecastBite1.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_ForecastBite1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_ForecastBite1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_ForecastBite1.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_ForecastBite1.Location = new System.Drawing.Point(10, 111);
             this.lblContent_Weather_LocalForecast_ForecastBite1.Name = "lblContent_Weather_LocalForecast_ForecastBite1";
@@ -723,7 +723,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_Day6
             //
             this.lblContent_Weather_LocalForecast_Day6.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_Day6.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_Day6.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_Day6.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_Day6.Location = new System.Drawing.Point(510, 23);
             this.lblContent_Weather_LocalForecast_Day6.Name = "lblContent_Weather_LocalForecast_Day6";
@@ -735,7 +735,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_Day5
             //
             this.lblContent_Weather_LocalForecast_Day5.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_Day5.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_Day5.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_Day5.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_Day5.Location = new System.Drawing.Point(413, 23);
             this.lblContent_Weather_LocalForecast_Day5.Name = "lblContent_Weather_LocalForecast_Day5";
@@ -747,7 +747,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_Day4
             //
             this.lblContent_Weather_LocalForecast_Day4.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_Day4.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_Day4.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_Day4.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_Day4.Location = new System.Drawing.Point(311, 23);
             this.lblContent_Weather_LocalForecast_Day4.Name = "lblContent_Weather_LocalForecast_Day4";
@@ -759,7 +759,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_Day3
             //
             this.lblContent_Weather_LocalForecast_Day3.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_Day3.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_Day3.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_Day3.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_Day3.Location = new System.Drawing.Point(208, 23);
             this.lblContent_Weather_LocalForecast_Day3.Name = "lblContent_Weather_LocalForecast_Day3";
@@ -771,7 +771,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_Day2
             //
             this.lblContent_Weather_LocalForecast_Day2.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_Day2.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_Day2.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_Day2.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_Day2.Location = new System.Drawing.Point(108, 23);
             this.lblContent_Weather_LocalForecast_Day2.Name = "lblContent_Weather_LocalForecast_Day2";
@@ -783,7 +783,7 @@ namespace EarthAlerts
             //lblContent_Weather_LocalForecast_Day1
             //
             this.lblContent_Weather_LocalForecast_Day1.BackColor = System.Drawing.Color.Transparent;
-            this.lblContent_Weather_LocalForecast_Day1.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)0));
+            this.lblContent_Weather_LocalForecast_Day1.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContent_Weather_LocalForecast_Day1.ForeColor = System.Drawing.Color.Black;
             this.lblContent_Weather_LocalForecast_Day1.Location = new System.Drawing.Point(5, 21);
         }
