@@ -587,7 +587,7 @@ namespace EarthAlerts
             // places the window on top of all other windows
             try
             {
-                long i = (long)0;
+                long i = 0;
                 // -1 is HWND_TOPMOST. Flags of 0 mean the position and size passed in are applied
                 // as well.
                 i = SetWindowPos(hwnd, -1, iLeftPosition, iTopPosition, iWidth, iHeight, 0);

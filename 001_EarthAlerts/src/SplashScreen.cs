@@ -239,7 +239,7 @@ namespace EarthAlerts
             // lblApplicationVersion
             // 
             this.lblApplicationVersion.BackColor = System.Drawing.Color.Transparent;
-            this.lblApplicationVersion.Font = new System.Drawing.Font("Verdana", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblApplicationVersion.Font = new System.Drawing.Font("Verdana", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblApplicationVersion.ForeColor = System.Drawing.Color.Green;
             this.lblApplicationVersion.Location = new System.Drawing.Point(0, 97);
             this.lblApplicationVersion.Name = "lblApplicationVersion";
@@ -263,7 +263,7 @@ namespace EarthAlerts
             // lblApplicationTitle
             // 
             this.lblApplicationTitle.BackColor = System.Drawing.Color.Transparent;
-            this.lblApplicationTitle.Font = new System.Drawing.Font("Verdana", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblApplicationTitle.Font = new System.Drawing.Font("Verdana", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblApplicationTitle.ForeColor = System.Drawing.Color.DarkBlue;
             this.lblApplicationTitle.Location = new System.Drawing.Point(0, 69);
             this.lblApplicationTitle.Name = "lblApplicationTitle";

@@ -385,7 +385,7 @@ namespace EarthAlerts
 
                             // Guam, Puerto Rico and the U.S. Virgin Islands get no " USA" suffix;
                             // every other state code does.
-                            switch ((string)objLocationInfo.StateCode)
+                            switch (objLocationInfo.StateCode)
                             {
                                 case "GU":
                                 case "PR":

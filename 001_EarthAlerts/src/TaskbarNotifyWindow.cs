@@ -673,7 +673,7 @@ namespace EarthAlerts
                     // The form now sits 17 px left of the work area's right edge, at its bottom,
                     // with zero height. Each Appearing tick raises Top and adds to Height by
                     // m_iIncrementShowIt. The first interval is the per-tick show time.
-                    m_oTimer_Main.Interval = (double)m_iTimeToShowIt;
+                    m_oTimer_Main.Interval = m_iTimeToShowIt;
                     m_oTimer_Main.Start();
 
                     // Shown only after the bounds are set, so it first appears as a zero-height
@@ -701,7 +701,7 @@ namespace EarthAlerts
                     // Kill the old timer and restart using the new interval.
                     m_oTimer_Main.Stop();
                     // New items seen while fully shown get the full keep time again.
-                    m_oTimer_Main.Interval = (double)m_iTimeToKeepIt;
+                    m_oTimer_Main.Interval = m_iTimeToKeepIt;
                     m_oTimer_Main.Start();
                     m_oTaskbarNotifyWindow.Refresh();
                     break;
@@ -714,7 +714,7 @@ namespace EarthAlerts
                     m_oTaskbarNotifyWindow.SetBounds(m_rectangleWork.Right - m_bitmapBackground.Width - 17, m_rectangleWork.Bottom - m_bitmapBackground.Height - 1, m_bitmapBackground.Width, m_bitmapBackground.Height);
                     // Snaps straight to full height and starts the keep time again. There is no
                     // slide back up.
-                    m_oTimer_Main.Interval = (double)m_iTimeToKeepIt;
+                    m_oTimer_Main.Interval = m_iTimeToKeepIt;
                     m_oTimer_Main.Start();
                     m_oTaskbarNotifyWindow.Refresh();
                     break;
@@ -1170,7 +1170,7 @@ namespace EarthAlerts
                             // show all of it
                             this.Height = m_bitmapBackground.Height;
                             // restart timing on longer interval
-                            m_oTimer_Main.Interval = (double)m_iTimeToKeepIt;
+                            m_oTimer_Main.Interval = m_iTimeToKeepIt;
                             // Showing is entered only once full height is reached. The next tick
                             // comes after the keep time.
                             m_iNotifyPopperState = NotifyPopperStates.Showing;
@@ -1183,7 +1183,7 @@ namespace EarthAlerts
                         // check for mouse hovering over popper before closing it
                         //
 
-                        m_oTimer_Main.Interval = (double)m_iTimeToHideItIt;
+                        m_oTimer_Main.Interval = m_iTimeToHideItIt;
                         // Reduces to "!m_bKeepVisibleOnMouseOver || !m_bIsMouseOverPopup". The
                         // popup leaves Showing unless keep-on-hover is on and the mouse is over
                         // it.

@@ -391,7 +391,7 @@ namespace EarthAlerts
         public static string Utility_Convert_CelsiusToFahrenheit(string sCelsius)
         {
             // 21.5 °C becomes 70.7 °F.
-            var dResult = ((double.Parse(sCelsius) * 9) / 5) + (double)32;
+            var dResult = ((double.Parse(sCelsius) * 9) / 5) + 32;
 
             // The | operator binds tighter than &&, so this reads Contains(".") && (result < 0 |
             // result > 1). Decimal input outside 0..1 keeps one decimal place. Everything else
@@ -410,7 +410,7 @@ namespace EarthAlerts
 
         public static string Utility_Convert_FahrenheitToCelsius(string sFahrenheit)
         {
-            double dResult = (((double.Parse(sFahrenheit) - (double)32) * 5) / 9);
+            double dResult = (((double.Parse(sFahrenheit) - 32) * 5) / 9);
 
             // The same precedence rule applies as in the Celsius-to-Fahrenheit conversion.
             if (sFahrenheit.Contains(".") && dResult < 0 | dResult > 1)

@@ -638,7 +638,7 @@ namespace EarthAlerts
                         m_bApplication_CloseButtonMinimizesToTaskbarMode = true;
                         m_bApplication_PreserveScreenPositions = true;
                         m_bApplication_FeatureEnabled_Locations_UnitedStates = true;
-                        m_iApplication_StartupMode = (short)1;
+                        m_iApplication_StartupMode = 1;
                         m_bApplication_ShowSplashScreenAtStartup = true;
                         m_bApplication_TriggerAutoUpdateAtStartup = true;
                         m_iApplication_UpdateInterval = 10;
@@ -680,7 +680,7 @@ namespace EarthAlerts
                         }
                         catch
                         {
-                            m_iRetrieve_Locations_UnitedStates_Weather_LocalForecast_Source = (short)1;
+                            m_iRetrieve_Locations_UnitedStates_Weather_LocalForecast_Source = 1;
                         }
                         m_bRetrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion = (bool)dr["Retrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion"];
                         m_bRetrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook = (bool)dr["Retrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook"];
@@ -713,7 +713,7 @@ namespace EarthAlerts
                     }
                     catch
                     {
-                        m_iNotify_Visual_DisplayInformationWindow_PrimaryLocationSummary = (short)1;
+                        m_iNotify_Visual_DisplayInformationWindow_PrimaryLocationSummary = 1;
                     }
 
                     m_bNotify_Visual_DisplayNotificationWindow = (bool)dr["Notify_Visual_DisplayNotificationWindow"];
@@ -1161,7 +1161,7 @@ namespace EarthAlerts
                 m_bApplication_CloseButtonMinimizesToTaskbarMode = true;
                 m_bApplication_PreserveScreenPositions = true;
                 m_bApplication_FeatureEnabled_Locations_UnitedStates = true;
-                m_iApplication_StartupMode = (short)1;
+                m_iApplication_StartupMode = 1;
                 m_bApplication_ShowSplashScreenAtStartup = true;
                 m_bApplication_TriggerAutoUpdateAtStartup = true;
                 m_iApplication_UpdateInterval = 10;
@@ -1173,7 +1173,7 @@ namespace EarthAlerts
                 m_bNotify_Visual_ChangeTaskbarIconForAlerts = true;
                 m_bNotify_Visual_DisplayInformationWindow = true;
                 m_bNotify_Visual_DisplayNotificationWindow = true;
-                m_iNotify_Visual_DisplayInformationWindow_PrimaryLocationSummary = (short)1;
+                m_iNotify_Visual_DisplayInformationWindow_PrimaryLocationSummary = 1;
                 m_iNotify_Visual_DisplayNotificationWindow_MaximumAlertsToDisplay = 5;
                 m_iNotify_Visual_DisplayNotificationWindow_HowLongToDisplay = 10;
                 m_bNotify_Visual_AutoSwitchToMostSignificantAlert = false;
@@ -1285,7 +1285,7 @@ namespace EarthAlerts
             m_bRetrieve_Locations_UnitedStates_Weather_Alerts = true;
             m_bRetrieve_Locations_UnitedStates_Weather_CurrentConditions = true;
             m_bRetrieve_Locations_UnitedStates_Weather_LocalForecast = true;
-            m_iRetrieve_Locations_UnitedStates_Weather_LocalForecast_Source = (short)2;
+            m_iRetrieve_Locations_UnitedStates_Weather_LocalForecast_Source = 2;
             m_bRetrieve_Locations_UnitedStates_Weather_AreaForecastDiscussion = true;
             m_bRetrieve_Locations_UnitedStates_Weather_HazardousWeatherOutlook = true;
             m_bRetrieve_Locations_UnitedStates_Weather_Images = true;

@@ -732,10 +732,10 @@ namespace EarthAlerts
 				// The window title and labels show only the major version. The build label adds
 				// the minor and build parts, so version 3.2.15 reads as "Version 3" and "Build
 				// Version: 3.2.15".
-				lblAbout_Version.Text = "Version " + Conversions.ToString((int)Program.g_oApplicationInfo.ProductMajorPart);
+				lblAbout_Version.Text = "Version " + Conversions.ToString(Program.g_oApplicationInfo.ProductMajorPart);
 				lblAbout_Copyright.Text = Program.g_oApplicationInfo.LegalCopyright + " by " + Program.g_oApplicationInfo.CompanyName;
-				lblAbout_BuildVersion.Text = "Build Version: " + Conversions.ToString((int)Program.g_oApplicationInfo.ProductMajorPart) + "." + Conversions.ToString((int)Program.g_oApplicationInfo.ProductMinorPart) + "." + Conversions.ToString((int)Program.g_oApplicationInfo.ProductBuildPart);
-				Text = Program.g_oApplicationInfo.FileDescription + " - Version " + Conversions.ToString((int)Program.g_oApplicationInfo.ProductMajorPart);
+				lblAbout_BuildVersion.Text = "Build Version: " + Conversions.ToString(Program.g_oApplicationInfo.ProductMajorPart) + "." + Conversions.ToString(Program.g_oApplicationInfo.ProductMinorPart) + "." + Conversions.ToString(Program.g_oApplicationInfo.ProductBuildPart);
+				Text = Program.g_oApplicationInfo.FileDescription + " - Version " + Conversions.ToString(Program.g_oApplicationInfo.ProductMajorPart);
 				// GetLastWriteTime takes a relative path, which is resolved against the current
 				// directory, not the executable's folder. If the file is not found, it returns a
 				// fixed placeholder time instead of throwing.

@@ -182,7 +182,7 @@ namespace EarthAlerts
 								// Formatting goes through Invoke, so it always runs on the thread
 								// that owns the form, and the call blocks until formatting is
 								// done.
-								Invoke((System.Delegate) new Delegate_Action_OneParam_String(Content_Report_Format), new object[] {m_sData_Report});
+								Invoke(new Delegate_Action_OneParam_String(Content_Report_Format), new object[] {m_sData_Report});
 								break;
 							case enumCurrentPosition_UnitedStates_Fire_Details.Map:
 								Content_Image_Download("");
@@ -219,7 +219,7 @@ namespace EarthAlerts
 								string sUrl = UPDATER.URL_Info_USFS_GoogleEarth_ActiveFiresDetected.Replace("<AREA_NAME>", sArea);
 								string sTargetFile = "MODIS_DetectedFires_" + sArea + ".kmz";
 
-								Invoke((System.Delegate) new Delegate_Action_TwoParams_String(Content_GoogleEarth_DownloadData_LaunchApp), new object[] {sUrl, sTargetFile});
+								Invoke(new Delegate_Action_TwoParams_String(Content_GoogleEarth_DownloadData_LaunchApp), new object[] {sUrl, sTargetFile});
 								break;
 							case enumCurrentPosition_UnitedStates_Fire_Details.ActiveFireMap_GeoMAC:
 								// If the viewer cannot be started, the error is ignored here, so
@@ -246,7 +246,7 @@ namespace EarthAlerts
                                 // the box is cleared and no old text is left.
                                 if (USER.Data_UnitedStates_Fire_SPC_WeatherOutlook.Length == 0)
 								{
-									Invoke((System.Delegate) new Delegate_Action_OneParam_String(Content_Report_Format), new object[] {""});
+									Invoke(new Delegate_Action_OneParam_String(Content_Report_Format), new object[] {""});
 								}
 								else
 								{
@@ -273,7 +273,7 @@ namespace EarthAlerts
 											break;
 									}
 									m_sData_Report = Program.SubString_ExtractPiece(m_sData_Report, sPieceStart, sPieceEnd, false);
-									Invoke((System.Delegate) new Delegate_Action_OneParam_String(Content_Report_Format), new object[] {m_sData_Report});
+									Invoke(new Delegate_Action_OneParam_String(Content_Report_Format), new object[] {m_sData_Report});
 								}
 								oRtb.Location = m_oLocation_Content_ReportsImages;
 								oRtb.Size = m_oSize_Content_ReportsImages;

@@ -28,11 +28,11 @@ namespace EarthAlerts
                         // side still exceeds its max after this pass, the loop runs again for it.
                         if (iWidth > iMaxWidth)
                         {
-                            iResizeBy = ((float)iMaxWidth / (float)iWidth);
+                            iResizeBy = (iMaxWidth / (float)iWidth);
                         }
                         else
                         {
-                            iResizeBy = ((float)iMaxHeight / (float)iHeight);
+                            iResizeBy = (iMaxHeight / (float)iHeight);
                         }
 
                         // The cast truncates toward zero, so the result never rounds above the

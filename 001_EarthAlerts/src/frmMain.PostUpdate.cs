@@ -364,7 +364,7 @@ namespace EarthAlerts
                                             Program.enumAlertLevel_MostSignificant.UnitedStates_Volcano &
                                             (USER.Data_UnitedStates_Volcano_AlertLevel !=
                                             Program.enumAlertLevel_Volcano_UnitedStates.Info &
-                                            (int) USER.Data_UnitedStates_Volcano_AlertLevel != 0))
+                                             USER.Data_UnitedStates_Volcano_AlertLevel != 0))
                                     {
                                         string sOUSV = UPDATER.Get_AlertInfo_Volcano(true);
                                         sTemp_ID = Program.SubString_Left(sOUSV, sOUSV.IndexOf("|"));
@@ -761,7 +761,7 @@ namespace EarthAlerts
                                             Program.enumAlertLevel_MostSignificant.UnitedStates_SevereWeather &
                                             USER.Data_UnitedStates_SevereWeather_AlertLevel !=
                                             Program.enumAlertLevel_SevereWeatherWatch.Alert_Tornado &
-                                            (int) USER.Data_UnitedStates_SevereWeather_AlertLevel != 0)
+                                             USER.Data_UnitedStates_SevereWeather_AlertLevel != 0)
                                     {
                                         string sOUSSSz = UPDATER.Get_AlertInfo_SPC_SevereWeather();
                                         sTemp_ID = Program.SubString_Left(sOUSSSz, sOUSSSz.IndexOf("|"));

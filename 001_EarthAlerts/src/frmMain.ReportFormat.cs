@@ -1281,11 +1281,11 @@ namespace EarthAlerts
                 }
 
                 // End reporting additions.
-                if ((object)rtbContent == (object)rtbContent_Weather_LocalForecast1 | (object)rtbContent == (object)rtbContent_Weather_LocalForecast2)
+                if (rtbContent == rtbContent_Weather_LocalForecast1 | rtbContent == rtbContent_Weather_LocalForecast2)
                 {
                     {
                         // Set visibility so that the auto-scroll doesn't interfere & now set control previous occurs too (above/below).
-                        if ((object)rtbContent == (object)rtbContent_Weather_LocalForecast1)
+                        if (rtbContent == rtbContent_Weather_LocalForecast1)
                         {
                             // The twin box is hidden before this one is shown, so only one of each
                             // pair is on screen.
@@ -1301,7 +1301,7 @@ namespace EarthAlerts
                 {
                     {
                         // Set visibility so that the auto-scroll doesn't interfere & now set control previous occurs too (above/below).
-                        if ((object)rtbContent == (object)rtbContent1)
+                        if (rtbContent == rtbContent1)
                         {
                             rtbContent2.Visible = false;
                         }

@@ -427,7 +427,7 @@ namespace EarthAlerts
 					// one was added, or the previous last node when a duplicate was found.
 					Settings_ResetScreen_Locations_Global();
 					// select the new node
-					TreeNode selectedNode = (TreeNode)tvMain_Locations.Nodes["Locations"].LastNode;
+					TreeNode selectedNode = tvMain_Locations.Nodes["Locations"].LastNode;
 					// With no locations, LastNode is null and the selection is simply cleared.
 					tvMain_Locations.SelectedNode = selectedNode;
 
@@ -517,7 +517,7 @@ namespace EarthAlerts
 						{
 							// After a removal the first location, the home location, is selected,
 							// as long as any remain.
-							TreeNode selectedNode = (TreeNode)tvMain_Locations.Nodes["Locations"].Nodes[0];
+							TreeNode selectedNode = tvMain_Locations.Nodes["Locations"].Nodes[0];
 							tvMain_Locations.SelectedNode = selectedNode;
 						}
 					}

@@ -417,7 +417,7 @@ namespace EarthAlerts
                 if (strText.Length > 33)
                     fltFont = 8.5F;
                 node = tvMain_Screens.Nodes["Global"].Nodes["Earthquake"];
-                node.NodeFont = new System.Drawing.Font("Verdana", fltFont, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                node.NodeFont = new System.Drawing.Font("Verdana", fltFont, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 
                 node.Text = strText;
 
@@ -708,7 +708,7 @@ namespace EarthAlerts
                 if (strText.Length > 33)
                     fltFont = 8.5F;
                 node = tvMain_Screens.Nodes["Location"].Nodes["Earthquake"];
-                node.NodeFont = new System.Drawing.Font("Verdana", fltFont, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                node.NodeFont = new System.Drawing.Font("Verdana", fltFont, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 
                 node.Text = strText;
 
@@ -766,7 +766,7 @@ namespace EarthAlerts
                         // differently.
                         if (strText.Length > 35)
                             fltFont = 8.5F;
-                        node.NodeFont = new System.Drawing.Font("Verdana", fltFont, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                        node.NodeFont = new System.Drawing.Font("Verdana", fltFont, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 
                         node.Text = strText;
 
