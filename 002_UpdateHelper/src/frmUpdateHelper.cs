@@ -200,7 +200,7 @@ namespace UpdateHelper
             this.btnOK.BackColor = System.Drawing.Color.Transparent;
             this.btnOK.Enabled = false;
             this.btnOK.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.btnOK.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnOK.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnOK.ForeColor = System.Drawing.Color.Black;
             this.btnOK.Location = new System.Drawing.Point(174, 205);
             this.btnOK.Name = "btnOK";
@@ -213,7 +213,7 @@ namespace UpdateHelper
             // lblCurrentStatus
             // 
             this.lblCurrentStatus.BackColor = System.Drawing.Color.Transparent;
-            this.lblCurrentStatus.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCurrentStatus.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCurrentStatus.ForeColor = System.Drawing.Color.Firebrick;
             this.lblCurrentStatus.Location = new System.Drawing.Point(0, 150);
             this.lblCurrentStatus.Name = "lblCurrentStatus";
@@ -225,7 +225,7 @@ namespace UpdateHelper
             // lblSpash_Version
             // 
             this.lblSpash_Version.BackColor = System.Drawing.Color.Transparent;
-            this.lblSpash_Version.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSpash_Version.Font = new System.Drawing.Font("Verdana", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSpash_Version.ForeColor = System.Drawing.Color.Green;
             this.lblSpash_Version.Location = new System.Drawing.Point(0, 90);
             this.lblSpash_Version.Name = "lblSpash_Version";
@@ -237,7 +237,7 @@ namespace UpdateHelper
             // lblApplicationTitle
             // 
             this.lblApplicationTitle.BackColor = System.Drawing.Color.Transparent;
-            this.lblApplicationTitle.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblApplicationTitle.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblApplicationTitle.ForeColor = System.Drawing.Color.DarkBlue;
             this.lblApplicationTitle.Location = new System.Drawing.Point(0, 67);
             this.lblApplicationTitle.Name = "lblApplicationTitle";
