@@ -342,7 +342,7 @@ namespace EarthAlerts
                     case UPDATER.enumEarthquakes_Type.Global:
 						// Global and United States locations default to miles unless the units
 						// setting is 1. Global locations default to kilometers unless it is 2.
-						if (USER.Application_Reports_MeasurementUnits == 1) {
+						if (USER.Application_Reports_MeasurementUnits == USER.enumMeasurementUnits.Metric_Only) {
 							iDistance_Measurement = UPDATER.enumDistanceMeasurement.Kilometers;
 						} else {
 							iDistance_Measurement = UPDATER.enumDistanceMeasurement.Miles;
@@ -351,7 +351,7 @@ namespace EarthAlerts
 						sTotalEarthquakeReport = m_sData_Global_Earthquake;
 						break;
 					case UPDATER.enumEarthquakes_Type.Locations_Global:
-						if (USER.Application_Reports_MeasurementUnits == 2) {
+						if (USER.Application_Reports_MeasurementUnits == USER.enumMeasurementUnits.US_Standard_Only) {
 							iDistance_Measurement = UPDATER.enumDistanceMeasurement.Miles;
 						} else {
 							iDistance_Measurement = UPDATER.enumDistanceMeasurement.Kilometers;
@@ -363,7 +363,7 @@ namespace EarthAlerts
 						sTotalEarthquakeReport = m_sData_Earthquake;
 						break;
 					case UPDATER.enumEarthquakes_Type.Locations_UnitedStates:
-						if (USER.Application_Reports_MeasurementUnits == 1) {
+						if (USER.Application_Reports_MeasurementUnits == USER.enumMeasurementUnits.Metric_Only) {
 							iDistance_Measurement = UPDATER.enumDistanceMeasurement.Kilometers;
 						} else {
 							iDistance_Measurement = UPDATER.enumDistanceMeasurement.Miles;

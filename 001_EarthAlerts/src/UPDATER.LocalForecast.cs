@@ -354,9 +354,8 @@ namespace EarthAlerts
                     {
                         if (iNextHourlyRow < iHoursPerSegment)
                         {
-                            // Unit setting 1 means Celsius. Any other value means Fahrenheit.
-                            int iMeasurementUnits = USER.Application_Reports_MeasurementUnits;
-                            if (iMeasurementUnits == 1)
+                            // Metric means Celsius. Any other value means Fahrenheit.
+                            if (USER.Application_Reports_MeasurementUnits == USER.enumMeasurementUnits.Metric_Only)
                             {
                                 iAverageTemp = (NWS_NDFD_Weather_Collection.TempPoint[iNextHourlyRow].Celsius + NWS_NDFD_Weather_Collection.TempPoint[iNextHourlyRow + 1].Celsius + NWS_NDFD_Weather_Collection.TempPoint[iNextHourlyRow + 2].Celsius + NWS_NDFD_Weather_Collection.TempPoint[iNextHourlyRow + 3].Celsius);
                             }
@@ -373,7 +372,7 @@ namespace EarthAlerts
                     }
                     if (Need_Key)
                     {
-                        int iHighLow = USER.Application_Reports_MeasurementUnits == 1 ? NWS_NDFD_Weather_Collection.TempHigh[iNextDay].Celsius : NWS_NDFD_Weather_Collection.TempHigh[iNextDay].Fahrenheit;
+                        int iHighLow = USER.Application_Reports_MeasurementUnits == USER.enumMeasurementUnits.Metric_Only ? NWS_NDFD_Weather_Collection.TempHigh[iNextDay].Celsius : NWS_NDFD_Weather_Collection.TempHigh[iNextDay].Fahrenheit;
                         // A day range is shown only when the hourly average is below the high, for
                         // example "Highs 78 to 85".
                         if (iAverageTemp != 0 && iAverageTemp < iHighLow)
@@ -387,7 +386,7 @@ namespace EarthAlerts
                     }
                     else
                     {
-                        int iHighLow = USER.Application_Reports_MeasurementUnits == 1 ? NWS_NDFD_Weather_Collection.TempLow[iNextNight].Celsius : NWS_NDFD_Weather_Collection.TempLow[iNextNight].Fahrenheit;
+                        int iHighLow = USER.Application_Reports_MeasurementUnits == USER.enumMeasurementUnits.Metric_Only ? NWS_NDFD_Weather_Collection.TempLow[iNextNight].Celsius : NWS_NDFD_Weather_Collection.TempLow[iNextNight].Fahrenheit;
                         // A night range is shown only when the hourly average is above the low.
                         if (iAverageTemp != 0 && iAverageTemp > iHighLow)
                         {
@@ -398,7 +397,7 @@ namespace EarthAlerts
                             tempConditions = "Lows around " + iHighLow.ToString();
                         }
                     }
-                    strWeatherString = strWeatherString + tempConditions + " " + "°" + (USER.Application_Reports_MeasurementUnits == 1 ? "C" : "F") + ". ";
+                    strWeatherString = strWeatherString + tempConditions + " " + "°" + (USER.Application_Reports_MeasurementUnits == USER.enumMeasurementUnits.Metric_Only ? "C" : "F") + ". ";
                     if (iNextHourlyRow < iHoursPerSegment)
                     {
                         try
