@@ -157,22 +157,22 @@ namespace EarthAlerts
 				// MouseOverBackColor also stores the activity color that SetSelected later uses as
 				// the selected fill.
 				btnContent_Activity.FlatAppearance.MouseOverBackColor = oActivityColor;
-				float num = 9f;
+				float fFontSize = 9f;
 				// Magnitude and landslide titles get the smallest fixed size no matter which
 				// screen is shown, because this check runs first.
 				if (sActivityTitle.Contains("Magnitude") | sActivityTitle.Contains("Landslide Hazard"))
 				{
-					num = 7.25f;
+					fFontSize = 7.25f;
 				}
 				else if ((this.m_iCurrentPosition_Main == frmMain.enumCurrentPosition_Main.UnitedStates) && (this.m_iCurrentPosition_Screen_UnitedStates == frmMain.enumCurrentPosition_Screen_UnitedStates.SevereWeather))
 				{
 					if (sActivityTitle.Contains("SPC "))
 					{
-						num = 8f;
+						fFontSize = 8f;
 					}
 					else if (sActivityTitle.Contains("Severe Weather Outlook"))
 					{
-						num = 7.75f;
+						fFontSize = 7.75f;
 					}
 				}
 				else if (((this.m_iCurrentPosition_Main == frmMain.enumCurrentPosition_Main.Global) && (this.m_iCurrentPosition_Screen_Global == frmMain.enumCurrentPosition_Screen_Global.Volcano)) | ((this.m_iCurrentPosition_Main == frmMain.enumCurrentPosition_Main.UnitedStates) && (this.m_iCurrentPosition_Screen_UnitedStates == frmMain.enumCurrentPosition_Screen_UnitedStates.Volcano)))
@@ -187,15 +187,15 @@ namespace EarthAlerts
 					// characters gets 8, and anything shorter stays at 9.
 					if (((sActivityTitle.Length >= 15) & !sActivityTitle.Contains(" ")))
 					{
-						num = 6.75f;
+						fFontSize = 6.75f;
 					}
 					else if (((sActivityTitle.Length >= 11) & !sActivityTitle.Contains(" ")))
 					{
-						num = 8f;
+						fFontSize = 8f;
 					}
 					else
 					{
-						num = 9f;
+						fFontSize = 9f;
 					}
 				}
 				else if ((this.m_iCurrentPosition_Main == frmMain.enumCurrentPosition_Main.Global) && (this.m_iCurrentPosition_Screen_Global == frmMain.enumCurrentPosition_Screen_Global.TropicalCyclone))
@@ -207,24 +207,24 @@ namespace EarthAlerts
 						.Replace("TROPICAL ", "").Replace("STORM ", "").Replace("HURRICANE ", "").Replace("TYPHOON ", "").Replace("SUPER ", "")
 						.Replace("CYCLONE ", "").Length > 10)
 					{
-						num = 8f;
+						fFontSize = 8f;
 					}
 				}
 				else if ((this.m_iCurrentPosition_Main == frmMain.enumCurrentPosition_Main.Locations) && (this.m_iCurrentPosition_Screen_Location_UnitedStates == frmMain.enumCurrentPosition_Screen_Location.FireOther))
 				{
 					// Counts words split on single spaces. Five or more words gets 7.5, exactly
 					// four gets 8, and three or fewer keeps 9.
-					string[] array = sActivityTitle.Split(new char[] { ' ' });
-					if ((array.Length > 4))
+					string[] aWords = sActivityTitle.Split(new char[] { ' ' });
+					if ((aWords.Length > 4))
 					{
-						num = 7.5f;
+						fFontSize = 7.5f;
 					}
-					else if ((array.Length > 3))
+					else if ((aWords.Length > 3))
 					{
-						num = 8f;
+						fFontSize = 8f;
 					}
 				}
-				btnContent_Activity.Font = new System.Drawing.Font("Verdana", num, System.Drawing.FontStyle.Regular);
+				btnContent_Activity.Font = new System.Drawing.Font("Verdana", fFontSize, System.Drawing.FontStyle.Regular);
 				btnContent_Activity.Tag = sActivityTag;
 				// Button text treats a single "&" as a mnemonic prefix and hides it, so it is
 				// doubled to show a literal ampersand.
@@ -249,9 +249,9 @@ namespace EarthAlerts
 			try
 			{
 				Button btnContent_Activity = null;
-				for (int num = 1; num <= 25; num++)
+				for (int iButton = 1; iButton <= 25; iButton++)
 				{
-					switch (num)
+					switch (iButton)
 					{
 						case 1:
 							btnContent_Activity = this.btnContent_Activity1;
@@ -422,7 +422,7 @@ namespace EarthAlerts
 				// current screen.
 				if (btnContent_Activity.Text.Length > 0)
 				{
-					string text = btnContent_Activity.Text;
+					string sButtonText = btnContent_Activity.Text;
 					frmMain.enumCurrentPosition_Main currentPosition_Main = this.m_iCurrentPosition_Main;
 					switch (currentPosition_Main)
 					{
@@ -439,24 +439,24 @@ namespace EarthAlerts
 									this.m_sCurrentPosition_Global_Tsunami_Activity = "Tsunami|" + Program.SubString_ExtractPiece(btnContent_Activity.Tag.ToString(), "EVENT ID:" + Program.g_TAB, Program.g_LF, true);
 									break;
 								case frmMain.enumCurrentPosition_Screen_Global.Volcano:
-									this.m_sCurrentPosition_Global_Volcano_Activity = text;
+									this.m_sCurrentPosition_Global_Volcano_Activity = sButtonText;
 									break;
 								case frmMain.enumCurrentPosition_Screen_Global.TropicalCyclone:
 									// These are the same prefix strips AddItem uses when it sizes
 									// the font, so the stored key is the bare storm name. For
 									// example, "Hurricane Xyz" becomes "XYZ".
-									text = text.ToUpper();
-									text = text.Replace("REMNANTS OF ", "");
-									text = text.Replace("DEPRESSION ", "");
-									text = text.Replace("POST-TROPICAL ", "");
-									text = text.Replace("SUBTROPICAL ", "");
-									text = text.Replace("TROPICAL ", "");
-									text = text.Replace("STORM ", "");
-									text = text.Replace("HURRICANE ", "");
-									text = text.Replace("TYPHOON ", "");
-									text = text.Replace("SUPER ", "");
-									text = text.Replace("CYCLONE ", "");
-									this.m_sCurrentPosition_Global_Tropical_Cyclone_Activity = text.Trim();
+									sButtonText = sButtonText.ToUpper();
+									sButtonText = sButtonText.Replace("REMNANTS OF ", "");
+									sButtonText = sButtonText.Replace("DEPRESSION ", "");
+									sButtonText = sButtonText.Replace("POST-TROPICAL ", "");
+									sButtonText = sButtonText.Replace("SUBTROPICAL ", "");
+									sButtonText = sButtonText.Replace("TROPICAL ", "");
+									sButtonText = sButtonText.Replace("STORM ", "");
+									sButtonText = sButtonText.Replace("HURRICANE ", "");
+									sButtonText = sButtonText.Replace("TYPHOON ", "");
+									sButtonText = sButtonText.Replace("SUPER ", "");
+									sButtonText = sButtonText.Replace("CYCLONE ", "");
+									this.m_sCurrentPosition_Global_Tropical_Cyclone_Activity = sButtonText.Trim();
 									break;
 							}
 							break;
@@ -464,16 +464,16 @@ namespace EarthAlerts
 							switch (this.m_iCurrentPosition_Screen_UnitedStates)
 							{
 								case frmMain.enumCurrentPosition_Screen_UnitedStates.SevereWeather:
-									this.m_sCurrentPosition_UnitedStates_SevereWeather_Activity = text;
+									this.m_sCurrentPosition_UnitedStates_SevereWeather_Activity = sButtonText;
 									break;
 								case frmMain.enumCurrentPosition_Screen_UnitedStates.Volcano:
-									this.m_sCurrentPosition_UnitedStates_Volcano_Activity = text;
+									this.m_sCurrentPosition_UnitedStates_Volcano_Activity = sButtonText;
 									break;
 								case frmMain.enumCurrentPosition_Screen_UnitedStates.Fire:
-									this.m_sCurrentPosition_UnitedStates_Fire_Activity = text;
+									this.m_sCurrentPosition_UnitedStates_Fire_Activity = sButtonText;
 									break;
 								case frmMain.enumCurrentPosition_Screen_UnitedStates.Landslide:
-									this.m_sCurrentPosition_UnitedStates_Landslide_Activity = text;
+									this.m_sCurrentPosition_UnitedStates_Landslide_Activity = sButtonText;
 									break;
 							}
 							break;
@@ -490,13 +490,13 @@ namespace EarthAlerts
 									switch (this.m_iCurrentPosition_Screen_Location_UnitedStates)
 									{
 										case frmMain.enumCurrentPosition_Screen_Location.Weather:
-											this.m_sCurrentPosition_Location_UnitedStates_Weather_Activity = text;
+											this.m_sCurrentPosition_Location_UnitedStates_Weather_Activity = sButtonText;
 											break;
 										case frmMain.enumCurrentPosition_Screen_Location.Earthquake:
 											this.m_sCurrentPosition_Location_UnitedStates_Earthquake_Activity = "Earthquake|" + Program.SubString_ExtractPiece(btnContent_Activity.Tag.ToString(), "EVENT ID:" + Program.g_TAB, Program.g_LF, true);
 											break;
 										case frmMain.enumCurrentPosition_Screen_Location.FireOther:
-											this.m_sCurrentPosition_Location_UnitedStates_FireOther_Activity = text;
+											this.m_sCurrentPosition_Location_UnitedStates_FireOther_Activity = sButtonText;
 											break;
 									}
 									break;
@@ -527,8 +527,8 @@ namespace EarthAlerts
 		}
 
 		/// <summary>
-		/// Builds the detail panel title for the current screen. text3 is the headline, text4 is
-		/// the place, and text2 is the final title, indented by five spaces. Empty data returns
+		/// Builds the detail panel title for the current screen. sHeadline is the headline, sPlace is
+		/// the place, and sTitle is the final title, indented by five spaces. Empty data returns
 		/// before any control is touched.
 		/// </summary>
 		private void Content_Activity_SetTitle(string sData, bool bSetAsSelectedTitle)
@@ -539,12 +539,12 @@ namespace EarthAlerts
 			}
 			try
 			{
-				string text = "";
-				string text2 = "";
-				string text3 = "";
-				string text4 = "";
+				string sText = "";
+				string sTitle = "";
+				string sHeadline = "";
+				string sPlace = "";
 				frmMain.enumCurrentPosition_Main currentPosition_Main = this.m_iCurrentPosition_Main;
-				string text5;
+				string sMarker;
 				if (currentPosition_Main != frmMain.enumCurrentPosition_Main.Global)
 				{
 					if (currentPosition_Main != frmMain.enumCurrentPosition_Main.UnitedStates)
@@ -559,36 +559,36 @@ namespace EarthAlerts
 									switch (this.m_iCurrentPosition_Screen_Location_UnitedStates)
 									{
 										case frmMain.enumCurrentPosition_Screen_Location.Weather:
-											text3 = Program.SubString_ExtractPiece(sData, Program.g_LF, Program.g_LF + Program.g_LF, true);
+											sHeadline = Program.SubString_ExtractPiece(sData, Program.g_LF, Program.g_LF + Program.g_LF, true);
 											break;
 										case frmMain.enumCurrentPosition_Screen_Location.Earthquake:
 											{
-												text3 = Program.SubString_ExtractPiece(sData, "MAGNITUDE:" + Program.g_TAB, Program.g_LF, true);
-												string text6 = Program.SubString_ExtractPiece(sData, "Magnitude ", Program.g_LF, true);
+												sHeadline = Program.SubString_ExtractPiece(sData, "MAGNITUDE:" + Program.g_TAB, Program.g_LF, true);
+												string sPart = Program.SubString_ExtractPiece(sData, "Magnitude ", Program.g_LF, true);
 												// For example, "4.2 - 10 km NE of Town" has " - " at
-												// index 3, so num is 6 and the text kept is "10 km
-												// NE of Town". Line 529 then turns that into "Near
+												// index 3, so iPos is 6 and the text kept is "10 km
+												// NE of Town". The " of " check then turns that into "Near
 												// Town".
-												int num = text6.IndexOf(" - ") + 3;
-												text6 = Program.SubString_Right(text6, text6.Length - num);
-												if (text6.Contains(" of "))
+												int iPos = sPart.IndexOf(" - ") + 3;
+												sPart = Program.SubString_Right(sPart, sPart.Length - iPos);
+												if (sPart.Contains(" of "))
 												{
-													text6 = "Near " + Program.SubString_ExtractPiece(text6, " of ", "", true);
+													sPart = "Near " + Program.SubString_ExtractPiece(sPart, " of ", "", true);
 												}
-												text4 = text6;
+												sPlace = sPart;
 												break;
 											}
 										case frmMain.enumCurrentPosition_Screen_Location.FireOther:
 											{
 												// The title part starts at "~~~", the headline runs
 												// up to "+++", and the place follows "+++".
-												text = Program.SubString_ExtractPiece(sData, "~~~", "", false);
-												text3 = Program.SubString_ExtractPiece(text, "~~~", "+++", true);
-												string[] array = text3.Split(new char[] { ':' });
+												sText = Program.SubString_ExtractPiece(sData, "~~~", "", false);
+												sHeadline = Program.SubString_ExtractPiece(sText, "~~~", "+++", true);
+												string[] aParts = sHeadline.Split(new char[] { ':' });
 												// The headline is expected to contain a colon, and
 												// the part after it is shown in upper case.
-												text3 = array[0].Trim() + ": " + array[1].Trim().ToUpper();
-												text4 = Program.SubString_ExtractPiece(text, "+++", "", true);
+												sHeadline = aParts[0].Trim() + ": " + aParts[1].Trim().ToUpper();
+												sPlace = Program.SubString_ExtractPiece(sText, "+++", "", true);
 												break;
 											}
 									}
@@ -596,15 +596,15 @@ namespace EarthAlerts
 							}
 							else if (this.m_iCurrentPosition_Screen_Location_Global == frmMain.enumCurrentPosition_Screen_Location.Earthquake)
 							{
-								text3 = Program.SubString_ExtractPiece(sData, "MAGNITUDE:" + Program.g_TAB, Program.g_LF, true);
-								string text6 = Program.SubString_ExtractPiece(sData, "Magnitude ", Program.g_LF, true);
-								int num = text6.IndexOf(" - ") + 3;
-								text6 = Program.SubString_Right(text6, text6.Length - num);
-								if (text6.Contains(" of "))
+								sHeadline = Program.SubString_ExtractPiece(sData, "MAGNITUDE:" + Program.g_TAB, Program.g_LF, true);
+								string sPart = Program.SubString_ExtractPiece(sData, "Magnitude ", Program.g_LF, true);
+								int iPos = sPart.IndexOf(" - ") + 3;
+								sPart = Program.SubString_Right(sPart, sPart.Length - iPos);
+								if (sPart.Contains(" of "))
 								{
-									text6 = "Near " + Program.SubString_ExtractPiece(text6, " of ", "", true);
+									sPart = "Near " + Program.SubString_ExtractPiece(sPart, " of ", "", true);
 								}
-								text4 = text6;
+								sPlace = sPart;
 							}
 						}
 					}
@@ -613,54 +613,54 @@ namespace EarthAlerts
 						switch (this.m_iCurrentPosition_Screen_UnitedStates)
 						{
 							case frmMain.enumCurrentPosition_Screen_UnitedStates.SevereWeather:
-								text = Program.SubString_ExtractPiece(sData, "~~~", "", false);
-								text3 = Program.SubString_ExtractPiece(text, "~~~", "+++", true);
-								text4 = Program.SubString_ExtractPiece(text, "+++", "", true);
+								sText = Program.SubString_ExtractPiece(sData, "~~~", "", false);
+								sHeadline = Program.SubString_ExtractPiece(sText, "~~~", "+++", true);
+								sPlace = Program.SubString_ExtractPiece(sText, "+++", "", true);
 								// Only SPC headlines are kept. Otherwise the title ends up empty,
-								// because text2 is built only when text3 has text.
-								if (!text3.StartsWith("SPC "))
+								// because sTitle is built only when sHeadline has text.
+								if (!sHeadline.StartsWith("SPC "))
 								{
-									text3 = "";
+									sHeadline = "";
 								}
 								break;
 							case frmMain.enumCurrentPosition_Screen_UnitedStates.Volcano:
-								text3 = Program.SubString_ExtractPiece(sData, Program.g_LF, Program.g_LF + Program.g_LF, true).ToUpper();
-								text4 = Program.SubString_ExtractPiece(sData, "LOCATION:" + Program.g_TAB, Program.g_LF, true);
+								sHeadline = Program.SubString_ExtractPiece(sData, Program.g_LF, Program.g_LF + Program.g_LF, true).ToUpper();
+								sPlace = Program.SubString_ExtractPiece(sData, "LOCATION:" + Program.g_TAB, Program.g_LF, true);
 								break;
 							case frmMain.enumCurrentPosition_Screen_UnitedStates.Landslide:
 								{
-									text3 = "Landslide Hazard";
-									text = Program.SubString_ExtractPiece(sData, Program.g_TAB + Program.g_TAB, " for ", true);
-									if ((text.Length > 0))
+									sHeadline = "Landslide Hazard";
+									sText = Program.SubString_ExtractPiece(sData, Program.g_TAB + Program.g_TAB, " for ", true);
+									if ((sText.Length > 0))
 									{
-										text = text.ToLower();
+										sText = sText.ToLower();
 										// Lowercasing first is needed because ToTitleCase leaves
 										// all-caps words unchanged. The two Replace calls then
 										// restore "USGS" and a lowercase "and".
-										text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(text).Replace("Usgs ", "USGS ").Replace(" And ", " and ");
-										text3 = text3 + " (" + text + ")";
+										sText = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(sText).Replace("Usgs ", "USGS ").Replace(" And ", " and ");
+										sHeadline = sHeadline + " (" + sText + ")";
 									}
-									text5 = " in ";
+									sMarker = " in ";
 									// Tries " in " first and falls back to " for " when the text
 									// after " in " is empty.
-									text = Program.SubString_ExtractPiece(sData, text5, Program.g_LF + Program.g_LF, true);
-									if (text.Length == 0)
+									sText = Program.SubString_ExtractPiece(sData, sMarker, Program.g_LF + Program.g_LF, true);
+									if (sText.Length == 0)
 									{
-										text5 = " for ";
-										text = Program.SubString_ExtractPiece(sData, text5, Program.g_LF + Program.g_LF, true);
+										sMarker = " for ";
+										sText = Program.SubString_ExtractPiece(sData, sMarker, Program.g_LF + Program.g_LF, true);
 									}
-									if (text.Length > 0)
+									if (sText.Length > 0)
 									{
-										text = text.Replace(Program.g_LF, " ");
-										text = text.Replace("  ", " ");
-										if (text.Contains(" and the "))
+										sText = sText.Replace(Program.g_LF, " ");
+										sText = sText.Replace("  ", " ");
+										if (sText.Contains(" and the "))
 										{
 											// Keeps only the first area named before " and the ".
-											text = Program.SubString_Left(text, text.IndexOf(" and the "));
+											sText = Program.SubString_Left(sText, sText.IndexOf(" and the "));
 										}
 										// Capitalizes only the first letter and leaves the rest as
 										// written.
-										text4 = Program.SubString_Left(text, 1).ToUpper() + Program.SubString_Right(text, text.Length - 1);
+										sPlace = Program.SubString_Left(sText, 1).ToUpper() + Program.SubString_Right(sText, sText.Length - 1);
 									}
 									break;
 								}
@@ -672,54 +672,54 @@ namespace EarthAlerts
 					switch (this.m_iCurrentPosition_Screen_Global)
 					{
 						case frmMain.enumCurrentPosition_Screen_Global.Earthquake:
-							text3 = Program.SubString_ExtractPiece(sData, "MAGNITUDE:" + Program.g_TAB, Program.g_LF, true);
-							text4 = Program.SubString_ExtractPiece(sData, "REGION:" + Program.g_TAB, Program.g_LF, true);
+							sHeadline = Program.SubString_ExtractPiece(sData, "MAGNITUDE:" + Program.g_TAB, Program.g_LF, true);
+							sPlace = Program.SubString_ExtractPiece(sData, "REGION:" + Program.g_TAB, Program.g_LF, true);
 							break;
 						case frmMain.enumCurrentPosition_Screen_Global.Tsunami:
 							{
-								text3 = Program.SubString_ExtractPiece(sData, Program.g_TAB + Program.g_TAB, " for the ", true);
-								string text6 = Program.SubString_ExtractPiece(sData, "ISSUED:", Program.g_LF, true);
-								text6 = Program.SubString_ExtractPiece(text6, ", ", "", true);
-								if (text6.Contains(" AM "))
+								sHeadline = Program.SubString_ExtractPiece(sData, Program.g_TAB + Program.g_TAB, " for the ", true);
+								string sPart = Program.SubString_ExtractPiece(sData, "ISSUED:", Program.g_LF, true);
+								sPart = Program.SubString_ExtractPiece(sPart, ", ", "", true);
+								if (sPart.Contains(" AM "))
 								{
 									// The +3 keeps the text through "AM" and drops what follows.
 									// For example, "10:05 AM HST ..." becomes "10:05 AM".
-									text6 = Program.SubString_Left(text6, text6.IndexOf(" AM ") + 3);
+									sPart = Program.SubString_Left(sPart, sPart.IndexOf(" AM ") + 3);
 								}
-								else if (text6.Contains(" PM "))
+								else if (sPart.Contains(" PM "))
 								{
-									text6 = Program.SubString_Left(text6, text6.IndexOf(" PM ") + 3);
+									sPart = Program.SubString_Left(sPart, sPart.IndexOf(" PM ") + 3);
 								}
-								text3 = text3 + " (" + text6 + ")";
-								text4 = Program.SubString_ExtractPiece(sData, " for the ", Program.g_LF + Program.g_LF, true);
-								text4 = text4.Replace(Program.g_TAB, "");
-								text4 = text4.Replace(Program.g_LF, "");
+								sHeadline = sHeadline + " (" + sPart + ")";
+								sPlace = Program.SubString_ExtractPiece(sData, " for the ", Program.g_LF + Program.g_LF, true);
+								sPlace = sPlace.Replace(Program.g_TAB, "");
+								sPlace = sPlace.Replace(Program.g_LF, "");
 								break;
 							}
 						case frmMain.enumCurrentPosition_Screen_Global.Volcano:
 							// The name may span lines, so line feeds are removed before
 							// upper-casing.
-							text3 = Program.SubString_ExtractPiece(sData, Program.g_LF, Program.g_LF + Program.g_LF, true).Replace(Program.g_LF, "").ToUpper();
-							text4 = Program.SubString_ExtractPiece(sData, "LOCATION:" + Program.g_TAB, Program.g_LF, true);
+							sHeadline = Program.SubString_ExtractPiece(sData, Program.g_LF, Program.g_LF + Program.g_LF, true).Replace(Program.g_LF, "").ToUpper();
+							sPlace = Program.SubString_ExtractPiece(sData, "LOCATION:" + Program.g_TAB, Program.g_LF, true);
 							break;
 						case frmMain.enumCurrentPosition_Screen_Global.TropicalCyclone:
-							text = Program.SubString_ExtractPiece(sData, "~~~", "", false);
-							text3 = Program.SubString_ExtractPiece(text, "~~~", "+++", true);
-							text4 = Program.SubString_ExtractPiece(text, "+++", "", true);
+							sText = Program.SubString_ExtractPiece(sData, "~~~", "", false);
+							sHeadline = Program.SubString_ExtractPiece(sText, "~~~", "+++", true);
+							sPlace = Program.SubString_ExtractPiece(sText, "+++", "", true);
 							break;
 					}
 				}
 				// This is the default "place - headline" form. The screen-specific branches below
 				// may rebuild or replace it.
-				if (text3.Length > 0)
+				if (sHeadline.Length > 0)
 				{
-					if (text4.Length == 0)
+					if (sPlace.Length == 0)
 					{
-						text2 = new string(' ', 5) + text3;
+						sTitle = new string(' ', 5) + sHeadline;
 					}
 					else
 					{
-						text2 = new string(' ', 5) + text4 + " - " + text3;
+						sTitle = new string(' ', 5) + sPlace + " - " + sHeadline;
 					}
 				}
 				currentPosition_Main = this.m_iCurrentPosition_Main;
@@ -740,42 +740,42 @@ namespace EarthAlerts
 											// The weather title always shows only the headline and
 											// ignores the place. With no headline it is five
 											// spaces.
-											text2 = new string(' ', 5) + text3;
+											sTitle = new string(' ', 5) + sHeadline;
 											if (bSetAsSelectedTitle)
 											{
-												this.m_sLocation_UnitedStates_Weather_SelectedTitle = text2;
+												this.m_sLocation_UnitedStates_Weather_SelectedTitle = sTitle;
 											}
-											this.gbContent_Location_Weather_Details.Text = text2;
-											if (text3.Length > 0)
+											this.gbContent_Location_Weather_Details.Text = sTitle;
+											if (sHeadline.Length > 0)
 											{
-												this.pbContent_Icon.Image = Program.Get_Image_FromResource(UPDATER.Get_AlertIcon_Filename(text3, false));
+												this.pbContent_Icon.Image = Program.Get_Image_FromResource(UPDATER.Get_AlertIcon_Filename(sHeadline, false));
 											}
 											break;
 										case frmMain.enumCurrentPosition_Screen_Location.Earthquake:
-											if ((text3.Length > 0 & text4.Length > 0))
+											if ((sHeadline.Length > 0 & sPlace.Length > 0))
 											{
 												// Earthquake titles add the "Magnitude" word, but
 												// only when both the magnitude and the place were
 												// found. Otherwise the default from above stays.
-												text2 = new string(' ', 5) + text4 + " - Magnitude " + text3;
+												sTitle = new string(' ', 5) + sPlace + " - Magnitude " + sHeadline;
 											}
 											if (bSetAsSelectedTitle)
 											{
-												this.m_sLocation_UnitedStates_Earthquake_SelectedTitle = text2;
+												this.m_sLocation_UnitedStates_Earthquake_SelectedTitle = sTitle;
 											}
-											this.gbContent_Location_Earthquake_Options.Text = text2;
+											this.gbContent_Location_Earthquake_Options.Text = sTitle;
 											break;
 										case frmMain.enumCurrentPosition_Screen_Location.FireOther:
 											// Doubled for the same mnemonic reason as in AddItem.
-											text2 = text2.Replace("&", "&&");
+											sTitle = sTitle.Replace("&", "&&");
 											if (bSetAsSelectedTitle)
 											{
-												this.m_sLocation_UnitedStates_FireOther_SelectedTitle = text2;
+												this.m_sLocation_UnitedStates_FireOther_SelectedTitle = sTitle;
 											}
-											this.gbContent_Location_FireOther_Details.Text = text2;
-											if (text3.Length > 0)
+											this.gbContent_Location_FireOther_Details.Text = sTitle;
+											if (sHeadline.Length > 0)
 											{
-												this.pbContent_Icon.Image = Program.Get_Image_FromResource(UPDATER.Get_AlertIcon_Filename(text3, false));
+												this.pbContent_Icon.Image = Program.Get_Image_FromResource(UPDATER.Get_AlertIcon_Filename(sHeadline, false));
 											}
 											break;
 									}
@@ -786,15 +786,15 @@ namespace EarthAlerts
 								switch (this.m_iCurrentPosition_Screen_Location_Global)
 								{
 									case frmMain.enumCurrentPosition_Screen_Location.Earthquake:
-										if ((text3.Length > 0 & text4.Length > 0))
+										if ((sHeadline.Length > 0 & sPlace.Length > 0))
 										{
-											text2 = new string(' ', 5) + text4 + " - Magnitude " + text3;
+											sTitle = new string(' ', 5) + sPlace + " - Magnitude " + sHeadline;
 										}
 										if (bSetAsSelectedTitle)
 										{
-											this.m_sLocation_Global_Earthquake_SelectedTitle = text2;
+											this.m_sLocation_Global_Earthquake_SelectedTitle = sTitle;
 										}
-										this.gbContent_Location_Earthquake_Options.Text = text2;
+										this.gbContent_Location_Earthquake_Options.Text = sTitle;
 										break;
 								}
 							}
@@ -808,41 +808,41 @@ namespace EarthAlerts
 								{
 									if (bSetAsSelectedTitle)
 									{
-										this.m_sUnitedStates_SevereWeather_SelectedTitle = text2;
+										this.m_sUnitedStates_SevereWeather_SelectedTitle = sTitle;
 									}
-									this.gbContent_UnitedStates_SevereWeather_Options.Text = text2;
-									if (text3.Contains("SPC "))
+									this.gbContent_UnitedStates_SevereWeather_Options.Text = sTitle;
+									if (sHeadline.Contains("SPC "))
 									{
 										// The " Watch" suffix is cut off before the icon lookup,
 										// so the icon is chosen by the headline without that word.
-										if (text3.Contains(" Watch"))
+										if (sHeadline.Contains(" Watch"))
 										{
-											text3 = Program.SubString_Left(text3, text3.IndexOf(" Watch"));
+											sHeadline = Program.SubString_Left(sHeadline, sHeadline.IndexOf(" Watch"));
 										}
-										this.pbContent_Icon.Image = Program.Get_Image_FromResource(UPDATER.Get_AlertIcon_Filename(text3, false));
+										this.pbContent_Icon.Image = Program.Get_Image_FromResource(UPDATER.Get_AlertIcon_Filename(sHeadline, false));
 									}
 									break;
 								}
 							case frmMain.enumCurrentPosition_Screen_UnitedStates.Volcano:
-								if (text3.Length > 0)
+								if (sHeadline.Length > 0)
 								{
-									// This repeats the default form. It is built even when text4
+									// This repeats the default form. It is built even when sPlace
 									// is empty, which leaves a leading " - ".
-									text2 = new string(' ', 5) + text4 + " - " + text3;
+									sTitle = new string(' ', 5) + sPlace + " - " + sHeadline;
 								}
-								text2 = text2.Replace("&", "&&");
+								sTitle = sTitle.Replace("&", "&&");
 								if (bSetAsSelectedTitle)
 								{
-									this.m_sUnitedStates_Volcano_SelectedTitle = text2;
+									this.m_sUnitedStates_Volcano_SelectedTitle = sTitle;
 								}
-								this.gbContent_UnitedStates_Volcano_Details.Text = text2;
+								this.gbContent_UnitedStates_Volcano_Details.Text = sTitle;
 								break;
 							case frmMain.enumCurrentPosition_Screen_UnitedStates.Landslide:
 								if (bSetAsSelectedTitle)
 								{
-									this.m_sUnitedStates_Landslide_SelectedTitle = text2;
+									this.m_sUnitedStates_Landslide_SelectedTitle = sTitle;
 								}
-								this.gbContent_UnitedStates_Landslide_Details.Text = text2;
+								this.gbContent_UnitedStates_Landslide_Details.Text = sTitle;
 								break;
 						}
 					}
@@ -852,43 +852,43 @@ namespace EarthAlerts
 					switch (this.m_iCurrentPosition_Screen_Global)
 					{
 						case frmMain.enumCurrentPosition_Screen_Global.Earthquake:
-							if ((text3.Length > 0 & text4.Length > 0))
+							if ((sHeadline.Length > 0 & sPlace.Length > 0))
 							{
-								text2 = new string(' ', 5) + text4 + " - Magnitude " + text3;
+								sTitle = new string(' ', 5) + sPlace + " - Magnitude " + sHeadline;
 							}
 							if (bSetAsSelectedTitle)
 							{
-								this.m_sGlobal_Earthquake_SelectedTitle = text2;
+								this.m_sGlobal_Earthquake_SelectedTitle = sTitle;
 							}
-							this.gbContent_Global_Earthquake_Options.Text = text2;
+							this.gbContent_Global_Earthquake_Options.Text = sTitle;
 							break;
 						case frmMain.enumCurrentPosition_Screen_Global.Tsunami:
 							if (bSetAsSelectedTitle)
 							{
-								this.m_sGlobal_Tsunami_SelectedTitle = text2;
+								this.m_sGlobal_Tsunami_SelectedTitle = sTitle;
 							}
-							this.gbContent_Global_Tsunami_Details.Text = text2;
+							this.gbContent_Global_Tsunami_Details.Text = sTitle;
 							break;
 						case frmMain.enumCurrentPosition_Screen_Global.Volcano:
 							if (bSetAsSelectedTitle)
 							{
-								this.m_sGlobal_Volcano_SelectedTitle = text2;
+								this.m_sGlobal_Volcano_SelectedTitle = sTitle;
 							}
-							this.gbContent_Global_Volcano_Details.Text = text2;
+							this.gbContent_Global_Volcano_Details.Text = sTitle;
 							break;
 						case frmMain.enumCurrentPosition_Screen_Global.TropicalCyclone:
 							if (bSetAsSelectedTitle)
 							{
-								this.m_sGlobal_Tropical_Cyclone_SelectedTitle = text2;
+								this.m_sGlobal_Tropical_Cyclone_SelectedTitle = sTitle;
 							}
-							this.gbContent_Global_Tropical_Cyclone_Details.Text = text2;
+							this.gbContent_Global_Tropical_Cyclone_Details.Text = sTitle;
 							// When the tropical outlook box is showing, it carries the same title
 							// in bold RoyalBlue.
 							if (this.gbContent_Global_Tropical_Outlook_Options.Visible)
 							{
 								this.gbContent_Global_Tropical_Outlook_Options.Font = new System.Drawing.Font("Verdana", 8.25f, System.Drawing.FontStyle.Bold);
 								this.gbContent_Global_Tropical_Outlook_Options.ForeColor = System.Drawing.Color.RoyalBlue;
-								this.gbContent_Global_Tropical_Outlook_Options.Text = text2;
+								this.gbContent_Global_Tropical_Outlook_Options.Text = sTitle;
 							}
 							break;
 					}
