@@ -261,60 +261,60 @@ namespace EarthAlerts
 				// The Tag must hold at least four '|' fields (name, latitude, longitude,
 				// elevation). Fewer fields throw IndexOutOfRangeException, which reaches the error
 				// handler below, and no file is written.
-				string[] array = this.linkContent_Locations_GoogleEarth.Tag.ToString().Split(new char[]
+				string[] aFields = this.linkContent_Locations_GoogleEarth.Tag.ToString().Split(new char[]
 				{
 					'|'
 				});
-				string text = array[0];
-				string text2 = array[1] + " °";
+				string sName = aFields[0];
+				string sLatitude = aFields[1] + " °";
 				// Latitude sign becomes a hemisphere letter, so "-33.87" is shown as "33.87 °S"
 				// and "12.5" as "12.5 °N".
-				if (text2.StartsWith("-"))
+				if (sLatitude.StartsWith("-"))
 				{
-					text2 = Program.SubString_Mid(text2, 1, text2.Length - 1) + "S";
+					sLatitude = Program.SubString_Mid(sLatitude, 1, sLatitude.Length - 1) + "S";
 				}
 				else
 				{
-					text2 += "N";
+					sLatitude += "N";
 				}
-				string text3 = array[2] + " °";
-				if (text3.StartsWith("-"))
+				string sLongitude = aFields[2] + " °";
+				if (sLongitude.StartsWith("-"))
 				{
-					text3 = Program.SubString_Mid(text3, 1, text3.Length - 1) + "W";
+					sLongitude = Program.SubString_Mid(sLongitude, 1, sLongitude.Length - 1) + "W";
 				}
 				else
 				{
-					text3 += "E";
+					sLongitude += "E";
 				}
 				// Elevation is in feet and may contain thousands separators. An empty field leaves
 				// the HTML with no elevation line.
-				string text4 = array[3].Replace(",", "").Trim();
-				if (text4.Length > 0)
+				string sElevation = aFields[3].Replace(",", "").Trim();
+				if (sElevation.Length > 0)
 				{
 					// int.Parse throws on decimals, so the elevation must be a whole number. The
 					// format prints 1200 as "1,200". Its third section turns zero into the word
 					// "zero".
-					text4 = string.Format("{0:#,###;;zero}", int.Parse(UPDATER.Utility_Convert_FeetToMeters(text4))) + " meters (" + string.Format("{0:#,###;;zero}", int.Parse(text4)) + " feet)";
+					sElevation = string.Format("{0:#,###;;zero}", int.Parse(UPDATER.Utility_Convert_FeetToMeters(sElevation))) + " meters (" + string.Format("{0:#,###;;zero}", int.Parse(sElevation)) + " feet)";
 				}
 				string string_LocationName = Program.g_oApplicationInfo.FileDescription + " - " + ((this.m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Locations_Global) ? "Global" : "U.S.") + " Location";
-				string string_Title = text;
+				string string_Title = sName;
 				string string_HTML = string.Concat(new string[]
 				{
 					"<strong><span style=\"color:MidnightBlue\">Welcome to ",
-					text,
+					sName,
 					"!</span></strong><br /><br />Latitude: <strong>",
-					text2,
+					sLatitude,
 					"</strong><br />Longitude: <strong>",
-					text3,
+					sLongitude,
 					"</strong><br />",
-					(text4.Length > 0) ? ("<br />Elevation: <strong>" + text4 + "</strong><br />") : ""
+					(sElevation.Length > 0) ? ("<br />Elevation: <strong>" + sElevation + "</strong><br />") : ""
 				});
 				// ", " in the place name becomes a space, so "Austin, TX" gives
 				// "EA_Location_USA_Austin TX.kml".
-				string string_FileName = "EA_Location_" + ((this.m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Locations_Global) ? "Global" : "USA") + "_" + text.Replace(", ", " ") + ".kml";
+				string string_FileName = "EA_Location_" + ((this.m_iCurrentPosition_Location_Group == Program.enumAlertGrouping.Locations_Global) ? "Global" : "USA") + "_" + sName.Replace(", ", " ") + ".kml";
 				// The raw signed latitude and longitude are passed on, not the hemisphere text
 				// built above.
-				Program.GoogleEarth_CreateData(string_LocationName, string_Title, string_HTML, array[1], array[2]);
+				Program.GoogleEarth_CreateData(string_LocationName, string_Title, string_HTML, aFields[1], aFields[2]);
 			}
 			catch (Exception ex)
 			{
@@ -329,18 +329,18 @@ namespace EarthAlerts
 		{
 			try
 			{
-				string text = ((LinkLabel)sender).Tag.ToString();
-				if (text.Length > 0)
+				string sTag = ((LinkLabel)sender).Tag.ToString();
+				if (sTag.Length > 0)
 				{
-					if (text.StartsWith("http:") | text.StartsWith("https:"))
+					if (sTag.StartsWith("http:") | sTag.StartsWith("https:"))
 					{
-						Process.Start(text);
+						Process.Start(sTag);
 					}
 					else if (!Program.g_bIsShowingLegend_ImageViewer)
 					{
 						// The tag names an embedded legend resource, so "Foo" loads
 						// "Legend_Foo.png". A missing resource returns null and no viewer opens.
-						Image image = Program.Get_Image_FromResource("EarthAlerts.app_images.Legend_" + text + ".png");
+						Image image = Program.Get_Image_FromResource("EarthAlerts.app_images.Legend_" + sTag + ".png");
 						if (image != null)
 						{
 							new frmImageViewer(true)
@@ -387,10 +387,10 @@ namespace EarthAlerts
 			// non-zero. Index 0 is treated as the most significant alert.
 			if (USER.Application_MostSignificant_AlertLevel != Program.enumAlertLevel_MostSignificant.None && USER.Application_ActiveAlerts_Count > 0 && this.m_oActiveAlerts.Count > 0)
 			{
-				string text = this.lblMain_HoverWindow_MostSignificantAlert_Name.Text;
+				string sAlertName = this.lblMain_HoverWindow_MostSignificantAlert_Name.Text;
 				// The label was filled by the hover handler. "Unknown Alert" means it had no alert
 				// to point to, so the click is ignored.
-				if (text != "Unknown Alert")
+				if (sAlertName != "Unknown Alert")
 				{
 					this.Content_Image_Download_Cancel();
 					this.bpMain_HoverWindow_MostSignificantAlert.Visible = false;
@@ -411,7 +411,7 @@ namespace EarthAlerts
 			{
 				// The popup height is fixed and only the width depends on the content.
 				int height = 35;
-				int num;
+				int iWidth;
 				if (USER.Application_ActiveAlerts_Count == 0 || USER.Application_MostSignificant_AlertLevel == Program.enumAlertLevel_MostSignificant.None)
 				{
 					this.lblMain_HoverWindow_MostSignificantAlert_Label.ForeColor = Color.Black;
@@ -423,7 +423,7 @@ namespace EarthAlerts
 					this.bpMain_HoverWindow_MostSignificantAlert.Blend = new BlendFill(BlendStyle.FillHorizontal, Color.LightGreen, Color.White);
 					// The width when there are no alerts is this 10 pixel margin plus the label
 					// width added below.
-					num = 10;
+					iWidth = 10;
 				}
 				else
 				{
@@ -448,15 +448,15 @@ namespace EarthAlerts
 					this.lblMain_HoverWindow_MostSignificantAlert_Location.Visible = true;
 					this.lblMain_HoverWindow_MostSignificantAlert_Name.Visible = true;
 					this.bpMain_HoverWindow_MostSignificantAlert.Blend = new BlendFill(BlendStyle.FillHorizontal, Color.LightGray, Color.White);
-					int width = this.lblMain_HoverWindow_MostSignificantAlert_Location.Width;
-					int width2 = this.lblMain_HoverWindow_MostSignificantAlert_Name.Width;
+					int iLocationWidth = this.lblMain_HoverWindow_MostSignificantAlert_Location.Width;
+					int iNameWidth = this.lblMain_HoverWindow_MostSignificantAlert_Name.Width;
 					// The width covers the icon and the wider of the two text labels. An icon of
 					// 32, a location of 120 and a name of 90 give 15 + 32 + 120 = 167 before the
 					// label width is added.
-					num = 15 + this.pbMain_HoverWindow_MostSignificantAlert_Image.Width + ((width >= width2) ? width : width2);
+					iWidth = 15 + this.pbMain_HoverWindow_MostSignificantAlert_Image.Width + ((iLocationWidth >= iNameWidth) ? iLocationWidth : iNameWidth);
 				}
-				num += this.lblMain_HoverWindow_MostSignificantAlert_Label.Width;
-				this.bpMain_HoverWindow_MostSignificantAlert.Size = new Size(num, height);
+				iWidth += this.lblMain_HoverWindow_MostSignificantAlert_Label.Width;
+				this.bpMain_HoverWindow_MostSignificantAlert.Size = new Size(iWidth, height);
 				// The popup is placed 25 pixels right of the orb, level with its top edge.
 				this.bpMain_HoverWindow_MostSignificantAlert.Location = new Point(this.pbMain_Application_MostSignificantAlert_Orb.Left + 25, this.pbMain_Application_MostSignificantAlert_Orb.Top);
 				this.bpMain_HoverWindow_MostSignificantAlert.Visible = true;
@@ -494,14 +494,14 @@ namespace EarthAlerts
 		{
 			try
 			{
-				string text = ((PictureBox)sender).Tag.ToString();
+				string sUrl = ((PictureBox)sender).Tag.ToString();
 				// ToString on a null Tag throws before this check. That error is swallowed by the
 				// catch below.
-				if (text != null)
+				if (sUrl != null)
 				{
 					// Process.Start opens the tag value with its registered handler, such as a
 					// browser for a link.
-					Process.Start(text);
+					Process.Start(sUrl);
 				}
 			}
 			catch
