@@ -8,7 +8,7 @@ dir=${1:?usage: make.sh DIR}
 here=$(cd "$(dirname "$0")" && pwd)
 mkdir -p "$dir"
 for f in /usr/share/zoneinfo/*; do ln -sfn "$f" "$dir/"; done
-sed -nE 's/.*ZoneName_Olson="([^"]*)".*ZoneName_Windows="([^"]*)".*/\2|\1/p' "$here/../../001_EarthAlerts/app_docs/TimeZones.xml" |
+sed -nE 's/.*ZoneName_Olson="([^"]*)".*ZoneName_Windows="([^"]*)".*/\2|\1/p' "$here/../../EarthAlerts/app_docs/TimeZones.xml" |
 while IFS='|' read -r windows olson; do
     target=/usr/share/zoneinfo/${olson// /_}
     [ -e "$dir/$windows" ] || [ ! -f "$target" ] || ln -s "$target" "$dir/$windows"
