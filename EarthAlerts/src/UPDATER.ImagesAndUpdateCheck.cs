@@ -94,10 +94,10 @@ namespace EarthAlerts
 			{
 				// The KML link is taken from the volcano page HTML as the text between
 				// "placemark.cfm?" and the next quote. If it is not found, "" is returned.
-				string str = Program.SubString_ExtractPiece(UPDATER.Utility_Download_HTML("http://www.volcano.si.edu/volcano.cfm?vn=" + sVolcanoNumber, 15, true), "placemark.cfm?", "\"", false);
-				if (str.Length > 0)
+				string sPlacemark = Program.SubString_ExtractPiece(UPDATER.Utility_Download_HTML("http://www.volcano.si.edu/volcano.cfm?vn=" + sVolcanoNumber, 15, true), "placemark.cfm?", "\"", false);
+				if (sPlacemark.Length > 0)
 				{
-					result = UPDATER.m_sURL_Volcano_SmithsonianGVP_Base + str;
+					result = UPDATER.m_sURL_Volcano_SmithsonianGVP_Base + sPlacemark;
 				}
 			}
 			catch (Exception ex)
@@ -206,7 +206,7 @@ namespace EarthAlerts
 			Image result = null;
 			try
 			{
-				string str = "";
+				string sMapType = "";
 				string url = "";
 				// MODIS maps use map types 10..14 and legends use 11..14. Any other type leaves
 				// the <MAP_TYPE> placeholder replaced by "", and the download is still attempted.
@@ -219,19 +219,19 @@ namespace EarthAlerts
 					switch (iMapType)
 					{
 					case 10:
-						str = "tp";
+						sMapType = "tp";
 						break;
 					case 11:
-						str = "lc";
+						sMapType = "lc";
 						break;
 					case 12:
-						str = "ls";
+						sMapType = "ls";
 						break;
 					case 13:
-						str = "fd";
+						sMapType = "fd";
 						break;
 					case 14:
-						str = "fw";
+						sMapType = "fw";
 						break;
 					}
 				}
@@ -241,20 +241,20 @@ namespace EarthAlerts
 					switch (iMapType)
 					{
 					case 11:
-						str = "modis_lc";
+						sMapType = "modis_lc";
 						break;
 					case 12:
-						str = "us_land_status";
+						sMapType = "us_land_status";
 						break;
 					case 13:
-						str = "us_fire_danger";
+						sMapType = "us_fire_danger";
 						break;
 					case 14:
-						str = "us_fwz_status";
+						sMapType = "us_fwz_status";
 						break;
 					}
 				}
-				url = url.Replace("<MAP_TYPE>", str);
+				url = url.Replace("<MAP_TYPE>", sMapType);
 				result = UPDATER.Utility_Download_Image(url, 15);
 			}
 			catch (Exception ex)
@@ -286,66 +286,65 @@ namespace EarthAlerts
 			try
 			{
 				string url = "";
-				string text = sWhichImageTag;
-				if (text == "WU_WATCHES_WARNINGS_OVERVIEW_MAP")
+				if (sWhichImageTag == "WU_WATCHES_WARNINGS_OVERVIEW_MAP")
 				{
 					url = UPDATER.m_sURL_SevereWeather_WU_Image_NationalMap;
 				}
-				else if (text == "WU_WATCHES_WARNINGS_OVERVIEW_RADAR")
+				else if (sWhichImageTag == "WU_WATCHES_WARNINGS_OVERVIEW_RADAR")
 				{
 					url = UPDATER.m_sURL_SevereWeather_WU_Image_NationalRadar;
 				}
-				else if (text == "SPC_SEVERE_WEATHER_WATCH_MAP")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_WATCH_MAP")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_Watch_Map_Image.Replace("<SPC_NUMBER>", sSPC_Number);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_WATCH_RADAR")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_WATCH_RADAR")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_Watch_Radar_Image.Replace("<SPC_NUMBER>", sSPC_Number);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_STORM_REPORTS")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_STORM_REPORTS")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_StormReports_Image;
 				}
-				else if (text == "SPC_SEVERE_WEATHER_OUTLOOK_DAY1_THUNDERSTORM")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_OUTLOOK_DAY1_THUNDERSTORM")
 				{
 					// Outlook URLs embed timestamps from the last SPC data read, so they follow
 					// the most recent issuance.
 					url = UPDATER.m_sURL_SevereWeather_SPC_Outlook_Day1_Thunderstorm_Image.Replace("<TIME_STAMP>", USER.Data_UnitedStates_SevereWeather_SPC_Outlook_Day1_Maps_TimeStamp);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_OUTLOOK_DAY1_TORNADO")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_OUTLOOK_DAY1_TORNADO")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_Outlook_Day1_Tornado_Image.Replace("<TIME_STAMP>", USER.Data_UnitedStates_SevereWeather_SPC_Outlook_Day1_Maps_TimeStamp);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_OUTLOOK_DAY1_WIND")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_OUTLOOK_DAY1_WIND")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_Outlook_Day1_Wind_Image.Replace("<TIME_STAMP>", USER.Data_UnitedStates_SevereWeather_SPC_Outlook_Day1_Maps_TimeStamp);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_OUTLOOK_DAY1_HAIL")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_OUTLOOK_DAY1_HAIL")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_Outlook_Day1_Hail_Image.Replace("<TIME_STAMP>", USER.Data_UnitedStates_SevereWeather_SPC_Outlook_Day1_Maps_TimeStamp);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_OUTLOOK_DAY2")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_OUTLOOK_DAY2")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_Outlook_Day2_Image.Replace("<TIME_STAMP>", USER.Data_UnitedStates_SevereWeather_SPC_Outlook_Day2_Maps_TimeStamp);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_OUTLOOK_DAY3")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_OUTLOOK_DAY3")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_Outlook_Day3_Image.Replace("<TIME_STAMP>", USER.Data_UnitedStates_SevereWeather_SPC_Outlook_Day3_Maps_TimeStamp);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_OUTLOOK_EXTENDED")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_OUTLOOK_EXTENDED")
 				{
 					url = UPDATER.m_sURL_SevereWeather_SPC_Outlook_Extended_Image;
 				}
-				else if (text == "SPC_FIRE_WEATHER_OUTLOOK_DAY1")
+				else if (sWhichImageTag == "SPC_FIRE_WEATHER_OUTLOOK_DAY1")
 				{
 					url = UPDATER.m_sURL_Fire_SPC_Outlook_Day1_Image;
 				}
-				else if (text == "SPC_FIRE_WEATHER_OUTLOOK_DAY2")
+				else if (sWhichImageTag == "SPC_FIRE_WEATHER_OUTLOOK_DAY2")
 				{
 					url = UPDATER.m_sURL_Fire_SPC_Outlook_Day2_Image;
 				}
-				else if (text == "SPC_FIRE_WEATHER_OUTLOOK_EXTENDED")
+				else if (sWhichImageTag == "SPC_FIRE_WEATHER_OUTLOOK_EXTENDED")
 				{
 					url = UPDATER.m_sURL_Fire_SPC_Outlook_Extended_Image;
 				}
@@ -368,12 +367,11 @@ namespace EarthAlerts
 			string result = "";
 			try
 			{
-				string text = sWhichImageTag;
-				if (text == "SPC_SEVERE_WEATHER_WATCH_MAP")
+				if (sWhichImageTag == "SPC_SEVERE_WEATHER_WATCH_MAP")
 				{
 					result = UPDATER.m_sURL_SevereWeather_SPC_Watch_Map_Image.Replace("<SPC_NUMBER>", sSPC_Number);
 				}
-				else if (text == "SPC_SEVERE_WEATHER_WATCH_RADAR")
+				else if (sWhichImageTag == "SPC_SEVERE_WEATHER_WATCH_RADAR")
 				{
 					result = UPDATER.m_sURL_SevereWeather_SPC_Watch_Radar_Image.Replace("<SPC_NUMBER>", sSPC_Number);
 				}
@@ -397,7 +395,7 @@ namespace EarthAlerts
 			UPDATER.m_dtRightNow = DateTime.Now;
 			// Current hour on the 24-hour clock, 0..23. The "%" prefix makes "H" parse as a custom
 			// one-letter format and not as a standard format string.
-			int num = int.Parse(UPDATER.m_dtRightNow.ToString("%H"));
+			int iHour = int.Parse(UPDATER.m_dtRightNow.ToString("%H"));
 			// Seconds remaining = interval in seconds minus seconds since the last update started.
 			// Example: a 15-minute interval with 200 s elapsed gives 900 - 200 = 700. The value
 			// goes negative once the interval has passed.
@@ -408,14 +406,14 @@ namespace EarthAlerts
 			UPDATER.m_iMinutesLeft = UPDATER.m_iTotalSecondsLeft / 60 % 60;
 			// A negative minute count is moved back into 0..59 only when the current hour is 0. At
 			// any other hour a negative value passes through unchanged.
-			if (num == 0 && UPDATER.m_iMinutesLeft < 0)
+			if (iHour == 0 && UPDATER.m_iMinutesLeft < 0)
 			{
 				UPDATER.m_iMinutesLeft += 60;
 			}
 			// Seconds part of the remaining time. Example: 700 % 60 = 40, with 700 / 60 % 60 = 11
 			// minutes above it.
 			UPDATER.m_iSecondsLeft = UPDATER.m_iTotalSecondsLeft % 60;
-			if (num == 0 && UPDATER.m_iSecondsLeft < 0)
+			if (iHour == 0 && UPDATER.m_iSecondsLeft < 0)
 			{
 				UPDATER.m_iSecondsLeft += 60;
 			}
