@@ -58,9 +58,9 @@ namespace EarthAlerts
                 // -- ADD NWS NDFD WEATHER - LOCAL FORECAST - COMPOSITE
                 beginDate = "";
                 endDate = "";
-                var dateTime1 = m_dtUpdateStart;
-                dateTime1 = dateTime1.AddHours(UserTimeZone_Offset);
-                int iUpdateHour = int.Parse(dateTime1.ToString("HH"));
+                var dtLocalTime = m_dtUpdateStart;
+                dtLocalTime = dtLocalTime.AddHours(UserTimeZone_Offset);
+                int iUpdateHour = int.Parse(dtLocalTime.ToString("HH"));
                 // The update start is moved into the user's local time first, so the hour checks
                 // and the dates below all use local time.
                 if (iUpdateHour < 3) // -- LESS THAN 3 A.M., JUST WAIT FOR NEXT UPDATE
@@ -70,17 +70,17 @@ namespace EarthAlerts
                 else if (iUpdateHour >= 18) // -- MORE THAN 6 P.M.
                 {
                     // After 6 P.M. the forecast starts at local midnight of the next day.
-                    beginDate = dateTime1.AddDays(1).ToString("yyyy-MM-ddT00:00");
+                    beginDate = dtLocalTime.AddDays(1).ToString("yyyy-MM-ddT00:00");
                 }
                 else
                 {
                     // Between 3 A.M. and 6 P.M. the forecast starts at local noon of the current
                     // day.
-                    beginDate = dateTime1.ToString("yyyy-MM-ddT12:00");
+                    beginDate = dtLocalTime.ToString("yyyy-MM-ddT12:00");
                 }
                 // The window ends 12 days after the local update time, at that same hour. For
                 // example, an update at 14:00 on the 1st ends at 14:00 on the 13th.
-                endDate = dateTime1.AddDays(12).ToString("yyyy-MM-ddTHH:00");
+                endDate = dtLocalTime.AddDays(12).ToString("yyyy-MM-ddTHH:00");
                 // Every element flagged here is requested in the time-series query. The hourly
                 // sky, temperature and wind rows read below come from this query.
                 m_wsNWS_WeatherParams.maxt = true;
@@ -101,12 +101,12 @@ namespace EarthAlerts
                     // Latitude and longitude are stored as strings and parsed here. Bad text
                     // throws inside this try and is counted as a retrieval error.
                     NWS_NDFD_ListLatlonReturn = m_oNWS_NDFD.NDFDgen(decimal.Parse(m_sLocation_UnitedStates_Latitude), decimal.Parse(m_sLocation_UnitedStates_Longitude), "time-series", DateTime.Parse(beginDate), DateTime.Parse(endDate), "e", m_wsNWS_WeatherParams);
-                    dateTime1 = System.DateTime.Now.ToUniversalTime();
-                    dateTime1 = dateTime1.AddHours(UserTimeZone_Offset);
+                    dtLocalTime = System.DateTime.Now.ToUniversalTime();
+                    dtLocalTime = dtLocalTime.AddHours(UserTimeZone_Offset);
                     // The by-day query starts from the current local time, not from the update
                     // start. It asks for 12 periods at 12 hours each, and these give the day and
                     // night names.
-                    NWS_NDFD_GetLatlonReturn = m_oNWS_NDFD.NDFDgenByDay(decimal.Parse(m_sLocation_UnitedStates_Latitude), decimal.Parse(m_sLocation_UnitedStates_Longitude), dateTime1, "12", "e", "12 hourly");
+                    NWS_NDFD_GetLatlonReturn = m_oNWS_NDFD.NDFDgenByDay(decimal.Parse(m_sLocation_UnitedStates_Latitude), decimal.Parse(m_sLocation_UnitedStates_Longitude), dtLocalTime, "12", "e", "12 hourly");
                 }
                 catch (Exception exc)
                 {

@@ -259,12 +259,12 @@ namespace EarthAlerts
 									sUpdatedReport = sReport;
 									if (sUpdatedReport.Contains("*** Map Image URL - InciWeb ***")) {
 										//if a map file entry exists, then replace value with this updated one:
-										string str = Program.SubString_ExtractPiece(sUpdatedReport, ("*** Map Image URL - InciWeb ***" + Program.g_LF), Program.g_LF, true);
-										if (sURL != str) {
+										string sSavedURL = Program.SubString_ExtractPiece(sUpdatedReport, ("*** Map Image URL - InciWeb ***" + Program.g_LF), Program.g_LF, true);
+										if (sURL != sSavedURL) {
 											// The old link plus its line feed is replaced; the
 											// extracted value stops before the line feed, so the
 											// feed is put back.
-											sUpdatedReport = sUpdatedReport.Replace(str, (sURL + Program.g_LF));
+											sUpdatedReport = sUpdatedReport.Replace(sSavedURL, (sURL + Program.g_LF));
 										}
 									} else {
 										//if no map file entry exists, then add it in:
@@ -361,9 +361,9 @@ namespace EarthAlerts
 								if (sUpdatedReport.Contains("*** Map Image URL - GeoMAC ***")) {
 
 									//if a map file entry exists, then replace value with this updated one:
-									string str = Program.SubString_ExtractPiece(sUpdatedReport, ("*** Map Image URL - GeoMAC ***" + Program.g_LF), Program.g_LF, true);
-									if (sURL != str) {
-										sUpdatedReport = sUpdatedReport.Replace(str, (sURL + Program.g_LF));
+									string sSavedURL = Program.SubString_ExtractPiece(sUpdatedReport, ("*** Map Image URL - GeoMAC ***" + Program.g_LF), Program.g_LF, true);
+									if (sURL != sSavedURL) {
+										sUpdatedReport = sUpdatedReport.Replace(sSavedURL, (sURL + Program.g_LF));
 									}
 								} else {
 									//if no map file entry exists, then add it in:
@@ -432,9 +432,9 @@ namespace EarthAlerts
 								sUpdatedReport = sReport;
 								if (sUpdatedReport.Contains("*** Google Earth KML - GeoMAC ***")) {
 									//if a map file entry exists, then replace value with this updated one:
-									string str = Program.SubString_ExtractPiece(sUpdatedReport, ("*** Google Earth KML - GeoMAC ***" + Program.g_LF), Program.g_LF, true);
-									if (sURL != str) {
-										sUpdatedReport = sUpdatedReport.Replace(str, (sURL + Program.g_LF));
+									string sSavedURL = Program.SubString_ExtractPiece(sUpdatedReport, ("*** Google Earth KML - GeoMAC ***" + Program.g_LF), Program.g_LF, true);
+									if (sURL != sSavedURL) {
+										sUpdatedReport = sUpdatedReport.Replace(sSavedURL, (sURL + Program.g_LF));
 									}
 								} else {
 									//if no map file entry exists, then add it in:

@@ -395,25 +395,25 @@ namespace EarthAlerts {
                     // the cell holds only figures, so nothing is taken.
                     RawHTMLSingle = SubString_ExtractPiece(RawHTMLSingle, @"<td colspan=""2"">", "</td>", true);
 
-                    string str0 = "<br>";
-                    if (RawHTMLSingle.Contains(str0)) {
-                        RawHTMLSingle = SubString_ExtractPiece(RawHTMLSingle, str0, "", true);
+                    string sSearchText = "<br>";
+                    if (RawHTMLSingle.Contains(sSearchText)) {
+                        RawHTMLSingle = SubString_ExtractPiece(RawHTMLSingle, sSearchText, "", true);
                     } else {
                         RawHTMLSingle = "";
                     }
 
                     if (RawHTMLSingle.Length > 0) {
 
-                        str0 = ". ";
+                        sSearchText = ". ";
 
-                        if (RawHTMLSingle.StartsWith(str0))
-                            RawHTMLSingle = SubString_Right(RawHTMLSingle, RawHTMLSingle.Length - str0.Length);
+                        if (RawHTMLSingle.StartsWith(sSearchText))
+                            RawHTMLSingle = SubString_Right(RawHTMLSingle, RawHTMLSingle.Length - sSearchText.Length);
 
                         // This text is boilerplate that points to a link, so it is dropped and not
                         // shown as the situation.
-                        str0 = "Click the link above";
+                        sSearchText = "Click the link above";
 
-                        if (RawHTMLSingle.Contains(str0))
+                        if (RawHTMLSingle.Contains(sSearchText))
                             RawHTMLSingle = "";
 
                         if (RawHTMLSingle.Length > 0) {

@@ -1038,8 +1038,7 @@ namespace EarthAlerts
                 }
 
                 Locations_UnitedStates.RemoveAll();
-                var loopTo1 = m_dsUSER_DATA.Tables["Location_UnitedStates"].Rows.Count;
-                for (i = 1; i <= loopTo1; i++)
+                for (i = 1; i <= m_dsUSER_DATA.Tables["Location_UnitedStates"].Rows.Count; i++)
                 {
                     try
                     {
