@@ -802,32 +802,32 @@ namespace EarthAlerts
       // same ARGB value.
       if (bitmap == null) { throw new ArgumentNullException("Bitmap", "Bitmap cannot be null!"); }
 
-      int height2 = bitmap.Height;
-      int width2 = bitmap.Width;
-      GraphicsPath path2 = new GraphicsPath();
+      int iHeight = bitmap.Height;
+      int iWidth = bitmap.Width;
+      GraphicsPath path = new GraphicsPath();
 
       // Scans row by row and adds one 1-px-high rectangle for each horizontal run of
       // non-transparent pixels. Cost grows with width times height because of GetPixel.
-      for (int y = 0; y < height2; y++)
+      for (int y = 0; y < iHeight; y++)
       {
-        for (int x = 0; x < width2; x++)
+        for (int x = 0; x < iWidth; x++)
         {
-          bool region2 = bitmap.GetPixel(x, y) != transparencyColor;
+          bool bOpaque = bitmap.GetPixel(x, y) != transparencyColor;
 
-          if (region2)
+          if (bOpaque)
           {
             int left = x;
             // The loop stops on a transparent pixel or at the right edge. The for-loop's x++ then
             // skips that pixel, which is transparent anyway.
-            while (x < width2 && bitmap.GetPixel(x, y) != transparencyColor) { x++; }
-            path2.AddRectangle(new Rectangle(left, y, x - left, 1));
+            while (x < iWidth && bitmap.GetPixel(x, y) != transparencyColor) { x++; }
+            path.AddRectangle(new Rectangle(left, y, x - left, 1));
           }
         }
       }
 
-      Region bitmapRegion2 = new Region(path2);
-      path2.Dispose();
-      return bitmapRegion2;
+      Region bitmapRegion = new Region(path);
+      path.Dispose();
+      return bitmapRegion;
     }
 
     protected void OnTimerMain_Elapsed(object sender, ElapsedEventArgs e)

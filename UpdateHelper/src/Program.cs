@@ -127,20 +127,19 @@ namespace UpdateHelper
 					g_sCurrentStatusText = "Downloading Application UPDATE file...";
 					break;
 				}
-				string text = "";
-				int num = m_oDownloadFiles.Length - 1;
-				for (int i = 0; i <= num; i++)
+				string sDownloadFile = "";
+				for (int i = 0; i <= m_oDownloadFiles.Length - 1; i++)
 				{
-					text = m_oDownloadFiles[i];
+					sDownloadFile = m_oDownloadFiles[i];
 
-					DeleteFileIfExists(m_sPath_ApplicationData + text);
-					if (!File.Exists(m_sPath_ApplicationData + text))
+					DeleteFileIfExists(m_sPath_ApplicationData + sDownloadFile);
+					if (!File.Exists(m_sPath_ApplicationData + sDownloadFile))
 					{
-						WebResponse response = WebRequest.Create(m_sURL_DownloadFilesLocation + text).GetResponse();
+						WebResponse response = WebRequest.Create(m_sURL_DownloadFilesLocation + sDownloadFile).GetResponse();
 						byte[] buffer = new byte[32768];
 						using (Stream responseStream = response.GetResponseStream())
 						{
-							using (FileStream fileStream = new FileStream(m_sPath_ApplicationData + text, FileMode.CreateNew))
+							using (FileStream fileStream = new FileStream(m_sPath_ApplicationData + sDownloadFile, FileMode.CreateNew))
 							{
 								int bytesRead;
 								while ((bytesRead = responseStream.Read(buffer, 0, buffer.Length)) > 0)
@@ -150,8 +149,8 @@ namespace UpdateHelper
 							}
 						}
 					}
-					FileInfo fileInfo = new FileInfo(m_sPath_ApplicationData + text);
-					if (!File.Exists(m_sPath_ApplicationData + text))
+					FileInfo fileInfo = new FileInfo(m_sPath_ApplicationData + sDownloadFile);
+					if (!File.Exists(m_sPath_ApplicationData + sDownloadFile))
 					{
 						g_iCurrentStatus = enumCurrent_Status.Unsuccessful;
 						g_sCurrentStatusText = "Error in procedure 'PerformDownloads':" + g_LF + "Download file not found.";
@@ -289,8 +288,8 @@ namespace UpdateHelper
 			try
 			{
 				Type typeFromProgID = Type.GetTypeFromProgID("Shell.Application");
-				object obj = Activator.CreateInstance(typeFromProgID);
-				typeFromProgID.InvokeMember("MinimizeAll", BindingFlags.InvokeMethod, null, obj, null);
+				object oShell = Activator.CreateInstance(typeFromProgID);
+				typeFromProgID.InvokeMember("MinimizeAll", BindingFlags.InvokeMethod, null, oShell, null);
 			}
 			catch (Exception)
 			{
