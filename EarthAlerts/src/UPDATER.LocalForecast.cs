@@ -176,7 +176,7 @@ namespace EarthAlerts
                 // One paragraph is written for each day name plus each night name, alternating
                 // between day and night.
                 iArraySize = NWS_NDFD_Weather_Collection.DayName_Days.Length + NWS_NDFD_Weather_Collection.DayName_Nights.Length;
-                for (int i = 0, loopTo = iArraySize - 1; i <= loopTo; i++)
+                for (int i = 0; i <= iArraySize - 1; i++)
                 {
                     strWeatherString = "";
                     if (Need_Key)

@@ -209,7 +209,7 @@ namespace EarthAlerts
                     // --- To Define Alert Icon Level
                     string[] sTempNameArray = m_sData_Alerts_Active_Names.Split('|');
                     string sTempAlertLevels = "";
-                    for (int iCounter = 0, loopTo = sTempNameArray.Length - 1; iCounter <= loopTo; iCounter++)
+                    for (int iCounter = 0; iCounter <= sTempNameArray.Length - 1; iCounter++)
                     {
                         Program.enumAlertLevel_NationalWeatherService tempAlertLevel = Get_Locations_UnitedStates_Weather_AlertLevelFromName(sTempNameArray[iCounter]);
                         sTempAlertLevels = sTempAlertLevels + tempAlertLevel + '|';

@@ -964,10 +964,9 @@ namespace EarthAlerts
                 // The list is emptied first, so reloading never duplicates locations.
                 Locations_Global.RemoveAll();
                 int i;
-                var loopTo = m_dsUSER_DATA.Tables["Location_Global"].Rows.Count;
                 // i runs from 1, so Rows[i - 1] is the matching row and i itself serves as the
                 // position.
-                for (i = 1; i <= loopTo; i++)
+                for (i = 1; i <= m_dsUSER_DATA.Tables["Location_Global"].Rows.Count; i++)
                 {
                     try
                     {
@@ -1581,13 +1580,12 @@ namespace EarthAlerts
 
                     string lID = "";
 
-                    var loopTo = Locations_Global.Count;
                     if (m_dsUSER_DATA.Tables["Location_Global"].Rows.Count > 0)
                     {
                         m_dsUSER_DATA.Tables["Location_Global"].Rows.Clear();
                     }
 
-                    for (int i = 1, loopTo1 = loopTo; i <= loopTo1; i++)
+                    for (int i = 1; i <= Locations_Global.Count; i++)
                     {
                         var lo= Locations_Global[(int)(i-1L)];
 
@@ -1626,8 +1624,7 @@ namespace EarthAlerts
                         m_dsUSER_DATA.Tables["Location_UnitedStates"].Rows.Clear();
                     }
 
-                    loopTo = Locations_UnitedStates.Count;
-                    for (int i = 1, loopTo2 = loopTo; i <= loopTo2; i++)
+                    for (int i = 1; i <= Locations_UnitedStates.Count; i++)
                     {
                         var lo = Locations_UnitedStates[(int)(i-1L)];
 

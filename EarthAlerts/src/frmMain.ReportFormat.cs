@@ -529,7 +529,7 @@ namespace EarthAlerts
 
                             // Colours each labelled value after the headline. It stops early when
                             // no further ":<tab>" is found in the rest of the text.
-                            for (int iKEY2 = 1, loopTo = iKEY1; iKEY2 <= loopTo; iKEY2++)
+                            for (int iKEY2 = 1; iKEY2 <= iKEY1; iKEY2++)
                             {
                                 sCompare = ":" + Program.g_TAB;
                                 iStop2 = rtbContent.Text.IndexOf(sCompare, iStart);
@@ -916,7 +916,7 @@ namespace EarthAlerts
                                             if (m_iCurrentPosition_Screen_UnitedStates == enumCurrentPosition_Screen_UnitedStates.SevereWeather & m_iCurrentPosition_UnitedStates_SevereWeather_Option == enumCurrentPosition_UnitedStates_SevereWeather_Options.Active)
                                             {
                                                 {
-                                                    for (int iKEY2 = 1, loopTo1 = 2; iKEY2 <= loopTo1; iKEY2++)
+                                                    for (int iKEY2 = 1; iKEY2 <= 2; iKEY2++)
                                                     {
                                                         switch (iKEY2)
                                                         {
@@ -987,7 +987,7 @@ namespace EarthAlerts
                                             // Warnings are red, watches orange, advisories yellow
                                             // and normals green. The nine passes go in a fixed
                                             // order, one per word.
-                                            for (int iKEY2 = 1, loopTo2 = 9; iKEY2 <= loopTo2; iKEY2++)
+                                            for (int iKEY2 = 1; iKEY2 <= 9; iKEY2++)
                                             {
                                                 // Starting at 1 skips position 0, which always holds
                                                 // the leading line feed, so nothing there is missed.

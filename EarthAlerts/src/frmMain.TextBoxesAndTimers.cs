@@ -457,7 +457,7 @@ namespace EarthAlerts
             // Each later check runs only if nothing matched yet. An empty list skips its loop.
             if (bAlert == false & USER.Locations_UnitedStates.Count > 0)
             {
-                for (int i = 0, loopTo = USER.Locations_UnitedStates.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i <= USER.Locations_UnitedStates.Count - 1; i++)
                 {
                     if (USER.Locations_UnitedStates[i].Data_Earthquake_AlertLevel == 6 || USER.Locations_UnitedStates[i].Data_Earthquake_AlertLevel == 5 || USER.Locations_UnitedStates[i].Data_Weather_AlertLevel == 22)
                     {
@@ -469,7 +469,7 @@ namespace EarthAlerts
 
             if (bAlert == false & USER.Locations_Global.Count > 0)
             {
-                for (int i = 0, loopTo1 = USER.Locations_Global.Count - 1; i <= loopTo1; i++)
+                for (int i = 0; i <= USER.Locations_Global.Count - 1; i++)
                 {
                     if (USER.Locations_Global[i].Data_Earthquake_AlertLevel == 6 || USER.Locations_Global[i].Data_Earthquake_AlertLevel == 5)
                     {
@@ -498,7 +498,7 @@ namespace EarthAlerts
 
             if (bAlert == false & USER.Locations_UnitedStates.Count > 0)
             {
-                for (int i = 0, loopTo = USER.Locations_UnitedStates.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i <= USER.Locations_UnitedStates.Count - 1; i++)
                 {
                     if (USER.Locations_UnitedStates[i].Data_Weather_AlertLevel == 20)
                     {
@@ -527,7 +527,7 @@ namespace EarthAlerts
 
             if (bAlert == false & USER.Locations_UnitedStates.Count > 0)
             {
-                for (int i = 0, loopTo = USER.Locations_UnitedStates.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i <= USER.Locations_UnitedStates.Count - 1; i++)
                 {
                     if (USER.Locations_UnitedStates[i].Data_Weather_AlertLevel == 18)
                     {
@@ -550,7 +550,7 @@ namespace EarthAlerts
             // Only US locations are checked, so with none this never plays.
             if (USER.Locations_UnitedStates.Count > 0)
             {
-                for (int i = 0, loopTo = USER.Locations_UnitedStates.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i <= USER.Locations_UnitedStates.Count - 1; i++)
                 {
                     if (USER.Locations_UnitedStates[i].Data_Weather_AlertLevel == 14)
                     {
@@ -572,7 +572,7 @@ namespace EarthAlerts
 
             if (USER.Locations_UnitedStates.Count > 0)
             {
-                for (int i = 0, loopTo = USER.Locations_UnitedStates.Count - 1; i <= loopTo; i++)
+                for (int i = 0; i <= USER.Locations_UnitedStates.Count - 1; i++)
                 {
                     switch (USER.Locations_UnitedStates[i].Data_Weather_AlertLevel)
                     {
