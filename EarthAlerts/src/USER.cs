@@ -970,7 +970,7 @@ namespace EarthAlerts
                 {
                     try
                     {
-                        var dr = m_dsUSER_DATA.Tables["Location_Global"].Rows[(int)(i - 1L)];
+                        var dr = m_dsUSER_DATA.Tables["Location_Global"].Rows[i - 1];
                         int lPOS;
                         // Rows without a stored position take their 1-based row order. For
                         // example, the third row gets position 3.
@@ -1041,7 +1041,7 @@ namespace EarthAlerts
                 {
                     try
                     {
-                        var dr = m_dsUSER_DATA.Tables["Location_UnitedStates"].Rows[(int)(i - 1L)];
+                        var dr = m_dsUSER_DATA.Tables["Location_UnitedStates"].Rows[i - 1];
                         int lPOS;
                         if (dr["LocationPosition"] is null || dr["LocationPosition"] is DBNull)
                         {
@@ -1587,7 +1587,7 @@ namespace EarthAlerts
 
                     for (int i = 1; i <= Locations_Global.Count; i++)
                     {
-                        var lo= Locations_Global[(int)(i-1L)];
+                        var lo= Locations_Global[i - 1];
 
                         dr = null;
                         lID = lo.LocationID;
@@ -1626,7 +1626,7 @@ namespace EarthAlerts
 
                     for (int i = 1; i <= Locations_UnitedStates.Count; i++)
                     {
-                        var lo = Locations_UnitedStates[(int)(i-1L)];
+                        var lo = Locations_UnitedStates[i - 1];
 
                         dr = null;
                         // The map file name is built from the zone code, FIPS code, latitude and
