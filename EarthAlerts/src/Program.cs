@@ -1553,7 +1553,6 @@ namespace EarthAlerts
                 // let's run this asynchronously 
                 System.Media.SoundPlayer oPlayer = new System.Media.SoundPlayer();
                 oPlayer.SoundLocation = sPathAndFilename;
-                oPlayer.LoadAsync();
                 oPlayer.Play();
             }
             catch (Exception ex)
