@@ -314,13 +314,13 @@ namespace EarthAlerts
 						USER.Locations_Global[m_iCurrentPosition_Location_Global_Index].LocationName = m_sLocation_Global_LocationName;
 						{
 							// Update the Treeview node
-							var withBlock = tvMain_Locations.Nodes["Locations"].Nodes[m_iCurrentPosition_Location_Global_Index];
+							var oNode = tvMain_Locations.Nodes["Locations"].Nodes[m_iCurrentPosition_Location_Global_Index];
 							// Index 0 is the home location, shown in bold dark slate blue. Every
 							// other location is shown in regular black.
 							bool bIsHomeSet = m_iCurrentPosition_Location_Global_Index == 0;
-							withBlock.Text = m_sLocation_Global_LocationName;
-							withBlock.ForeColor = (bIsHomeSet ? System.Drawing.Color.DarkSlateBlue : System.Drawing.Color.Black);
-							withBlock.NodeFont = new System.Drawing.Font("Verdana", (float)9.75, (bIsHomeSet ? FontStyle.Bold : FontStyle.Regular));
+							oNode.Text = m_sLocation_Global_LocationName;
+							oNode.ForeColor = (bIsHomeSet ? System.Drawing.Color.DarkSlateBlue : System.Drawing.Color.Black);
+							oNode.NodeFont = new System.Drawing.Font("Verdana", (float)9.75, (bIsHomeSet ? FontStyle.Bold : FontStyle.Regular));
 						}
 
 						Main_TreeView_Screens_RefreshList();
