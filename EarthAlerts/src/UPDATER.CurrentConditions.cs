@@ -805,11 +805,10 @@ namespace EarthAlerts
 				#region Get Block
 
 				// Without a Title span the site has returned a list of place choices. The link
-				// whose text is "Place, Country" is followed instead. That text uses the worldwide
-				// names even for a US lookup.
+				// whose text is "Place, Country" (for a US lookup "Place, State") is followed instead.
 				if (sData.Contains("<span class='Title'>") == false)
 				{
-					string sCoordinates = m_sLocation_Global_PlaceName + ", " + m_sLocation_Global_CountryName + "</a>";
+					string sCoordinates = (bIsGlobalLocation ? m_sLocation_Global_PlaceName + ", " + m_sLocation_Global_CountryName : m_sLocation_UnitedStates_PlaceName + ", " + m_sLocation_UnitedStates_StateName) + "</a>";
 					if (sData.Contains(sCoordinates))
 					{
 						int iIndex_FoundAt = sData.IndexOf(sCoordinates);
