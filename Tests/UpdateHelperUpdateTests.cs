@@ -42,7 +42,13 @@ public class UpdateHelperUpdateTests
                 using (var w = new StreamWriter(zip.CreateEntry(name).Open())) w.Write("new " + name);
         foreach (string name in names) File.Delete(Path.Combine(programFolder, name));
 
+        // The stand-in logs each request with its scheme: the archive comes over TLS.
+        string log = Path.Combine(Environment.GetEnvironmentVariable("WEBSTANDIN_STATE") ?? Path.Combine(programFolder, "../../../../stubs/WebStandIn/state"),
+            (Environment.GetEnvironmentVariable("WEBSTANDIN_PORT") ?? "8899") + ".log");
+        int logged = File.ReadAllText(log).Length;
+
         Assert.StartsWith("Update successful!", RunUpdate());
+        Assert.Contains("GET https://updates.example/files/Update_Application.zip", File.ReadAllText(log).Substring(logged));
         Assert.Equal(Program.enumCurrent_Status.Successful_RestartNow, Program.g_iCurrentStatus);
         foreach (string name in names)
         {

@@ -22,7 +22,7 @@ namespace UpdateHelper
         private const string m_sFile_Application_UpdateHelper = "New_UpdateHelper.exe";
         private const string m_sFile_Application_Database = "EA_APP.KDR";
 
-        private const string m_sURL_DownloadFilesLocation = "http://updates.example/files/";
+        private const string m_sURL_DownloadFilesLocation = "https://updates.example/files/";
 
         //======================================================================
         // Add any variables or members here.

@@ -54,7 +54,7 @@ namespace UpdateHelper
 		private const string m_sFolderName_EarthAlerts = "Earth Alerts";
 		private const string m_sFile_Application_EarthAlerts = "EarthAlerts.exe";
 		private const string m_sFile_Application_UpdateHelper = "New_UpdateHelper.exe";
-		private const string m_sURL_DownloadFilesLocation = "http://downloads.example/files/";
+		private const string m_sURL_DownloadFilesLocation = "https://downloads.example/files/";
 
 		private static void Main(string[] args)
 		{
